@@ -11,7 +11,7 @@ using HizliSatis.Core.Logging;
 using HizliSatis.Service;
 using HizliSatis.Service.Interfaces;
 
-namespace HizliSatis.HelpDesk {
+namespace HizliSatis {
 
     public class IocBuilder {
 

@@ -1,0 +1,45 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using HizliSatis.Core.Helper;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace HizliSatis.Tests {
+    /// <summary>A fresh working folder with settings.json, and the stand-in server on free ports.</summary>
+    public class TestEnvironment : IDisposable {
+        public static readonly string BaseDirectory = AppDomain.CurrentDomain.BaseDirectory;
+        public readonly string WorkFolder = Path.Combine(Path.GetTempPath(), "hizlisatis-test-" + Guid.NewGuid().ToString("N"));
+        public readonly int ErpPort = FreePort();
+        IDisposable _server;
+
+        public TestEnvironment() {
+            Directory.CreateDirectory(WorkFolder);
+            Directory.SetCurrentDirectory(WorkFolder);
+            SettingsManager.AppSettings = null;
+            SettingsManager.AppSettings.ApiUrl = $"http://127.0.0.1:{ErpPort}/";
+            SettingsManager.AppSettings.SrvSifre = "srv";
+            SettingsManager.Save();
+        }
+
+        public void StartServer() {
+            _server = StubServer.Program.Start(new[] { "--erp", ErpPort.ToString(), "--db", Path.Combine(WorkFolder, "erp.db3") });
+        }
+
+        public static int FreePort() {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
+        }
+
+        public void Dispose() {
+            _server?.Dispose();
+            Directory.SetCurrentDirectory(BaseDirectory);
+            try { Directory.Delete(WorkFolder, true); } catch { }
+        }
+    }
+}
