@@ -28,7 +28,7 @@ namespace HizliSatis.Core.Helper {
         }
     }
 
-    public class AppSettings {
+    public partial class AppSettings {
         public string ApiUrl { get; set; } = "http://127.0.0.1:8090/";
         public string SrvSifre { get; set; }
     }
