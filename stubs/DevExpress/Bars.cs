@@ -103,8 +103,6 @@ namespace DevExpress.XtraBars.Ribbon {
         public void AddRange(RibbonPage[] pages) { foreach (var p in pages) Add(p); }
     }
 
-    public enum RibbonControlStyle { Default, Office2007, Office2010, Office2013, Office2019, TabletOffice, OfficeUniversal }
-
     /// <summary>A ToolStrip showing the items of its pages' groups, group after group.</summary>
     public class RibbonControl : ToolStrip, ISupportInitialize {
         bool shown;
@@ -112,11 +110,6 @@ namespace DevExpress.XtraBars.Ribbon {
         public RibbonPageCollection Pages { get; } = new RibbonPageCollection();
         /// <summary>All the items of the ribbon (the commands its groups show).</summary>
         public new BarItemLinkCollection Items { get; } = new BarItemLinkCollection();
-        public RibbonPage SelectedPage { get; set; }
-        public RibbonStatusBar StatusBar { get; set; }
-        public int MaxItemId { get; set; }
-        public RibbonControlStyle RibbonStyle { get; set; }
-        public bool ShowApplicationButton { get; set; }
         public void BeginInit() { }
         public void EndInit() => ShowItems();
         protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); ShowItems(); }
@@ -223,7 +216,6 @@ namespace DevExpress.XtraBars.Navigation {
         public TabPanePageCollection Pages { get; }
         public NavigationPageBase SelectedPage { get => SelectedTab as NavigationPageBase; set => SelectedTab = value; }
         public int SelectedPageIndex { get => SelectedIndex; set => SelectedIndex = value; }
-        public AppearanceObject AppearanceButton { get; } = new AppearanceObject();
         public void BeginInit() { }
         public void EndInit() { }
     }

@@ -107,7 +107,6 @@ namespace DevExpress.XtraEditors {
 
     public class GroupControl : GroupBox, ISupportInitialize {
         public GroupControl() { AppearanceCaption.Changed += (s, e) => AppearanceCaption.ApplyTo(this); }
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
         public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
         public void BeginInit() { }
         public void EndInit() { }

@@ -138,7 +138,7 @@ namespace DevExpress.XtraEditors {
         public void SelectAll() => Box.SelectAll();
         public void Select(int start, int length) => Box.Select(start, length);
         public int SelectionStart { get => Box.SelectionStart; set => Box.SelectionStart = value; }
-        protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); Box.Focus(); }
+        public new bool Focus() => Box.Focus();
         protected override void OnPropertiesChanged() {
             var p = Properties;
             Box.ReadOnly = p.ReadOnly;

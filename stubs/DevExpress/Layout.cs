@@ -42,7 +42,6 @@ namespace DevExpress.XtraLayout {
         public bool AllowHotTrack { get; set; }
         public AppearanceObject AppearanceItemCaption { get; } = new AppearanceObject();
         public DevExpress.XtraLayout.Utils.Padding Padding { get; set; }
-        public DevExpress.XtraLayout.Utils.Padding Spacing { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
         internal virtual IEnumerable<BaseLayoutItem> Children => Enumerable.Empty<BaseLayoutItem>();
@@ -52,8 +51,6 @@ namespace DevExpress.XtraLayout {
     public class LayoutControlItem : BaseLayoutItem {
         public Control Control { get; set; }
         public ContentAlignment ControlAlignment { get; set; }
-        public Size MinSize { get; set; }
-        public Size MaxSize { get; set; }
         internal Label Caption;
     }
 

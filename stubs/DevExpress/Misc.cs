@@ -28,14 +28,11 @@ namespace DevExpress.LookAndFeel {
         }
     }
 
-    public enum LookAndFeelStyle { Flat, UltraFlat, Style3D, Office2003, Skin }
-
     /// <summary>Look settings; Default is the application-wide one (its skin name is only kept).</summary>
     public class UserLookAndFeel {
-        public static UserLookAndFeel Default { get; } = new UserLookAndFeel { SkinName = "Office 2013 Light Gray" };
+        public static UserLookAndFeel Default { get; } = new UserLookAndFeel { SkinName = "Default" };
         public string SkinName { get; set; }
         public bool UseDefaultLookAndFeel { get; set; } = true;
-        public LookAndFeelStyle Style { get; set; } = LookAndFeelStyle.Skin;
         public event EventHandler StyleChanged;
         public void SetSkinStyle(string skinName) { SkinName = skinName; StyleChanged?.Invoke(this, EventArgs.Empty); }
     }

@@ -57,6 +57,7 @@ namespace DevExpress.XtraSplashScreen {
                 Bounds = target.RectangleToScreen(target.ClientRectangle);
                 Controls.Add(new Label { Text = "…", Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleCenter, Font = new Font(SystemFonts.DefaultFont.FontFamily, 24F), ForeColor = Color.White });
             }
+            void IOverlaySplashScreenHandle.Close() { if (InvokeRequired) BeginInvoke(new Action(Close)); else Close(); }
         }
 
         readonly Form form;
@@ -66,7 +67,9 @@ namespace DevExpress.XtraSplashScreen {
         public static SplashScreenManager Default { get; private set; }
         public bool IsSplashFormVisible => form.Visible;
 
+        /// <summary>Lays a grey form over the control (on the control's thread, so a worker may call it).</summary>
         public static IOverlaySplashScreenHandle ShowOverlayForm(Control owner) {
+            if (owner.InvokeRequired) return (IOverlaySplashScreenHandle)owner.Invoke(new Func<IOverlaySplashScreenHandle>(() => ShowOverlayForm(owner)));
             var overlay = new Overlay(owner);
             var top = owner.FindForm();
             if (top != null && top.Visible) overlay.Show(top); else overlay.Show();
@@ -89,7 +92,8 @@ namespace DevExpress.XtraSplashScreen {
         public static void CloseForm(bool throwExceptionIfAlreadyClosed) {
             var d = Default;
             Default = null;
-            if (d != null && !d.form.IsDisposed) d.form.Close();
+            if (d == null || d.form.IsDisposed) return;
+            if (d.form.InvokeRequired) d.form.BeginInvoke(new Action(d.form.Close)); else d.form.Close();
         }
 
         public static void ShowDefaultWaitForm() => ShowDefaultWaitForm("Lütfen bekleyiniz", "Yükleniyor...");

@@ -20,9 +20,6 @@ namespace DevExpress.XtraEditors {
 
     public class TileItemAppearances {
         public AppearanceObject Normal { get; } = new AppearanceObject();
-        public AppearanceObject Hovered { get; } = new AppearanceObject();
-        public AppearanceObject Pressed { get; } = new AppearanceObject();
-        public AppearanceObject Selected { get; } = new AppearanceObject();
     }
 
     public class TileItemElementImageOptions {
@@ -137,7 +134,9 @@ namespace DevExpress.XtraEditors {
             int width = ItemSize == TileItemSize.Wide ? (c is DevExpress.XtraBars.Navigation.TileBar bar ? bar.WideTileWidth : size * 2) : size;
             if (c is DevExpress.XtraBars.Navigation.TileBar && ItemSize != TileItemSize.Wide) width = size;
             view.Size = new Size(width, size);
+            var old = view.Image;
             view.Image = image == null ? null : new Bitmap(image, Fit(image.Size, new Size(width - 8, Math.Max(8, size - (view.Text.Length > 0 ? size / 3 : 8)))));
+            old?.Dispose();
             view.ImageAlign = ContentAlignment.TopCenter;
             view.TextImageRelation = image != null && view.Text.Length > 0 ? TextImageRelation.ImageAboveText : TextImageRelation.Overlay;
             view.TextAlign = Align(textElement?.TextAlignment ?? TileItemContentAlignment.MiddleCenter);

@@ -271,16 +271,16 @@ namespace DevExpress.Utils.Animation {
 }
 
 namespace DevExpress.Utils.Drawing {
-    /// <summary>State of a drawn element.</summary>
-    public enum ObjectState { Normal = 0, Hot = 1, Pressed = 2, Disabled = 4, Selected = 8 }
+    /// <summary>Only imported by the program; holds nothing it uses.</summary>
+    public static class DrawingPlaceholder { }
 }
 
 namespace DevExpress.Utils.Drawing.Helpers {
     /// <summary>Only imported by the program; holds nothing it uses.</summary>
-    public static class NativeMethods { }
+    public static class HelpersPlaceholder { }
 }
 
 namespace DevExpress.Utils.MVVM.UI {
     /// <summary>Only imported by the program; holds nothing it uses.</summary>
-    public static class ViewLocator { }
+    public static class MvvmPlaceholder { }
 }

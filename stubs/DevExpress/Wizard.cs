@@ -19,15 +19,9 @@ namespace DevExpress.XtraWizard {
         public bool AllowNext { get; set; } = true;
         public bool AllowBack { get; set; } = true;
     }
-    public class WizardPage : BaseWizardPage {
-        public string DescriptionText { get; set; }
-    }
+    public class WizardPage : BaseWizardPage { }
     public class WelcomeWizardPage : BaseWizardPage {
         public string IntroductionText { get; set; }
-        public string ProceedText { get; set; }
-    }
-    public class CompletionWizardPage : BaseWizardPage {
-        public string FinishText { get; set; }
         public string ProceedText { get; set; }
     }
 
@@ -162,13 +156,11 @@ namespace DevExpress.XtraWizard {
 namespace DevExpress.XtraTab {
     public class XtraTabPage : TabPage {
         public XtraTabPage() { UseVisualStyleBackColor = true; }
-        public bool PageVisible { get; set; } = true;
     }
 
     public class XtraTabControl : TabControl, ISupportInitialize {
         public XtraTabPage SelectedTabPage { get => SelectedTab as XtraTabPage; set => SelectedTab = value; }
         public int SelectedTabPageIndex { get => SelectedIndex; set => SelectedIndex = value; }
-        public AppearanceObject AppearancePage { get; } = new AppearanceObject();
         public void BeginInit() { }
         public void EndInit() { }
     }
