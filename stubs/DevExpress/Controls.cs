@@ -19,7 +19,7 @@ namespace DevExpress.XtraEditors {
     public class SimpleButtonImageOptions {
         readonly Button owner;
         internal SimpleButtonImageOptions(Button owner) { this.owner = owner; }
-        public Image Image { get => owner.Image; set => owner.Image = value; }
+        public Image Image { get => owner.Image; set { owner.Image = value; owner.TextImageRelation = value != null ? TextImageRelation.ImageBeforeText : TextImageRelation.Overlay; } }
         public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; }
         public Size SvgImageSize { get; set; }
         public DefaultBoolean AllowGlyphSkinning { get; set; }
@@ -35,7 +35,6 @@ namespace DevExpress.XtraEditors {
         public SimpleButton() {
             ImageOptions = new SimpleButtonImageOptions(this);
             Appearance.Changed += (s, e) => Appearance.ApplyTo(this);
-            TextImageRelation = TextImageRelation.ImageBeforeText;
         }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public SimpleButtonImageOptions ImageOptions { get; }

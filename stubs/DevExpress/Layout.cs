@@ -140,7 +140,7 @@ namespace DevExpress.XtraLayout {
             var all = tabs.TabPages.SelectMany(ControlsOf).Where(c => c.Parent == this).ToList();
             if (all.Count == 0) return;
             var u = all.Select(c => c.Bounds).Aggregate(Rectangle.Union);
-            var tc = new TabControl { Bounds = new Rectangle(Math.Max(0, u.X - 8), Math.Max(0, u.Y - 30), u.Width + 16, u.Height + 38) };
+            var tc = new TabControl { Bounds = new Rectangle(Math.Max(0, u.X - 8), Math.Max(0, u.Y - 30), u.Width + 24, u.Height + 44) };
             var header = tabs.AppearanceTabPage.Header.Font;
             if (header != null) tc.Font = header;
             foreach (var page in tabs.TabPages) {
