@@ -95,6 +95,13 @@ namespace DevExpress.Utils {
     /// <summary>Serialized image list from a form's resources; holds the images it carries.</summary>
     [Serializable]
     public class ImageCollectionStreamer {
+        public ImageCollectionStreamer() { }
+        /// <summary>Reads a strip of square images side by side, as a form's resources hold it.</summary>
+        public ImageCollectionStreamer(System.IO.Stream stream) {
+            using (var strip = new Bitmap(stream))
+                for (int x = 0; x + strip.Height <= strip.Width; x += strip.Height)
+                    Images.Add(strip.Clone(new Rectangle(x, 0, strip.Height, strip.Height), strip.PixelFormat));
+        }
         public List<Image> Images { get; set; } = new List<Image>();
     }
 
