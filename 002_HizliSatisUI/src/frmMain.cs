@@ -444,7 +444,7 @@ namespace HizliSatis.UI
             else
                 evrakTimer.Stop();
 
-            if (File.Exists("Layout\\Departman.json") && !File.Exists("Layout\\QuickAccessDepartments.json"))
+            if (File.Exists("Layout/Departman.json") && !File.Exists("Layout/QuickAccessDepartments.json"))
             {
                 var departments = LayoutHelper.Get<List<PluDepartmentKeyDto>>("Departman.json");
                 var i = 0;
@@ -454,9 +454,9 @@ namespace HizliSatis.UI
                     department.Id = i;
                 }
                 LayoutHelper.Save<List<PluDepartmentKeyDto>>(departments, "QuickAccessDepartments.json");
-                File.Delete("Layout\\Departman.json");
+                File.Delete("Layout/Departman.json");
             }
-            if (File.Exists("Layout\\HizliTus.json") && !File.Exists("Layout\\QuickAccessMenu.json"))
+            if (File.Exists("Layout/HizliTus.json") && !File.Exists("Layout/QuickAccessMenu.json"))
             {
                 var pluList = LayoutHelper.Get<List<PluKeyDto>>("HizliTus.json");
                 foreach (var plu in pluList)
@@ -464,7 +464,7 @@ namespace HizliSatis.UI
                     plu.DepartmentId = ((plu.DepartmentId - 1) * 5) + plu.DepartmentId;
                 }
                 LayoutHelper.Save<List<PluKeyDto>>(pluList, "QuickAccessMenu.json");
-                File.Delete("Layout\\HizliTus.json");
+                File.Delete("Layout/HizliTus.json");
             }
 
             tileDepartman.AllowSelectedItem = true;
@@ -509,9 +509,9 @@ namespace HizliSatis.UI
 
         private void FrmMain_Load(object sender, EventArgs e)
         {
-            if (File.Exists(IOHelper.GetAppPath() + "\\Layout\\Ekran-" + AktifKasiyer.Adi + ".xml"))
+            if (File.Exists(IOHelper.GetAppPath() + "/Layout/Ekran-" + AktifKasiyer.Adi + ".xml"))
             {
-                layoutControl1.RestoreLayoutFromXml(IOHelper.GetAppPath() + "\\Layout\\Ekran-" + AktifKasiyer.Adi + ".xml");
+                layoutControl1.RestoreLayoutFromXml(IOHelper.GetAppPath() + "/Layout/Ekran-" + AktifKasiyer.Adi + ".xml");
             }
 
             pnlOdeme.LoadButtons();

@@ -1,10 +1,7 @@
 using HizliSatis.Core;
 
-using HizliSatis.Service.Interface;
 
-using HizliSatis.UI.Core;
 
-using HizliSatis.UI.Core.Model;
 
 using DevExpress.XtraReports.UI;
 
