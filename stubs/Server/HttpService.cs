@@ -19,8 +19,15 @@ namespace StubServer {
             new Thread(Loop) { IsBackground = true }.Start();
         }
 
-        /// <summary>Answers one request: path without leading slash, method, JSON body (or null).</summary>
+        /// <summary>Answers one request: path without leading slash, method, JSON body (or null).
+        /// A <see cref="Reply"/> result sets the status code.</summary>
         protected abstract object Handle(string path, string method, JToken body, HttpListenerRequest request);
+
+        /// <summary>A body sent with a status code other than 200.</summary>
+        protected class Reply {
+            public int Status;
+            public object Body;
+        }
 
         void Loop() {
             while (_listener.IsListening) {
@@ -39,11 +46,12 @@ namespace StubServer {
                 using (var reader = new StreamReader(context.Request.InputStream, Encoding.UTF8)) body = reader.ReadToEnd();
                 var json = string.IsNullOrWhiteSpace(body) ? null : JToken.Parse(body);
                 var result = Handle(context.Request.Url.AbsolutePath.Trim('/'), context.Request.HttpMethod, json, context.Request);
+                if (result is Reply reply) { status = reply.Status; result = reply.Body; }
                 text = result as string ?? JsonConvert.SerializeObject(result);
             }
             catch (Exception ex) {
                 status = ex is FileNotFoundException ? 404 : 500;
-                text = JsonConvert.SerializeObject(new { error = ex.Message });
+                text = JsonConvert.SerializeObject(new { success = false, message = ex.Message });
             }
             var data = Encoding.UTF8.GetBytes(text);
             context.Response.StatusCode = status;

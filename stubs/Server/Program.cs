@@ -1,7 +1,8 @@
 /*
- * Stand-in server (not the real ERP): one process on 127.0.0.1 holding the ERP data service
- * (HTTP, SQLite database made from erp.sql). Ports come from the arguments:
- *   StubServer.exe --erp 8090 [--db erp.db3]
+ * Stand-in server (not the real ERP): one process on 127.0.0.1 holding the ERP data service and
+ * the program's web API (HTTP, sharing one SQLite database made from erp.sql) and the licence
+ * server (HTTP, refuses everything). Ports come from the arguments; each service is optional:
+ *   StubServer.exe --erp 8090 [--api 8091] [--lisans 8092] [--db erp.db3]
  */
 using System;
 using System.Collections.Generic;
@@ -23,10 +24,12 @@ namespace StubServer {
             var options = new Dictionary<string, string>();
             for (int i = 0; i + 1 < args.Length; i += 2) options[args[i].TrimStart('-')] = args[i + 1];
             var services = new List<IDisposable>();
-            string db;
-            options.TryGetValue("db", out db);
-            if (options.ContainsKey("erp"))
-                services.Add(new ErpService(int.Parse(options["erp"]), new ErpDatabase(db ?? "erp.db3")));
+            string path;
+            options.TryGetValue("db", out path);
+            var db = options.ContainsKey("erp") || options.ContainsKey("api") ? new ErpDatabase(path ?? "erp.db3") : null;
+            if (options.ContainsKey("erp")) services.Add(new ErpService(int.Parse(options["erp"]), db));
+            if (options.ContainsKey("api")) services.Add(new WebApiService(int.Parse(options["api"]), db));
+            if (options.ContainsKey("lisans")) services.Add(new LisansService(int.Parse(options["lisans"])));
             return new Host(services);
         }
 

@@ -12,7 +12,7 @@ namespace HizliSatis.Tests {
     public class TestEnvironment : IDisposable {
         public static readonly string BaseDirectory = AppDomain.CurrentDomain.BaseDirectory;
         public readonly string WorkFolder = Path.Combine(Path.GetTempPath(), "hizlisatis-test-" + Guid.NewGuid().ToString("N"));
-        public readonly int ErpPort = FreePort();
+        public readonly int ErpPort = FreePort(), ApiPort = FreePort(), LisansPort = FreePort();
         IDisposable _server;
 
         public TestEnvironment() {
@@ -20,12 +20,15 @@ namespace HizliSatis.Tests {
             Directory.SetCurrentDirectory(WorkFolder);
             SettingsManager.AppSettings = null;
             SettingsManager.AppSettings.ApiUrl = $"http://127.0.0.1:{ErpPort}/";
+            SettingsManager.AppSettings.WebApiUrl = $"http://127.0.0.1:{ApiPort}/";
+            SettingsManager.AppSettings.LisansUrl = $"http://127.0.0.1:{LisansPort}/";
             SettingsManager.AppSettings.SrvSifre = "srv";
             SettingsManager.Save();
         }
 
         public void StartServer() {
-            _server = StubServer.Program.Start(new[] { "--erp", ErpPort.ToString(), "--db", Path.Combine(WorkFolder, "erp.db3") });
+            _server = StubServer.Program.Start(new[] { "--erp", ErpPort.ToString(), "--api", ApiPort.ToString(),
+                "--lisans", LisansPort.ToString(), "--db", Path.Combine(WorkFolder, "erp.db3") });
         }
 
         public static int FreePort() {

@@ -1,0 +1,54 @@
+/*
+ * IApiService over HTTP: customer balance, documents and prices go to the ERP data service
+ * (AppSettings.ApiUrl), promotions and product images to the web API (AppSettings.WebApiUrl).
+ * A failed call gives null (or false), as the callers expect.
+ */
+using System;
+using System.Collections.Generic;
+using HizliSatis.Core.Dto;
+using HizliSatis.Core.Helper;
+using HizliSatis.Data.Entities;
+using HizliSatis.Service.Dto;
+using HizliSatis.Service.Interfaces;
+using HizliSatis.Service.Response;
+
+namespace HizliSatis.Service {
+    public class ApiService : IApiService {
+        static string Erp(string path) => ApiClient.Url(SettingsManager.AppSettings.ApiUrl, path);
+        static string Web(string path) => ApiClient.Url(SettingsManager.AppSettings.WebApiUrl, path);
+
+        static T Dene<T>(Func<T> call) where T : class {
+            try { return call(); }
+            catch (Exception) { return null; }
+        }
+
+        public List<PromosyonTanim> GetPromotionDefinitions(DateTime since) {
+            return Dene(() => ApiClient.Call<List<PromosyonTanim>>(Web("api/promotions?since=" + Uri.EscapeDataString(since.ToString("s"))), null, method: "GET"));
+        }
+
+        public CariBakiyeDto GetCustomerBalance(string cariKodu) {
+            if (string.IsNullOrEmpty(cariKodu)) return null;
+            return Dene(() => ApiClient.Call<CariBakiyeDto>(Erp("api/cari/bakiye"), new { CariKodu = cariKodu }));
+        }
+
+        public ApiResponse<int> SaveInvoice(MikroEvrakDto evrak) {
+            return Dene(() => ApiClient.Call<ApiResponse<int>>(Erp("api/evrak"), evrak));
+        }
+
+        public Tuple<bool, string> FiyatGuncelle(string stokKodu, int birimNo, decimal fiyat, int depoNo) {
+            try {
+                var sonuc = ApiClient.Call<ApiResponse<object>>(Erp("api/fiyat"), new {
+                    StokKodu = stokKodu, BirimNo = birimNo, ListeNo = SettingsManager.AppSettings.FiyatListeNo, DepoNo = depoNo, Fiyat = fiyat
+                });
+                return Tuple.Create(sonuc.success, sonuc.message);
+            }
+            catch (Exception ex) {
+                return Tuple.Create(false, ex.Message);
+            }
+        }
+
+        public string GetProductImage(string barcode) {
+            return Dene(() => ApiClient.Call<string>(Web("api/product/image?barcode=" + Uri.EscapeDataString(barcode ?? "")), null, method: "GET"));
+        }
+    }
+}
