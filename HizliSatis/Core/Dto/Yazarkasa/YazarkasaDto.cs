@@ -5,7 +5,7 @@
 using System;
 using System.Collections.Generic;
 using HizliSatis.Core.Dto;
-using HizliSatis.Data.Entities;
+using HizliSatis.Core.Helper;
 
 namespace HizliSatis.Core.Dto.Yazarkasa {
     public class MethodResult<T> {
