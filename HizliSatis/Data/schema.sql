@@ -1,0 +1,365 @@
+-- Schema of the till database db.sdf (SQLite). Applied by the program when it creates db.sdf.
+-- Tables are named as the entity classes in HizliSatis.Data.Entities; foreign keys are not enforced.
+
+CREATE TABLE Stok (
+    Id INTEGER PRIMARY KEY AUTOINCREMENT,
+    Kodu TEXT,
+    Adi TEXT,
+    Birim1Adi TEXT,
+    Birim2Adi TEXT,
+    Birim3Adi TEXT,
+    Birim2Katsayi DECIMAL(18,6) NOT NULL DEFAULT 0,
+    Birim3Katsayi DECIMAL(18,6) NOT NULL DEFAULT 0,
+    Birim1Agirlik DECIMAL(18,6) NOT NULL DEFAULT 0,
+    Birim2Agirlik DECIMAL(18,6) NOT NULL DEFAULT 0,
+    Birim3Agirlik DECIMAL(18,6) NOT NULL DEFAULT 0,
+    KdvDep INTEGER NOT NULL DEFAULT 0,
+    SatisiDursun BIT NOT NULL DEFAULT 0,
+    Pasif BIT NOT NULL DEFAULT 0,
+    TartilanUrun BIT NOT NULL DEFAULT 0,
+    KasadaFiyatBelirlenir BIT NOT NULL DEFAULT 0,
+    IskontoYapilamaz BIT NOT NULL DEFAULT 0,
+    DetayTakipSekli INTEGER NOT NULL DEFAULT 0,
+    IskontoKodu TEXT,
+    GekapKodu TEXT,
+    GekapKonusu TEXT,
+    Mensei TEXT,
+    Skt INTEGER NOT NULL DEFAULT 0,
+    YerliUretim BIT NOT NULL DEFAULT 0,
+    AnaGrupKodu TEXT,
+    AltGrupKodu TEXT,
+    AnaSaglayiciKodu TEXT,
+    UreticiKodu TEXT,
+    ReyonKodu TEXT,
+    AmbalajKodu TEXT,
+    MarkaKodu TEXT,
+    MuhasebeGrupKodu TEXT,
+    SektorKodu TEXT,
+    UrunSorumlusuKodu TEXT,
+    KaliteKontrolKodu TEXT,
+    ModelKodu TEXT,
+    SezonKodu TEXT,
+    AnaHammaddeKodu TEXT,
+    KategoriKodu TEXT
+);
+CREATE TABLE Barkod (
+    Id INTEGER PRIMARY KEY AUTOINCREMENT,
+    StokId INTEGER NOT NULL DEFAULT 0 REFERENCES Stok(Id),
+    Barkodu TEXT,
+    BirimNo INTEGER NOT NULL DEFAULT 0,
+    PartiKodu TEXT,
+    LotNo INTEGER NOT NULL DEFAULT 0
+);
+CREATE TABLE Fiyat (
+    Id INTEGER PRIMARY KEY AUTOINCREMENT,
+    StokId INTEGER NOT NULL DEFAULT 0 REFERENCES Stok(Id),
+    FiyatListeNo INTEGER NOT NULL DEFAULT 0,
+    DepoNo INTEGER NOT NULL DEFAULT 0,
+    BirimNo INTEGER NOT NULL DEFAULT 0,
+    DovizCinsi TINYINT NOT NULL DEFAULT 0,
+    Fiyati DECIMAL(18,6) NOT NULL DEFAULT 0
+);
+CREATE TABLE PartiLot (
+    Id INTEGER PRIMARY KEY AUTOINCREMENT,
+    StokKodu TEXT,
+    PartiKodu TEXT,
+    LotNo INTEGER NOT NULL DEFAULT 0,
+    SonKullanmaTarihi DATETIME
+);
+CREATE TABLE StokSeriNo (
+    Id INTEGER PRIMARY KEY AUTOINCREMENT,
+    StokKodu TEXT,
+    SeriNo TEXT,
+    Satildi BIT NOT NULL DEFAULT 0
+);
+CREATE TABLE StokGrupTanitim (
+    Id INTEGER PRIMARY KEY AUTOINCREMENT,
+    Tip INTEGER NOT NULL DEFAULT 0,
+    Kod TEXT,
+    Isim TEXT
+);
+CREATE TABLE Vergi (
+    Id INTEGER PRIMARY KEY AUTOINCREMENT,
+    No TINYINT NOT NULL DEFAULT 0,
+    DepartmanNo INTEGER,
+    Adi TEXT,
+    Oran DECIMAL(18,6) NOT NULL DEFAULT 0,
+    Fiyat DECIMAL(18,6) NOT NULL DEFAULT 0,
+    [Limit] DECIMAL(18,6) NOT NULL DEFAULT 0
+);
+CREATE TABLE DovizKur (
+    Id INTEGER PRIMARY KEY AUTOINCREMENT,
+    Tarih DATETIME,
+    DovizCinsi TINYINT NOT NULL DEFAULT 0,
+    Kur DECIMAL(18,6) NOT NULL DEFAULT 0
+);
+CREATE TABLE BarkodParametre (
+    Id INTEGER PRIMARY KEY AUTOINCREMENT,
+    Flag TEXT,
+    KodUzunluk INTEGER NOT NULL DEFAULT 0,
+    IcerikUzunluk INTEGER NOT NULL DEFAULT 0,
+    Bolen DECIMAL(18,6) NOT NULL DEFAULT 0,
+    Carpan DECIMAL(18,6) NOT NULL DEFAULT 0,
+    Icerik INTEGER NOT NULL DEFAULT 0
+);
+CREATE TABLE IskontoTanim (
+    Id INTEGER PRIMARY KEY AUTOINCREMENT,
+    StokIskontoKodu TEXT,
+    CariIskontoKodu TEXT,
+    OdemePlanNo INTEGER NOT NULL DEFAULT 0,
+    Oran1 DECIMAL(18,6) NOT NULL DEFAULT 0,
+    Oran2 DECIMAL(18,6) NOT NULL DEFAULT 0,
+    Oran3 DECIMAL(18,6) NOT NULL DEFAULT 0
+);
+CREATE TABLE PaketTanim (
+    Id INTEGER PRIMARY KEY AUTOINCREMENT,
+    Kodu TEXT,
+    PaketIsmi TEXT
+);
+CREATE TABLE Paket (
+    Id INTEGER PRIMARY KEY AUTOINCREMENT,
+    PaketKodu TEXT,
+    StokKodu TEXT,
+    Miktar DECIMAL(18,6) NOT NULL DEFAULT 0,
+    Fiyat DECIMAL(18,6) NOT NULL DEFAULT 0
+);
+CREATE TABLE Cari (
+    Id INTEGER PRIMARY KEY AUTOINCREMENT,
+    Kodu TEXT,
+    Adi TEXT,
+    Soyadi TEXT,
+    DovizCinsi TINYINT NOT NULL DEFAULT 0,
+    DovizCinsi1 TINYINT NOT NULL DEFAULT 0,
+    DovizCinsi2 TINYINT NOT NULL DEFAULT 0,
+    PerakendeCari BIT NOT NULL DEFAULT 0,
+    EFaturaAktif BIT NOT NULL DEFAULT 0,
+    EFaturaTarih DATETIME,
+    EPostaAdresi TEXT,
+    IskontoKodu TEXT,
+    IskontoOrani DECIMAL(18,6) NOT NULL DEFAULT 0,
+    KampanyaKodu TEXT,
+    Kilitli BIT NOT NULL DEFAULT 0,
+    VergiDaireAdi TEXT,
+    VergiDaireKodu TEXT,
+    VergiNo TEXT,
+    OdemePlanNo INTEGER NOT NULL DEFAULT 0,
+    FiyatListeNo INTEGER NOT NULL DEFAULT 0
+);
+CREATE TABLE Adres (
+    Id INTEGER PRIMARY KEY AUTOINCREMENT,
+    CariId INTEGER NOT NULL DEFAULT 0 REFERENCES Cari(Id),
+    No INTEGER NOT NULL DEFAULT 0,
+    Adres1 TEXT,
+    Adres2 TEXT,
+    IL TEXT,
+    Ilce TEXT,
+    PostaKodu TEXT,
+    Telefon1 TEXT,
+    Telefon2 TEXT,
+    EFaturaAlias TEXT
+);
+CREATE TABLE Kullanici (
+    Id INTEGER PRIMARY KEY AUTOINCREMENT,
+    No INTEGER NOT NULL DEFAULT 0,
+    Adi TEXT,
+    UzunAdi TEXT,
+    Sifre TEXT,
+    Email TEXT,
+    Pasif BIT NOT NULL DEFAULT 0,
+    SrvYetkilisi BIT NOT NULL DEFAULT 0
+);
+CREATE TABLE Satici (
+    Id INTEGER PRIMARY KEY AUTOINCREMENT,
+    Kodu TEXT,
+    Adi TEXT,
+    Email TEXT,
+    Tipi INTEGER NOT NULL DEFAULT 0
+);
+CREATE TABLE Firma (
+    Id INTEGER PRIMARY KEY AUTOINCREMENT,
+    FirmaNo INTEGER NOT NULL DEFAULT 0,
+    SubeNo INTEGER NOT NULL DEFAULT 0,
+    Unvan1 TEXT,
+    Unvan2 TEXT,
+    Mahalle TEXT,
+    Cadde TEXT,
+    Sokak TEXT,
+    Semt TEXT,
+    AptNo TEXT,
+    DaireNo TEXT,
+    IL TEXT,
+    Ilce TEXT,
+    Telefon1 TEXT,
+    Telefon2 TEXT,
+    VergiDaire TEXT,
+    VergiNo TEXT
+);
+CREATE TABLE Kasa (
+    Id INTEGER PRIMARY KEY AUTOINCREMENT,
+    Kodu TEXT,
+    Adi TEXT,
+    DovizCinsi TINYINT NOT NULL DEFAULT 0
+);
+CREATE TABLE Banka (
+    Id INTEGER PRIMARY KEY AUTOINCREMENT,
+    Kodu TEXT,
+    Adi TEXT,
+    DovizCinsi TINYINT NOT NULL DEFAULT 0
+);
+CREATE TABLE Evrak (
+    Id INTEGER PRIMARY KEY AUTOINCREMENT,
+    EvrakTip TINYINT NOT NULL DEFAULT 0,
+    BelgeNo TEXT,
+    Tarih DATETIME,
+    MusteriId INTEGER NOT NULL DEFAULT 0 REFERENCES Cari(Id),
+    AdresNo INTEGER NOT NULL DEFAULT 0,
+    KullaniciId INTEGER NOT NULL DEFAULT 0,
+    SaticiId INTEGER NOT NULL DEFAULT 0,
+    DovizCinsi INTEGER NOT NULL DEFAULT 0,
+    AraToplam DECIMAL(18,6) NOT NULL DEFAULT 0,
+    Indirim DECIMAL(18,6) NOT NULL DEFAULT 0,
+    Vergi DECIMAL(18,6) NOT NULL DEFAULT 0,
+    GenelToplam DECIMAL(18,6) NOT NULL DEFAULT 0,
+    Tahsilat DECIMAL(18,6) NOT NULL DEFAULT 0,
+    ParaUstu DECIMAL(18,6) NOT NULL DEFAULT 0,
+    Masraf DECIMAL(18,6) NOT NULL DEFAULT 0,
+    Aciklama TEXT,
+    ETTN TEXT,
+    EArsivSeri TEXT,
+    EArsivSira INTEGER NOT NULL DEFAULT 0,
+    EArsivVkn TEXT,
+    EArsivAdi TEXT,
+    EArsivSoyadi TEXT,
+    Aktarildi BIT NOT NULL DEFAULT 0
+);
+CREATE TABLE Hareket (
+    Id INTEGER PRIMARY KEY AUTOINCREMENT,
+    EvrakId INTEGER NOT NULL DEFAULT 0 REFERENCES Evrak(Id),
+    SatirNo INTEGER NOT NULL DEFAULT 0,
+    StokId INTEGER NOT NULL DEFAULT 0,
+    StokKodu TEXT,
+    StokAdi TEXT,
+    Barkod TEXT,
+    Birim TEXT,
+    BirimNo INTEGER NOT NULL DEFAULT 0,
+    BirimKatsayi DECIMAL(18,6) NOT NULL DEFAULT 0,
+    Miktar DECIMAL(18,6) NOT NULL DEFAULT 0,
+    Fiyat DECIMAL(18,6) NOT NULL DEFAULT 0,
+    Tutar DECIMAL(18,6) NOT NULL DEFAULT 0,
+    KdvOrani DECIMAL(18,6) NOT NULL DEFAULT 0,
+    KdvDep INTEGER NOT NULL DEFAULT 0,
+    IndirimTutari1 DECIMAL(18,6) NOT NULL DEFAULT 0,
+    IndirimTutari2 DECIMAL(18,6) NOT NULL DEFAULT 0,
+    IndirimTutari3 DECIMAL(18,6) NOT NULL DEFAULT 0,
+    DovizCinsi TINYINT NOT NULL DEFAULT 0,
+    DovizFiyati DECIMAL(18,6) NOT NULL DEFAULT 0,
+    DovizKur DECIMAL(18,6) NOT NULL DEFAULT 0,
+    SeriNolar TEXT,
+    PartiKodu TEXT,
+    LotNo INTEGER NOT NULL DEFAULT 0,
+    DepoNo INTEGER NOT NULL DEFAULT 0,
+    FiyatListeNo INTEGER NOT NULL DEFAULT 0,
+    ReferansId INTEGER NOT NULL DEFAULT 0,
+    PaketUrun BIT NOT NULL DEFAULT 0,
+    GekapKodu TEXT,
+    GekapKonusu TEXT,
+    Tarih DATETIME
+);
+CREATE TABLE HareketPromosyon (
+    Id INTEGER PRIMARY KEY AUTOINCREMENT,
+    EvrakId INTEGER NOT NULL DEFAULT 0 REFERENCES Evrak(Id),
+    HareketId INTEGER NOT NULL DEFAULT 0,
+    PromosyonKodu TEXT,
+    UygulananAdet DECIMAL(18,6) NOT NULL DEFAULT 0,
+    IndirimTutari DECIMAL(18,6) NOT NULL DEFAULT 0,
+    OdemeTipineBagliPromosyon BIT NOT NULL DEFAULT 0
+);
+CREATE TABLE Odeme (
+    Id INTEGER PRIMARY KEY AUTOINCREMENT,
+    EvrakId INTEGER NOT NULL DEFAULT 0 REFERENCES Evrak(Id),
+    OdemeTipi INTEGER NOT NULL DEFAULT 0,
+    Tip INTEGER NOT NULL DEFAULT 0,
+    HesapKodu TEXT,
+    KarsiHesapKodu TEXT,
+    Tarih DATETIME,
+    Tutar DECIMAL(18,6) NOT NULL DEFAULT 0,
+    DovizCinsi TINYINT NOT NULL DEFAULT 0,
+    DovizKuru DECIMAL(18,6) NOT NULL DEFAULT 0,
+    DovizTutari DECIMAL(18,6) NOT NULL DEFAULT 0,
+    YazarkasaPosBankaId INTEGER NOT NULL DEFAULT 0
+);
+CREATE TABLE IptalHareket (
+    Id INTEGER PRIMARY KEY AUTOINCREMENT,
+    Tarih DATETIME,
+    Tip INTEGER NOT NULL DEFAULT 0,
+    Kullanici TEXT,
+    MusteriUnvani TEXT,
+    StokAdi TEXT,
+    Barkodu TEXT,
+    Birim TEXT,
+    Miktar DECIMAL(18,6) NOT NULL DEFAULT 0
+);
+CREATE TABLE DegisimFisi (
+    Id INTEGER PRIMARY KEY AUTOINCREMENT,
+    EvrakId INTEGER NOT NULL DEFAULT 0 REFERENCES Evrak(Id),
+    Barkod TEXT,
+    Tarih DATETIME,
+    SonGecerlilikTarihi DATETIME
+);
+CREATE TABLE KasaTahsilatTediye (
+    Id INTEGER PRIMARY KEY AUTOINCREMENT,
+    BelgeNo TEXT,
+    Tarih DATETIME,
+    CariKod TEXT,
+    Tutar DECIMAL(18,6) NOT NULL DEFAULT 0,
+    EvrakTip TINYINT NOT NULL DEFAULT 0,
+    OdemeTip TINYINT NOT NULL DEFAULT 0,
+    Aciklama TEXT,
+    Aktarildi BIT NOT NULL DEFAULT 0
+);
+CREATE TABLE PromosyonTanim (
+    Id INTEGER PRIMARY KEY AUTOINCREMENT,
+    Kodu TEXT,
+    Aciklama TEXT,
+    GrupKodu TEXT,
+    PromosyonTipi INTEGER NOT NULL DEFAULT 0,
+    AltPromosyonTipi INTEGER NOT NULL DEFAULT 0,
+    Deger DECIMAL(18,6) NOT NULL DEFAULT 0,
+    KriterMiktar DECIMAL(18,6) NOT NULL DEFAULT 0,
+    KriterTutar DECIMAL(18,6) NOT NULL DEFAULT 0,
+    BaslangicTarihi DATETIME,
+    BitisTarihi DATETIME,
+    OdemeTipiNakit BIT NOT NULL DEFAULT 0,
+    OdemeTipiKrediKarti BIT NOT NULL DEFAULT 0,
+    OdemeTipiYemekFisi BIT NOT NULL DEFAULT 0,
+    Pasif BIT NOT NULL DEFAULT 0
+);
+CREATE TABLE PromosyonKriterUrun (
+    Id INTEGER PRIMARY KEY AUTOINCREMENT,
+    PromosyonKodu TEXT,
+    StokKodu TEXT
+);
+CREATE TABLE PromosyonUrun (
+    Id INTEGER PRIMARY KEY AUTOINCREMENT,
+    PromosyonKodu TEXT,
+    StokKodu TEXT,
+    Miktar DECIMAL(18,6) NOT NULL DEFAULT 0
+);
+CREATE TABLE PromosyonCari (
+    Id INTEGER PRIMARY KEY AUTOINCREMENT,
+    PromosyonKodu TEXT,
+    CariKodu TEXT
+);
+
+CREATE INDEX IX_Barkod_StokId ON Barkod (StokId);
+CREATE INDEX IX_Fiyat_StokId ON Fiyat (StokId);
+CREATE INDEX IX_Adres_CariId ON Adres (CariId);
+CREATE INDEX IX_Evrak_MusteriId ON Evrak (MusteriId);
+CREATE INDEX IX_Hareket_EvrakId ON Hareket (EvrakId);
+CREATE INDEX IX_HareketPromosyon_EvrakId ON HareketPromosyon (EvrakId);
+CREATE INDEX IX_Odeme_EvrakId ON Odeme (EvrakId);
+CREATE INDEX IX_DegisimFisi_EvrakId ON DegisimFisi (EvrakId);
+CREATE INDEX IX_Stok_Kodu ON Stok (Kodu);
+CREATE INDEX IX_Barkod_Barkodu ON Barkod (Barkodu);
+CREATE INDEX IX_Cari_Kodu ON Cari (Kodu);
+CREATE INDEX IX_Hareket_StokId ON Hareket (StokId);
