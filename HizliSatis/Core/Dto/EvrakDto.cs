@@ -65,16 +65,9 @@ namespace HizliSatis.Core.Dto {
         public string GekapKodu { get; set; }
         public string GekapKonusu { get; set; }
         public DateTime Tarih { get; set; }
-        public List<LinePromotionDto> Promosyonlar { get; set; } = new List<LinePromotionDto>();
+        public List<HareketPromosyon> Promosyonlar { get; set; } = new List<HareketPromosyon>();
     }
 
-    /// <summary>A promotion applied to a line.</summary>
-    public class LinePromotionDto {
-        public PromosyonTanim Promosyon { get; set; }
-        public bool OdemeTipineBagliPromosyon { get; set; }
-        public decimal UygulananAdet { get; set; }
-        public decimal IndirimTutari { get; set; }
-    }
 
     /// <summary>A payment taken on the receipt.</summary>
     public class PaymentDto {

@@ -114,33 +114,6 @@ namespace HizliSatis.Core.Helper {
         [Description("Ana Menü")] ANA_MENU
     }
 
-    public enum DetayTakipSekilleri {
-        [Description("Yok")] Yok = 0,
-        [Description("Seri No")] SeriNo = 1,
-        [Description("Lot")] Lot = 2,
-        [Description("Lot (Yarı Zorunlu)")] LotYZ = 3
-    }
-
-    public enum PromosyonTipleri {
-        [Description("Miktar")] MIKTAR = 0,
-        [Description("Tutar")] TUTAR = 1
-    }
-
-    public enum AltPromosyonTipleri {
-        [Description("Tutar Üzerinden Yüzde")] TUTAR_UZERINDEN_YUZDE = 0,
-        [Description("Birim Fiyat")] BIRIM_FIYAT = 1,
-        [Description("Birim Fiyat Üzerinden Yüzde")] BIRIM_FIYAT_UZERINDEN_YUZDE = 2,
-        [Description("Aynı Ücretli Adet Başına")] AYNI_UCRETLI_ADET_BASINA = 3,
-        [Description("Sonraki Alışveriş")] SONRAKI_ALISVERIS = 4
-    }
-
-    /// <summary>What the value part of a weighing/price barcode holds.</summary>
-    public enum BarkodIcerik {
-        [Description("Miktar")] MIKTAR = 0,
-        [Description("Fiyat")] FIYAT = 1,
-        [Description("Tutar")] TUTAR = 2
-    }
-
     /// <summary>The data kinds the sync service imports; each has its own last sync date (SyncHelper).</summary>
     public enum SyncTypes {
         [Description("Stok")] Stok,

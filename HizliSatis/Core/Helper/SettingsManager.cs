@@ -130,6 +130,8 @@ namespace HizliSatis.Core.Helper {
         public string TeraziPort { get; set; }
         public string TeraziPath { get; set; }
         public string CekmecePort { get; set; }
+        /// <summary>The pole display's port (LcdHelper).</summary>
+        public string DisplayPort { get; set; }
         public DisplayTipleri DisplayModeli { get; set; } = DisplayTipleri.Yok;
 
         // Sync and transfer
