@@ -219,7 +219,7 @@ namespace DevExpress.XtraGrid.Views.Grid {
             }
             if (kez == 1 && c.ColumnEdit is RepositoryItemButtonEdit be && be.Buttons.Count > 0) {
                 var menu = new ContextMenuStrip();
-                foreach (var b in be.Buttons) menu.Items.Add(b.Caption ?? "...", null, (s, a) => be.RaiseButtonClick(new ButtonPressedEventArgs(b)));
+                foreach (var b in be.Buttons) menu.Items.Add(b.Caption ?? "...", null, (s, a) => be.RaiseButtonClick(be, new ButtonPressedEventArgs(b)));
                 menu.Show(dgv, dgv.PointToClient(Cursor.Position));
             }
             RowCellClick?.Invoke(this, new RowCellClickEventArgs(me, e.RowIndex, c, GetRowCellValue(e.RowIndex, c)));
