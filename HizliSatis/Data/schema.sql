@@ -164,6 +164,7 @@ CREATE TABLE Kullanici (
     Adi TEXT,
     UzunAdi TEXT,
     Sifre TEXT,
+    PasswordSalt TEXT,
     Email TEXT,
     Pasif BIT NOT NULL DEFAULT 0,
     SrvYetkilisi BIT NOT NULL DEFAULT 0

@@ -51,6 +51,8 @@ namespace HizliSatis.Data.Entities {
         public string Adi { get; set; }
         public string UzunAdi { get; set; }
         public string Sifre { get; set; }
+        /// <summary>The password the ERP sign-in takes (KasiyerDto.PasswordSalt).</summary>
+        public string PasswordSalt { get; set; }
         public string Email { get; set; }
         public bool Pasif { get; set; }
         public bool SrvYetkilisi { get; set; }

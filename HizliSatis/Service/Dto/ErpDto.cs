@@ -1,8 +1,8 @@
 /*
  * Rows and records exchanged with the ERP: the till settings row of HIZLI_SATIS_KASA_AYARLARI
  * (card type 672), the card envelope, the answers of the program's count and company queries,
- * licence list items and the sales document sent by SaveInvoice. Lower-case names are the ERP's
- * column and JSON names.
+ * licence list items, the sales document sent by SaveInvoice and lookup list items. Lower-case
+ * names are the ERP's column and JSON names.
  */
 using System.Collections.Generic;
 using HizliSatis.Core.Helper;
@@ -76,5 +76,12 @@ namespace HizliSatis.Service.Dto {
         public JObject Evrak { get; set; }
         public List<JObject> Satirlar { get; set; }
         public List<JObject> Odemeler { get; set; }
+    }
+
+    /// <summary>An ERP code with its name, as the sync service's lookup lists give it.</summary>
+    public class LookupItem {
+        public string Value { get; set; }
+        public string Name { get; set; }
+        public string DisplayName => string.IsNullOrEmpty(Value) ? Name : Value + " - " + Name;
     }
 }
