@@ -67,12 +67,27 @@ namespace DevExpress.XtraEditors {
         public override string Text {
             get => base.Text;
             set {
+                if (OnWindowThread(() => Text = value)) return;
                 raw = value ?? "";
                 var links = new List<(int start, int length, string link)>();
                 base.Text = allowHtml ? HtmlText.Strip(raw, links) : raw;
                 Links.Clear();
-                foreach (var l in links) Links.Add(l.start, l.length, l.link);
+                foreach (var l in links) if (l.length > 0) Links.Add(l.start, l.length, l.link); // an empty link has nothing to click
             }
+        }
+        protected override void SetVisibleCore(bool value) { if (!OnWindowThread(() => SetVisibleCore(value))) base.SetVisibleCore(value); }
+        protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified) {
+            if (!OnWindowThread(() => SetBoundsCore(x, y, width, height, specified))) base.SetBoundsCore(x, y, width, height, specified);
+        }
+        /// <summary>Callers may change the label (or lay out its panel) from a worker thread (CheckForIllegalCrossThreadCalls
+        /// off). The change is run on the thread of the window the label is in: there the link pieces, which a new text or
+        /// size rebuilds, are whole before a paint, and a label shown for the first time gets its handle on that thread.</summary>
+        bool OnWindowThread(MethodInvoker change) {
+            Control c = this;
+            while (c != null && !c.IsHandleCreated) c = c.Parent;
+            if (c == null || !c.InvokeRequired) return false;
+            c.Invoke(change);
+            return true;
         }
         protected override void OnLinkClicked(LinkLabelLinkClickedEventArgs e) {
             base.OnLinkClicked(e);

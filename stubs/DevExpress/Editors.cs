@@ -180,6 +180,11 @@ namespace DevExpress.XtraEditors {
                 buttonPanel.Controls.Add(btn);
             }
         }
+        /// <summary>The buttons keep the editor's height (a caption needs some 22 pixels to show).</summary>
+        protected override void OnSizeChanged(EventArgs e) {
+            base.OnSizeChanged(e);
+            foreach (Control b in buttonPanel.Controls) b.Height = Math.Max(Height, 20);
+        }
         /// <summary>Acts as if the user pressed the button.</summary>
         public virtual void PerformClick(EditorButton button) {
             var args = new ButtonPressedEventArgs(button);
@@ -262,7 +267,9 @@ namespace DevExpress.XtraEditors {
         protected override RepositoryItem CreateProperties() => new RepositoryItemPictureEdit();
         public new RepositoryItemPictureEdit Properties => (RepositoryItemPictureEdit)base.Properties;
         public Image Image { get => box.Image; set { box.Image = value; SetEditValueFromUser(value); } }
-        public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; }
+        DevExpress.Utils.Svg.SvgImage svgImage;
+        /// <summary>The vector image is not drawn here; setting one takes the place of the shown raster image.</summary>
+        public DevExpress.Utils.Svg.SvgImage SvgImage { get => svgImage; set { svgImage = value; box.Image = value == null ? EditValue as Image : null; } }
         protected override void OnEditValueSet() => box.Image = EditValue as Image;
         protected override void OnPropertiesChanged() {
             var m = Properties.SizeMode;

@@ -1,10 +1,12 @@
 /*
  * The HelpDesk's sign-in form: shows whether the data service answered at start and asks for the
- * service (SRV) password before the main window opens.
+ * service (SRV) password before the main window (frmMain) opens. It stays hidden as the program's main form;
+ * closing frmMain ends the program.
  */
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using HizliSatis.Core.DataAccess;
 using HizliSatis.Core.Helper;
 
 namespace HizliSatis.HelpDesk.Forms {
@@ -41,6 +43,15 @@ namespace HizliSatis.HelpDesk.Forms {
                 return;
             }
             Hide();
+            try {
+                // The till database is made on first use; make it before frmMain looks for db.sdf.
+                using (Veritabani.Ac()) { }
+                new frmMain().Show();
+            }
+            catch (Exception ex) {
+                MessageBox.Show(ex.Message, "HelpDesk", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                Show();
+            }
         }
     }
 }

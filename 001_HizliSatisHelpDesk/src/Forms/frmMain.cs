@@ -178,16 +178,16 @@ namespace HizliSatis.HelpDesk.Forms
 
             if (File.Exists("db.sdf"))
             {
-                TxtDatabase.Text = Path.Combine(Application.StartupPath, "db.sdf");
+                TxtDatabase.Text = Path.GetFullPath("db.sdf");
             }
             if (File.Exists("settings.json"))
             {
-                TxtSettings.Text = Path.Combine(Application.StartupPath, "settings.json");
+                TxtSettings.Text = Path.GetFullPath("settings.json");
                 SetStatusBarMessages();
             }
             if (File.Exists("Log.db3"))
             {
-                TxtLogDb.Text = Path.Combine(Application.StartupPath, "Log.db3");
+                TxtLogDb.Text = Path.GetFullPath("Log.db3");
                 btnShowLog.Enabled = true;
             }
             else
