@@ -19,6 +19,9 @@ namespace HizliSatis.Tests {
                 var sync = IocBuilder.Instance.Resolve<ISyncService>();
                 var mesajlar = new List<string>();
                 sync.OnSyncEvent += (s, e) => mesajlar.Add(e.Message);
+                var client = new ApiClient();
+                // The sample products were changed long before this sync, not in its own second.
+                client.Query<object>("UPDATE STOKLAR SET degisiklik_tarihi = '2020-01-01'");
 
                 sync.Start(true);
 
@@ -35,7 +38,6 @@ namespace HizliSatis.Tests {
                 Assert.Equal("STK001", new UnitOfWork().Repository<PromosyonUrun>().FindAll().Single().StokKodu);
                 Assert.DoesNotContain(mesajlar, m => m.Contains("aktarılamadı"));
 
-                var client = new ApiClient();
                 client.Query<object>("INSERT INTO STOKLAR (kod, adi, vergi_no) VALUES ('STK005', 'Çay 1 kg', 4)");
                 client.Query<object>("INSERT INTO BARKODLAR (barkod, stok_kodu) VALUES ('8690000000059', 'STK005')");
                 client.Query<object>("INSERT INTO FIYATLAR (stok_kodu, liste_no, fiyat) VALUES ('STK005', 1, 120)");
