@@ -54,7 +54,12 @@ namespace HizliSatis.UI
                 var files = IOHelper.GetFiles(IOHelper.GetAppPath(), "PrintLayout", "*.frm");
                 // Example: with 3 .frm files found, the count plus one gives 4, formatted "00" as
                 // Evrak_04.frm.
-                panel.Report.SaveLayout(Path.Combine(IOHelper.GetAppPath(), "PrintLayout", "Evrak_" + (files.Count + 1).ToString("00") + ".frm"));
+                // The next number whose file is not there yet (the count alone can name an existing file),
+                // kept as the report's Tag so that later saves of this layout overwrite it.
+                var no = files.Count + 1;
+                while (File.Exists(Path.Combine(IOHelper.GetAppPath(), "PrintLayout", "Evrak_" + no.ToString("00") + ".frm"))) no++;
+                panel.Report.Tag = "Evrak_" + no.ToString("00") + ".frm";
+                panel.Report.SaveLayout(Path.Combine(IOHelper.GetAppPath(), "PrintLayout", panel.Report.Tag.ToString()));
             }
 
             panel.ReportState = ReportState.Saved;

@@ -52,7 +52,12 @@ namespace HizliSatis.UI
             {
                 var files = IOHelper.GetFiles(IOHelper.GetAppPath(), "PrintLayout", "*.prk");
                 // Example: no .prk files yet gives a count of 0 and the name Park_01.prk.
-                panel.Report.SaveLayout(Path.Combine(IOHelper.GetAppPath(), "PrintLayout", "Park_" + (files.Count + 1).ToString("00") + ".prk"));
+                // The next number whose file is not there yet (the count alone can name an existing file),
+                // kept as the report's Tag so that later saves of this layout overwrite it.
+                var no = files.Count + 1;
+                while (File.Exists(Path.Combine(IOHelper.GetAppPath(), "PrintLayout", "Park_" + no.ToString("00") + ".prk"))) no++;
+                panel.Report.Tag = "Park_" + no.ToString("00") + ".prk";
+                panel.Report.SaveLayout(Path.Combine(IOHelper.GetAppPath(), "PrintLayout", panel.Report.Tag.ToString()));
             }
 
 

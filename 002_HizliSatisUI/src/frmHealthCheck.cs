@@ -97,6 +97,8 @@ public partial class frmHealthCheck : XtraForm
 
         // Every step inside this task runs off the UI thread. The steps run strictly in the order
         // written, and each one appends its rows before the next starts.
+        try
+        {
         await Task.Run(() =>
         {
             lblInfo.Text = "Server erişimi kontrol ediliyor...";
@@ -148,9 +150,16 @@ public partial class frmHealthCheck : XtraForm
             // grid groups the rows by Category.
             gridHealthCheckResult.DataSource = _healthChecks;
         });
+        }
+        catch (Exception ex)
+        {
+            // A check that throws ends the run with an error row; the overlay still closes.
+            _healthChecks.Add(HealthCheck.Add($"Kontroller tamamlanamadı: {ex.Message}", "Uygulama", false, StatusTypes.Error));
+            gridHealthCheckResult.DataSource = _healthChecks;
+        }
 
-        // This line is reached only after the awaited task completes. If a check throws outside
-        // its own try block, the await rethrows before this line.
+        // This line is reached after the awaited task completes, or after the catch above when a
+        // check threw outside its own try block.
         SplashScreenManager.CloseOverlayForm(splashScreen);
     }
 
@@ -211,7 +220,7 @@ public partial class frmHealthCheck : XtraForm
         byte[] buffer = new byte[32];
 
         var reply = myPing.Send(
-            SettingsManager.AppSettings.ApiUrl.Replace("http://", "").Split(':')[0],
+            new Uri(SettingsManager.AppSettings.ApiUrl).Host,
             5000,
             buffer,
             pingOptions
@@ -533,7 +542,16 @@ public partial class frmHealthCheck : XtraForm
         gridSqlResult.DataSource = null;
         gridSqlResult.DataMember = null;
         viewSqlResult.Columns.Clear();
-        sqlDataSource1.Fill();
+        try
+        {
+            sqlDataSource1.Fill();
+        }
+        catch (Exception ex)
+        {
+            // A query the database refuses is shown, not left to end the program.
+            XtraMessageBox.Show(ex.Message, "Hata", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            return;
+        }
         gridSqlResult.DataSource = sqlDataSource1;
         // DataMember is set to the query name so that the grid shows that result table. It is
         // skipped when the builder added no query.

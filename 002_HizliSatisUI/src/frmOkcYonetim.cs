@@ -93,10 +93,13 @@ namespace HizliSatis.UI
             SplashScreenManager.ShowDefaultWaitForm("Lütfen Bekleyiniz...", $"{department.DepartmanAdi} departmanı tanımlanıyor.");
 
             var dep = _uow.Vergiler.FindOne(s => s.DepartmanNo == department.DepartmanNo);
-            dep.No = department.KdvNo;
-            dep.Fiyat = department.Fiyat;
-            dep.Limit = department.Limit;
-            _uow.SaveChanges();
+            if (dep != null) // a tax without a department number is loaded as 0 and has no record to update
+            {
+                dep.No = department.KdvNo;
+                dep.Fiyat = department.Fiyat;
+                dep.Limit = department.Limit;
+                _uow.SaveChanges();
+            }
 
             var upd = _yazarkasaService.SetDepartman(department);
 

@@ -67,6 +67,8 @@ namespace DevExpress.XtraEditors {
         public override string Text {
             get => base.Text;
             set {
+                // Written from another thread (as Windows allows): handed to the label's own thread.
+                if (IsHandleCreated && InvokeRequired) { Invoke((MethodInvoker)(() => Text = value)); return; }
                 raw = value ?? "";
                 var links = new List<(int start, int length, string link)>();
                 base.Text = allowHtml ? HtmlText.Strip(raw, links) : raw;

@@ -306,6 +306,7 @@ namespace DevExpress.XtraEditors {
         public new RepositoryItemProgressBar Properties => (RepositoryItemProgressBar)base.Properties;
         public int Position { get => bar.Value; set => EditValue = value; }
         protected override void OnEditValueSet() {
+            if (IsHandleCreated && InvokeRequired) { Invoke((MethodInvoker)OnEditValueSet); return; }
             int v = Convert.ToInt32(EditValue ?? 0);
             bar.Value = Math.Max(bar.Minimum, Math.Min(bar.Maximum, v));
             bar.Refresh();

@@ -56,6 +56,7 @@ namespace System.Data.SqlServerCe {
 
         protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel) => _sqlite.BeginTransaction();
         protected override DbCommand CreateDbCommand() => _sqlite.CreateCommand();
+        public override DataTable GetSchema(string collectionName) => _sqlite.GetSchema(collectionName);
 
         protected override void Dispose(bool disposing) {
             if (disposing) _sqlite.Dispose();

@@ -51,7 +51,8 @@ namespace DevExpress.XtraGrid.Columns {
         public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
         public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
         public GridColumnImageOptions ImageOptions { get; } = new GridColumnImageOptions();
-        public RepositoryItem ColumnEdit { get; set; }
+        RepositoryItem columnEdit;
+        public RepositoryItem ColumnEdit { get => columnEdit; set { columnEdit = value; Degisti(); } }
         public UnboundColumnType UnboundType { get; set; }
         public object Tag { get; set; }
 

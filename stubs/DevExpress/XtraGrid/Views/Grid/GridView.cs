@@ -172,7 +172,7 @@ namespace DevExpress.XtraGrid.Views.Grid {
             if (!(k.Tag is GridColumn c)) e.Value = Secili(e.RowIndex);
             else if (r == null) e.Value = null;
             else if (k is DataGridViewCheckBoxColumn) e.Value = GetRowCellValue(e.RowIndex, c) is bool b && b;
-            else if (k is DataGridViewImageColumn) e.Value = GetRowCellValue(e.RowIndex, c) as Image;
+            else if (k is DataGridViewImageColumn) e.Value = c.ColumnEdit is RepositoryItemImageComboBox ic ? ic.GetImage(GetRowCellValue(e.RowIndex, c)) : GetRowCellValue(e.RowIndex, c) as Image;
             else if (k is DataGridViewButtonColumn) e.Value = string.Join(" | ", ((RepositoryItemButtonEdit)c.ColumnEdit).Buttons.Select(b => b.Caption));
             else e.Value = Goruntu(r, c);
         }
@@ -222,9 +222,27 @@ namespace DevExpress.XtraGrid.Views.Grid {
                 foreach (var b in be.Buttons) menu.Items.Add(b.Caption ?? "...", null, (s, a) => be.RaiseButtonClick(be, new ButtonPressedEventArgs(b)));
                 menu.Show(dgv, dgv.PointToClient(Cursor.Position));
             }
+            if (kez == 1 && Listeli(c) && OptionsBehavior.Editable && c.OptionsColumn.AllowEdit) Listele(e.RowIndex, c);
             RowCellClick?.Invoke(this, new RowCellClickEventArgs(me, e.RowIndex, c, GetRowCellValue(e.RowIndex, c)));
             RowClick?.Invoke(this, new RowClickEventArgs(me, e.RowIndex));
             if (kez == 2) OnDoubleClick(me);
+        }
+
+        /// <summary>Lookup and combo box editors: the cell shows the value's text and a click offers the choices.</summary>
+        static bool Listeli(GridColumn c) => c.ColumnEdit is RepositoryItemLookUpEditBase || c.ColumnEdit is RepositoryItemComboBox && !(c.ColumnEdit is RepositoryItemImageComboBox);
+
+        void Listele(int satir, GridColumn c) {
+            var menu = new ContextMenuStrip();
+            if (c.ColumnEdit is RepositoryItemLookUpEditBase le) {
+                var kolonlar = (le as RepositoryItemLookUpEdit)?.Columns.Where(k => k.Visible).Select(k => k.FieldName).ToList();
+                foreach (var r in le.GetRows()) {
+                    var metin = kolonlar != null && kolonlar.Count > 0 ? string.Join("  ", kolonlar.Select(k => le.GetRowValue(r, k))) : le.GetDisplayText(le.GetRowValue(r, le.ValueMember));
+                    var deger = le.GetRowValue(r, le.ValueMember);
+                    menu.Items.Add(metin, null, (s, a) => SetRowCellValue(satir, c, deger));
+                }
+            }
+            else foreach (var i in ((RepositoryItemComboBox)c.ColumnEdit).Items) menu.Items.Add(Convert.ToString(i), null, (s, a) => SetRowCellValue(satir, c, i));
+            if (menu.Items.Count > 0) menu.Show(dgv, dgv.PointToClient(Cursor.Position));
         }
 
         /// <summary>Sets the shown columns (rebuilt only when the shown set or order changed) and the rows.</summary>
@@ -248,11 +266,17 @@ namespace DevExpress.XtraGrid.Views.Grid {
                 dgv.SelectionMode = OptionsSelection.MultiSelect && OptionsSelection.MultiSelectMode == GridMultiSelectMode.CellSelect
                     ? DataGridViewSelectionMode.CellSelect : DataGridViewSelectionMode.FullRowSelect;
                 if (RowHeight > 0) dgv.RowTemplate.Height = RowHeight;
+                else {
+                    // As the real grid does: rows grow to the largest cell font (text taller than the row is not drawn).
+                    var yazi = Columns.Select(c => c.AppearanceCell.Font).Concat(new[] { Appearance.Row.Font, dgv.Font }).Where(f => f != null).Max(f => f.Height);
+                    dgv.RowTemplate.Height = Math.Max(22, yazi + 7);
+                }
 
                 var gorunen = Columns.Gorunenler();
                 var simdiki = dgv.Columns.Cast<DataGridViewColumn>().Select(k => k.Tag).Where(t => t != null).ToList();
                 bool kutu = dgv.ColumnCount > 0 && dgv.Columns[0].Tag == null;
-                bool yeniden = kutu != KutuSecimi || !simdiki.SequenceEqual(gorunen);
+                bool yeniden = kutu != KutuSecimi || !simdiki.SequenceEqual(gorunen)
+                    || dgv.Columns.Cast<DataGridViewColumn>().Any(k => k.Tag is GridColumn c && k.GetType() != KolonTuru(c));
                 if (yeniden) {
                     dgv.RowCount = 0;
                     dgv.Columns.Clear();
@@ -265,7 +289,7 @@ namespace DevExpress.XtraGrid.Views.Grid {
                     k.MinimumWidth = Math.Max(2, c.MinWidth);
                     if (c.Width > 0) k.Width = Math.Max(c.Width, k.MinimumWidth);
                     k.ReadOnly = !OptionsBehavior.Editable || !c.OptionsColumn.AllowEdit || Ozellik(c.FieldName) == null || Ozellik(c.FieldName).IsReadOnly
-                        || k is DataGridViewButtonColumn;
+                        || k is DataGridViewButtonColumn || Listeli(c);
                     if (c.AppearanceHeader.Font != null) k.HeaderCell.Style.Font = c.AppearanceHeader.Font;
                     var hiz = Hiza(c.AppearanceHeader.TextOptions.HAlignment);
                     if (hiz != DataGridViewContentAlignment.NotSet) k.HeaderCell.Style.Alignment = hiz;
@@ -278,13 +302,17 @@ namespace DevExpress.XtraGrid.Views.Grid {
             OdakGoster();
         }
 
-        DataGridViewColumn KolonYap(GridColumn c) {
+        static Type KolonTuru(GridColumn c) {
             var tip = c.ColumnType;
             tip = Nullable.GetUnderlyingType(tip) ?? tip;
-            DataGridViewColumn k = c.ColumnEdit is RepositoryItemButtonEdit ? new DataGridViewButtonColumn()
-                : tip == typeof(bool) ? new DataGridViewCheckBoxColumn()
-                : typeof(Image).IsAssignableFrom(tip) ? new DataGridViewImageColumn()
-                : (DataGridViewColumn)new DataGridViewTextBoxColumn();
+            return c.ColumnEdit is RepositoryItemButtonEdit && !Listeli(c) && !(c.ColumnEdit is RepositoryItemImageComboBox) ? typeof(DataGridViewButtonColumn)
+                : tip == typeof(bool) ? typeof(DataGridViewCheckBoxColumn)
+                : typeof(Image).IsAssignableFrom(tip) || c.ColumnEdit is RepositoryItemImageComboBox ? typeof(DataGridViewImageColumn)
+                : typeof(DataGridViewTextBoxColumn);
+        }
+
+        DataGridViewColumn KolonYap(GridColumn c) {
+            var k = (DataGridViewColumn)Activator.CreateInstance(KolonTuru(c));
             k.Tag = c;
             k.Name = c.Name;
             k.SortMode = DataGridViewColumnSortMode.NotSortable;

@@ -1,0 +1,139 @@
+// The till tools as the main menu (frmAnaMenu) opens them: register departments, the health check, a layout designer.
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraReports.UserDesigner;
+using HizliSatis.Core.Dto;
+using HizliSatis.Core.Helper;
+using HizliSatis.Service;
+using HizliSatis.UI;
+using Newtonsoft.Json.Linq;
+using StubServer;
+using Xunit;
+
+namespace HizliSatis.Tests {
+    public class ToolsTests {
+        class Durum : TcpYazarkasaService {
+            public JToken Oku() => Gonder<JToken>("DURUM").ResultValue;
+        }
+
+        static T Alan<T>(object o, string ad) => (T)o.GetType().GetField(ad, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+
+        static void Tikla(Control kap, string metin) =>
+            Hepsi(kap).OfType<Button>().First(b => b.Text == metin && b.Visible).PerformClick();
+
+        static System.Collections.Generic.IEnumerable<Control> Hepsi(Control c) => new[] { c }.Concat(c.Controls.Cast<Control>().SelectMany(Hepsi));
+
+        /// <summary>Clicks a menu entry that opens T modally, runs the steps on T once it shows, then closes it.</summary>
+        static void Ac<T>(frmAnaMenu menu, string metin, Action<T> adimlar) where T : Form {
+            Exception hata = null;
+            var zamanlayici = new Timer { Interval = 100 };
+            zamanlayici.Tick += (s, e) => {
+                var f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
+                if (f == null) return;
+                zamanlayici.Stop();
+                try { adimlar(f); } catch (Exception ex) { hata = ex; }
+                foreach (var acik in Application.OpenForms.Cast<Form>().Where(x => x != menu).ToList()) acik.Close();
+            };
+            zamanlayici.Start();
+            Tikla(menu, metin); // the first "Yeni" is the sale document's
+            zamanlayici.Dispose();
+            if (hata != null) throw new Exception(hata.Message, hata);
+        }
+
+        /// <summary>The register type is read when IocBuilder's container is built (once per process): this gives
+        /// IocBuilder.Instance a container built from the current settings, and puts the old one back afterwards.</summary>
+        sealed class Kapsayici : IDisposable {
+            static readonly FieldInfo Alan = typeof(IocBuilder).GetField("container", BindingFlags.NonPublic | BindingFlags.Instance);
+            readonly object onceki = Alan.GetValue(IocBuilder.Instance);
+            public Kapsayici() => Alan.SetValue(IocBuilder.Instance, Alan.GetValue(Activator.CreateInstance(typeof(IocBuilder), true)));
+            public void Dispose() => Alan.SetValue(IocBuilder.Instance, onceki);
+        }
+
+        /// <summary>An SRV user signed in, the register paired; the previous session comes back afterwards.</summary>
+        sealed class Oturum : IDisposable {
+            readonly KasiyerDto kullanici = LogonHelper.User;
+            readonly bool eslestirildi = ActiveSession.YazarkasaEslestirildi;
+            public Oturum() {
+                LogonHelper.User = new KasiyerDto { Adi = "SRV", SrvYetkilisi = true };
+                ActiveSession.YazarkasaEslestirildi = true;
+            }
+            public void Dispose() {
+                LogonHelper.User = kullanici;
+                ActiveSession.YazarkasaEslestirildi = eslestirildi;
+            }
+        }
+
+        [Fact]
+        public void OkcYonetim_SendsTheErpTaxesAsDepartmentsToTheRegister() {
+            using (var env = new TestEnvironment()) {
+                env.StartServer();
+                int port = TestEnvironment.FreePort();
+                SettingsManager.AppSettings.YazarkasaTipi = YazarkasaTipleri.Hugin;
+                SettingsManager.AppSettings.YazarkasaIP = "127.0.0.1";
+                SettingsManager.AppSettings.YazarkasaPort = port.ToString();
+                using (new Oturum())
+                using (var yazarkasa = new YazarkasaStandIn(port))
+                using (new Kapsayici())
+                using (var menu = new frmAnaMenu()) {
+                    menu.Show();
+                    Ac<frmOkcYonetim>(menu, "Ökc Yönetimi", f => {
+                        Tikla(f, "Departmanları Yeniden Yükle");
+                        // Each department gets the register's VAT slot of its rate, as picked in the grid.
+                        var view = Alan<GridView>(f, "viewDepartman");
+                        var kdvler = Alan<System.Collections.Generic.List<YazarkasaKdvDto>>(f, "_yazarkasaKdvList");
+                        Assert.Equal(4, view.RowCount);
+                        for (int i = 0; i < view.RowCount; i++)
+                            view.SetRowCellValue(i, "KdvNo", kdvler.Single(k => k.Value == (int)view.GetRowCellValue(i, "KdvOran")).Index);
+                        Tikla(f, "Ökc Departman Güncelle");
+                    });
+                    var departmanlar = (JArray)new Durum().Oku()["Departmanlar"];
+                    Assert.Equal(new[] { "KDV %0", "KDV %1", "KDV %10", "KDV %20" }, departmanlar.Select(d => (string)d["DepartmanAdi"]));
+                    Assert.Equal(new[] { 0, 1, 2, 3 }, departmanlar.Select(d => (int)d["KdvNo"]));
+                }
+            }
+        }
+
+        [Fact]
+        public void HealthCheck_ListsAFailedDataServiceCheckAsAnError() {
+            using (new TestEnvironment()) // no ERP data service answers
+            using (new Oturum()) {
+                using (var menu = new frmAnaMenu()) {
+                    menu.Show();
+                    Ac<frmHealthCheck>(menu, "Uygulama Kontrolü", f => {
+                        Tikla(f, "Başlat");
+                        var grid = Alan<DevExpress.XtraGrid.GridControl>(f, "gridHealthCheckResult");
+                        for (int i = 0; i < 600 && grid.DataSource == null; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+                        var view = (GridView)grid.MainView;
+                        int satir = Enumerable.Range(0, view.RowCount).Single(i => ((HealthCheck)view.GetRow(i)).Category == "Data Servis");
+                        Assert.Equal("Data servise bağlanılamıyor", ((HealthCheck)view.GetRow(satir)).Message);
+                        Assert.Equal("Hata", view.GetRowCellDisplayText(satir, view.Columns["StatusIcon"]));
+                    });
+                }
+            }
+        }
+
+        [Fact]
+        public void LayoutSavedInTheDesigner_IsWrittenUnderPrintLayout_AndNamedInTheSettings() {
+            using (new TestEnvironment())
+            using (new Oturum()) {
+                using (var menu = new frmAnaMenu()) {
+                    menu.Show();
+                    Ac<XRDesignForm>(menu, "Yeni", f => {
+                        var panel = f.DesignMdiController.ActiveDesignPanel;
+                        panel.Report.Bands[0].Controls.Add(new DevExpress.XtraReports.UI.XRLabel { Name = "lblBelgeNo", Text = "[BelgeNo]" });
+                        f.Controls.OfType<ToolStrip>().Single().Items.Cast<ToolStripItem>().Single(i => i.Text == "Farklı Kaydet").PerformClick();
+                    });
+                }
+                SettingsManager.AppSettings = null; // read back from settings.json
+                Assert.Equal("Evrak_01", SettingsManager.AppSettings.SatisEvrakDizaynAdi);
+                var report = new DevExpress.XtraReports.UI.XtraReport();
+                report.LoadLayout(Path.Combine("PrintLayout", SettingsManager.AppSettings.SatisEvrakDizaynAdi + ".frm"));
+                Assert.Contains(report.Bands[0].Controls.Cast<DevExpress.XtraReports.UI.XRControl>(), c => c.Name == "lblBelgeNo");
+            }
+        }
+    }
+}
