@@ -74,7 +74,7 @@ namespace HizliSatis.Service {
         /// <summary>Runs one import with the date literal of its last sync, then moves the last
         /// date on; an error is reported and leaves the date where it was.</summary>
         void Aktar(SyncTypes? tip, Func<string, int> islem) {
-            var ad = tip?.ToString() ?? "Kasa, banka, satıcı";
+            var ad = tip?.ToString() ?? "Kasa, banka, satıcı, grup";
             lock (kilit)
                 try {
                     var son = tip == null ? DateTime.MinValue : SyncHelper.Instance.GetLastDate(tip.Value);
@@ -181,8 +181,9 @@ namespace HizliSatis.Service {
             "SELECT no AS No, adi AS Adi, uzun_adi AS UzunAdi, sifre AS Sifre, sifre AS PasswordSalt, srv_yetkilisi AS SrvYetkilisi, pasif AS Pasif " +
             "FROM KULLANICILAR WHERE (kasiyer = 1 OR srv_yetkilisi = 1) AND degisiklik_tarihi >= " + t), k => k.No.ToString());
 
-        /// <summary>Cash and bank accounts and active sellers: whole tables, without a change date.</summary>
+        /// <summary>Cash and bank accounts, active sellers and product group names: whole tables, without a change date.</summary>
         int Hesaplar(string t) =>
+            Yaz(client.Query<StokGrupTanitim>("SELECT tip AS Tip, kod AS Kod, isim AS Isim FROM STOK_GRUPLARI"), g => g.Tip + "/" + g.Kod, g => true) +
             Yaz(client.Query<Kasa>("SELECT kod AS Kodu, adi AS Adi, doviz_cinsi AS DovizCinsi FROM KASALAR"), k => k.Kodu, k => true) +
             Yaz(client.Query<Banka>("SELECT kod AS Kodu, adi AS Adi, doviz_cinsi AS DovizCinsi FROM BANKALAR"), b => b.Kodu, b => true) +
             Yaz(client.Query<Satici>("SELECT kod AS Kodu, RTRIM(adi + ' ' + ISNULL(soyadi, '')) AS Adi FROM SATICILAR WHERE pasif = 0"), s => s.Kodu, s => true);

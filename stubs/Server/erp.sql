@@ -50,6 +50,7 @@ CREATE TABLE CARI_HAREKETLERI (no INTEGER PRIMARY KEY, cari_kodu TEXT NOT NULL, 
 
 -- Sellers, cash and bank accounts, cost centres, projects, exchange rates.
 CREATE TABLE SATICILAR (kod TEXT PRIMARY KEY, adi TEXT, soyadi TEXT, pasif INTEGER DEFAULT 0);
+CREATE TABLE STOK_GRUPLARI (tip INTEGER, kod TEXT, isim TEXT, PRIMARY KEY (tip, kod));
 CREATE TABLE KASALAR (kod TEXT PRIMARY KEY, adi TEXT, doviz_cinsi INTEGER DEFAULT 0);
 CREATE TABLE BANKALAR (kod TEXT PRIMARY KEY, adi TEXT, doviz_cinsi INTEGER DEFAULT 0);
 CREATE TABLE SORUMLULUK_MERKEZLERI (kod TEXT PRIMARY KEY, adi TEXT);
@@ -92,6 +93,7 @@ INSERT INTO DEPOLAR VALUES (1, 'Merkez Depo'), (2, 'Şube Depo');
 INSERT INTO DOVIZ_KURLARI VALUES (0, 'TL', date('now'), 1), (1, 'USD', date('now'), 32.5), (2, 'EUR', date('now'), 35.1);
 INSERT INTO VERGILER VALUES (1, 'KDV %0', 0, 1), (2, 'KDV %1', 1, 2), (3, 'KDV %10', 10, 3), (4, 'KDV %20', 20, 4);
 INSERT INTO FIYAT_LISTELERI VALUES (1, 'Perakende Satış');
+INSERT INTO STOK_GRUPLARI VALUES (0, 'GIDA', 'Gıda'), (0, 'MANAV', 'Manav'), (0, 'TEMIZLIK', 'Temizlik');
 INSERT INTO STOKLAR (kod, adi, kisa_adi, grup_kodu, vergi_no, tartilan) VALUES
     ('STK001', 'Süt 1 L', 'Süt', 'GIDA', 2, 0),
     ('STK002', 'Ekmek 250 g', 'Ekmek', 'GIDA', 2, 0),
