@@ -16,33 +16,20 @@ using System.Text;
 using System.Threading;
 
 namespace StubServer {
-    public class SeriCihaz : IDisposable {
+    public class SeriCihaz : TcpHizmet {
         public enum Turler { Terazi, Cekmece, Ekran }
 
         readonly Turler _tur;
-        readonly TcpListener _dinleyici;
         public decimal Agirlik { get; set; }
         public bool Sabit { get; set; } = true;
         public int AcilmaSayisi { get; private set; }
         public string Yazi { get; private set; } = "";
 
-        public SeriCihaz(Turler tur, int port) {
+        public SeriCihaz(Turler tur, int port) : base(port) {
             _tur = tur;
-            _dinleyici = new TcpListener(IPAddress.Loopback, port);
-            _dinleyici.Start();
-            new Thread(Kabul) { IsBackground = true }.Start();
         }
 
-        void Kabul() {
-            try {
-                while (true) {
-                    var istemci = _dinleyici.AcceptTcpClient();
-                    new Thread(() => Hizmet(istemci)) { IsBackground = true }.Start();
-                }
-            } catch (Exception) { } // stopped
-        }
-
-        void Hizmet(TcpClient istemci) {
+        protected override void Hizmet(TcpClient istemci) {
             using (istemci)
             try {
                 var akis = istemci.GetStream();
@@ -75,6 +62,5 @@ namespace StubServer {
             return "OK";
         }
 
-        public void Dispose() { _dinleyici.Stop(); }
     }
 }

@@ -16,8 +16,7 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
 namespace StubServer {
-    public class YazarkasaStandIn : IDisposable {
-        readonly TcpListener _dinleyici;
+    public class YazarkasaStandIn : TcpHizmet {
         readonly object _kilit = new object();
         readonly List<int> _kdvOranlari = new List<int> { 0, 1, 10, 20 };
         readonly JArray _odemeTipleri = JArray.FromObject(new[] { new { Index = 0, Adi = "NAKİT" }, new { Index = 1, Adi = "KREDİ KARTI" }, new { Index = 2, Adi = "YEMEK KARTI" } });
@@ -25,22 +24,10 @@ namespace StubServer {
         readonly JArray _fisler = new JArray();
         JObject _acikFis;
 
-        public YazarkasaStandIn(int port) {
-            _dinleyici = new TcpListener(IPAddress.Loopback, port);
-            _dinleyici.Start();
-            new Thread(Kabul) { IsBackground = true }.Start();
+        public YazarkasaStandIn(int port) : base(port) {
         }
 
-        void Kabul() {
-            try {
-                while (true) {
-                    var istemci = _dinleyici.AcceptTcpClient();
-                    new Thread(() => Hizmet(istemci)) { IsBackground = true }.Start();
-                }
-            } catch (Exception) { } // stopped
-        }
-
-        void Hizmet(TcpClient istemci) {
+        protected override void Hizmet(TcpClient istemci) {
             using (istemci)
             try {
                 var akis = istemci.GetStream();
@@ -118,6 +105,5 @@ namespace StubServer {
         static JObject Tamam(JToken veri = null) => new JObject { ["Basarili"] = true, ["Veri"] = veri };
         static JObject Hata(string kod, string mesaj) => new JObject { ["Basarili"] = false, ["HataKodu"] = kod, ["HataMesaji"] = mesaj };
 
-        public void Dispose() { _dinleyici.Stop(); }
     }
 }
