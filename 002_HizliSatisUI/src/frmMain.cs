@@ -702,7 +702,8 @@ namespace HizliSatis.UI
                         AktifSaticiId = Int32.Parse(selectedSatici[0]);
                         pnlStatusBar.Satici = selectedSatici[1];
                     }
-                    return;
+                    else
+                        return;
                 }
             }
             if (pnlGrid.RowCount == 0)
@@ -781,7 +782,7 @@ namespace HizliSatis.UI
                             dovizCinsi = hesap.DovizCinsi;
                             if (ExchangeType != hesap.DovizCinsi)
                             {
-                                frmMesajDialog.ShowError(new[] { "Uyarı", "Seçilen kasanın döviz cinsi fiş ile uyumsuz!" });
+                                frmMesajDialog.ShowError(new[] { "Uyarı", "Seçilen bankanın döviz cinsi fiş ile uyumsuz!" });
                                 return;
                             }
                         }
@@ -1063,6 +1064,7 @@ namespace HizliSatis.UI
                 }
                 else
                 {
+                    SplashScreenManager.CloseForm(false);
                     frmMesajDialog.ShowError(new[] { "Uyarı", "İade Seri/Sıra no girilmesi zorunludur!" });
                     return;
                 }
@@ -1100,6 +1102,9 @@ namespace HizliSatis.UI
                     }
                     else
                     {
+                        var uow = IocBuilder.Instance.Resolve<IUnitOfWork>();
+                        uow.Evraklar.FindOne(x => x.Id == result.Id).Aktarildi = true;
+                        uow.SaveChanges();
                         op.Title = "Evrak Mikro'ya aktarıldı.";
                         SplashScreenManager.ShowFluentSplashScreen(op, null, this, false, false, false);
                     }
@@ -1360,7 +1365,9 @@ namespace HizliSatis.UI
 
         private void playSimpleSound()
         {
-            System.Media.SoundPlayer player = new System.Media.SoundPlayer(IOHelper.GetAppPath() + @"\Media\tileClickBeep.wav");
+            var yol = IOHelper.GetAppPath() + "/Media/tileClickBeep.wav";
+            if (!File.Exists(yol)) return;
+            System.Media.SoundPlayer player = new System.Media.SoundPlayer(yol);
             player.Play();
         }
 
@@ -1669,7 +1676,7 @@ namespace HizliSatis.UI
                 var stok = dataServis.GetUrun(barkod, AktifMusteri?.Id ?? 0, iade, fiyatListeNo, ExchangeType);
                 if (stok != null)
                 {
-                    if (tutarText)
+                    if (tutarText && stok.Fiyat != 0)
                     {
                         miktar = tutar / stok.Fiyat;
                     }
@@ -1840,7 +1847,6 @@ namespace HizliSatis.UI
                     if (barkodData != null)
                     {
                         UrunBul((barkodData.Miktar > 0 ? barkodData.Miktar.ToString() + "*" : "") + barkodData.Barkod, barkodData.Fiyat > 0 ? barkodData.Fiyat : -1m, tutar: barkodData.Tutar);
-                        playSimpleSound();
                     }
                     else
                     {
@@ -2410,7 +2416,7 @@ namespace HizliSatis.UI
             pnlGrid.ClearAll();
             pnlStokBilgi.Clear();
             pnlStokBilgi.ClearInput();
-            pnlStatusBar.Kasiyer = null;
+            pnlStatusBar.Kasiyer = AktifKasiyer;
             pnlStatusBar.CariBakiye = null;
             fiyatListeNo = -1;
 
@@ -2440,12 +2446,12 @@ namespace HizliSatis.UI
                 if (result == DialogResult.Yes)
                 {
                     var evrak = LastDocumentHelper.Instance.Get<EvrakDto>("evrak.json");
+                    AktifMusteri = evrak.Musteri;
                     foreach (var item in evrak.Lines)
                     {
                         UrunBul((item.Miktar + "*" + item.Barkod), item.Fiyat, fiyatSorgu: false);
                     }
                     pnlGrid.RefreshData();
-                    AktifMusteri = evrak.Musteri;
 
                 }
             }
@@ -2463,6 +2469,7 @@ namespace HizliSatis.UI
                     UrunBul((item.Miktar + "*" + item.Barkod), item.Fiyat, fiyatSorgu: false, parkEvrak: true, line: item);
                 }
                 AktifMusteri = evrak.Musteri;
+                pnlStokBilgi.ClearInput();
 
             }
         }
@@ -2491,6 +2498,7 @@ namespace HizliSatis.UI
             if (SettingsManager.AppSettings.BackUpCleanUp)
             {
                 var yol = IOHelper.Combine(IOHelper.GetAppPath(), "BackUp");
+                if (!Directory.Exists(yol)) return;
                 var backUpFiles = Directory.GetFiles(yol);
 
                 foreach (var file in backUpFiles)
@@ -2572,8 +2580,8 @@ namespace HizliSatis.UI
                 tileHizliTus.Groups[0].Items.Add(item);
                 item.ItemClick += (a, ddd) =>
                    {
-                       var miktar = pnlStokBilgi.GetText();
-                       UrunBul(miktar.Trim() + button.Barcode);
+                       var miktar = pnlStokBilgi.GetText().Trim().TrimEnd('*');
+                       UrunBul((miktar != "" ? miktar + "*" : "") + button.Barcode);
                    };
                 item.CheckedChanged += TileItem_CheckedChanged;
             }

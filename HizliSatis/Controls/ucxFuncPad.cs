@@ -14,21 +14,13 @@ namespace HizliSatis.Controls {
     public class ucxFuncPad : ucxTusPad<FunctionKeyDto> {
         static readonly (Functions fonksiyon, string adi, string butonAdi, Keys kisaYol)[] Tanimlar = {
             (Functions.SATIR_SIL, "Satır Sil", "SatirSil", Keys.F2),
-            (Functions.IPTAL, "Belge İptal", "BelgeIptal", Keys.F3),
-            (Functions.SATIR_DUZELT, "Satır İndirim", "SatirDuzelt", Keys.F4),
-            (Functions.KAPAT_DUZELT, "Kapat / Düzelt", "KapatDuzelt", Keys.F5),
+            (Functions.MUSTERI_SEC, "Müşteri Seç", "MusteriSec", Keys.F3),
+            (Functions.SATICI_SEC, "Satıcı Seç", "SaticiSec", Keys.F4),
             (Functions.URUN_BUL, "Ürün Bul", "UrunBul", Keys.F6),
             (Functions.EVRAK_BEKLEMEYE_AL, "Beklemeye Al", "BeklemeyeAl", Keys.F7),
-            (Functions.RAPORLAR, "Raporlar", "Raporlar", Keys.F8),
-            (Functions.KASA_HAREKET_EKLE, "Kasa Giriş / Çıkış", "KasaHareketEkle", Keys.F9),
-            (Functions.KASA_HAREKETLERI_RAPORU, "Kasa Hareketleri", "KasaHareketleriRaporu", Keys.Control | Keys.F9),
-            (Functions.KASA_ODEME, "Kasa Ödeme", "KasaOdeme", Keys.Control | Keys.O),
-            (Functions.KASA_TAHSILAT, "Kasa Tahsilat", "KasaTahsilat", Keys.Control | Keys.T),
             (Functions.YAZARKASA_PB_ISLEM_IPTAL, "Yazarkasa İşlem İptal", "YazarkasaIslemIptal", Keys.Control | Keys.Y),
-            (Functions.HIZLI_TUS_DUZENLE, "Hızlı Tuş Düzenle", "HizliTusDuzenle", Keys.Control | Keys.H),
             (Functions.EKRAN_DUZENI_DEGISTIR, "Ekran Düzeni", "EkranDuzeni", Keys.Control | Keys.E),
             (Functions.SENK_ZAMAN_SIFIRLAMA, "Senkron Sıfırla", "SenkZamanSifirla", Keys.Control | Keys.R),
-            (Functions.KASA_TABLETIM_OZELLIKLERI, "Yeni Ürün", "YeniUrun", Keys.Control | Keys.N),
             (Functions.ANA_MENU, "Ana Menü", "AnaMenu", Keys.Control | Keys.M)
         };
 

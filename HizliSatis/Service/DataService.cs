@@ -300,7 +300,8 @@ namespace HizliSatis.Service {
             "CASE b.BirimNo WHEN 2 THEN s.Birim2Adi WHEN 3 THEN s.Birim3Adi ELSE s.Birim1Adi END AS Birim, " +
             "CASE WHEN f.BirimNo = 2 OR IFNULL(b.BirimNo, 1) <> 2 OR s.Birim2Katsayi <= 0 THEN 1 ELSE s.Birim2Katsayi END * " +
             "CASE WHEN f.BirimNo = 3 OR IFNULL(b.BirimNo, 1) <> 3 OR s.Birim3Katsayi <= 0 THEN 1 ELSE s.Birim3Katsayi END * " +
-            "IFNULL(f.Fiyati, 0) AS Fiyat, IFNULL(f.DovizCinsi, 0) AS DovizCinsi, f.DepoNo " +
+            // * 1.0: always a real, as Dapper reads every row as the first one's type (10 would be an integer).
+            "IFNULL(f.Fiyati, 0) * 1.0 AS Fiyat, IFNULL(f.DovizCinsi, 0) AS DovizCinsi, f.DepoNo " +
             "FROM Stok s LEFT JOIN Barkod b ON b.StokId = s.Id " +
             // The barcode unit's own price, else the base unit's (multiplied by the unit's factor above).
             "LEFT JOIN Fiyat f ON f.Id = (SELECT x.Id FROM Fiyat x WHERE x.StokId = s.Id AND x.FiyatListeNo = @liste AND x.DepoNo IN (0, @depo) " +

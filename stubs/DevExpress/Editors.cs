@@ -37,6 +37,12 @@ namespace DevExpress.XtraEditors {
         public FormBorderEffect FormBorderEffect { get; set; }
         public bool EnableAcrylicAccent { get; set; }
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
+
+        /// <summary>mono maximizes a window only under a window manager that supports it: a maximized form fills the screen's working area.</summary>
+        protected override void OnLoad(EventArgs e) {
+            if (WindowState == FormWindowState.Maximized) Bounds = Screen.FromControl(this).WorkingArea;
+            base.OnLoad(e);
+        }
     }
 
     public class XtraUserControl : UserControl { }

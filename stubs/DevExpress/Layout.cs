@@ -163,8 +163,15 @@ namespace DevExpress.XtraLayout {
             base.OnResize(e);
             Rescale();
         }
+        /// <summary>The form's font autoscaling scales the children once more after OnResize: put them back.</summary>
+        protected override void OnLayout(LayoutEventArgs e) {
+            base.OnLayout(e);
+            Rescale();
+        }
+        bool rescaling;
         void Rescale() {
-            if (designSize.Width <= 0 || designSize.Height <= 0) return;
+            if (rescaling || designSize.Width <= 0 || designSize.Height <= 0) return;
+            rescaling = true;
             double kx = (double)Width / designSize.Width, ky = (double)Height / designSize.Height;
             SuspendLayout();
             foreach (var p in designBounds.Where(p => p.Key.Parent == this && p.Key.Dock == DockStyle.None)) {
@@ -172,6 +179,7 @@ namespace DevExpress.XtraLayout {
                 p.Key.Bounds = new Rectangle((int)(b.X * kx), (int)(b.Y * ky), (int)(b.Width * kx), (int)(b.Height * ky));
             }
             ResumeLayout();
+            rescaling = false;
         }
 
         /// <summary>Writes each item's name, bounds (at designer scale) and visibility.</summary>

@@ -106,8 +106,10 @@ namespace DevExpress.Utils {
     }
 
     /// <summary>Named images, kept in a WinForms ImageList.</summary>
-    public class ImageCollection : Component {
+    public class ImageCollection : Component, ISupportInitialize {
         readonly ImageList list = new ImageList { ColorDepth = ColorDepth.Depth32Bit };
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
         public ImageCollection() { }
         public ImageCollection(IContainer container) { container?.Add(this); }
         public Size ImageSize { get => list.ImageSize; set => list.ImageSize = value; }

@@ -111,7 +111,9 @@ namespace HizliSatis.Core.Helper {
         [Description("İade Yap")] IADE_YAP,
         [Description("Kasa Tabletim Özellikleri")] KASA_TABLETIM_OZELLIKLERI,
         [Description("Evrak Beklemeye Al")] EVRAK_BEKLEMEYE_AL,
-        [Description("Ana Menü")] ANA_MENU
+        [Description("Ana Menü")] ANA_MENU,
+        [Description("Müşteri Seç")] MUSTERI_SEC,
+        [Description("Satıcı Seç")] SATICI_SEC
     }
 
     /// <summary>The data kinds the sync service imports; each has its own last sync date (SyncHelper).</summary>
