@@ -15,6 +15,14 @@ namespace HizliSatis.Tests {
         public readonly int ErpPort = FreePort(), ApiPort = FreePort(), LisansPort = FreePort();
         IDisposable _server;
 
+        /// <summary>IocBuilder picks the register service once per process: every test gets the TCP one (Hugin), which
+        /// reaches the register stand-in at AppSettings.YazarkasaIP/YazarkasaPort.</summary>
+        static TestEnvironment() {
+            SettingsManager.AppSettings = new AppSettings { YazarkasaTipi = YazarkasaTipleri.Hugin };
+            var _ = IocBuilder.Instance;
+            SettingsManager.AppSettings = null;
+        }
+
         public TestEnvironment() {
             Directory.CreateDirectory(WorkFolder);
             Directory.SetCurrentDirectory(WorkFolder);

@@ -1,0 +1,250 @@
+// The till's sales screen (frmMain) as Program builds it, on a db.sdf synced from the stand-in ERP, with the register
+// stand-in: keys are pressed in its input box, dialogs are answered by a timer as a cashier would.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraReports.UI;
+using HizliSatis.Controls;
+using HizliSatis.Controls.Events;
+using HizliSatis.Core.DataAccess;
+using HizliSatis.Core.Dto;
+using HizliSatis.Core.Helper;
+using HizliSatis.Data.Entities;
+using HizliSatis.Service;
+using HizliSatis.UI;
+using Newtonsoft.Json.Linq;
+using StubServer;
+using Xunit;
+
+namespace HizliSatis.Tests {
+    public class SalesTests {
+        class Durum : TcpYazarkasaService {
+            public JToken Oku() => Gonder<JToken>("DURUM").ResultValue;
+        }
+
+        /// <summary>A till: work folder, stand-in ERP, register, scale and drawer, and the open sales screen.</summary>
+        class Kasa : IDisposable {
+            readonly TestEnvironment env = new TestEnvironment();
+            public readonly YazarkasaStandIn Yazarkasa;
+            public readonly SeriCihaz Terazi, Cekmece;
+            public frmMain Form;
+            public readonly List<string> Mesajlar = new List<string>();
+            /// <summary>Answers a dialog other than a message or the payment summary; true when it did.</summary>
+            public Func<Form, bool> Yanitla = f => false;
+            readonly Timer zamanlayici = new Timer { Interval = 100 };
+
+            public Kasa(Action<ApiClient> erp = null) {
+                env.StartServer();
+                var a = SettingsManager.AppSettings;
+                int kasaPort = TestEnvironment.FreePort(), teraziPort = TestEnvironment.FreePort(), cekmecePort = TestEnvironment.FreePort();
+                Yazarkasa = new YazarkasaStandIn(kasaPort);
+                Terazi = new SeriCihaz(SeriCihaz.Turler.Terazi, teraziPort);
+                Cekmece = new SeriCihaz(SeriCihaz.Turler.Cekmece, cekmecePort);
+                a.YazarkasaTipi = YazarkasaTipleri.Hugin;
+                a.YazarkasaIP = "127.0.0.1";
+                a.YazarkasaPort = kasaPort.ToString();
+                a.TeraziPort = "127.0.0.1:" + teraziPort;
+                a.CekmecePort = "127.0.0.1:" + cekmecePort;
+                a.KasaNo = 1;
+                a.PesinCariKodu = "PESIN";
+                a.NakitKasaKodu = "K01";
+                a.FisLimiti = 100000;
+                a.SyncInterval = 0;
+                a.SatisEvrakDizaynAdi = "Fis";
+                a.VarsayilanYazici = "FisYazici";
+                a.BilgiFisiYazdirmaSorgu = OnayTip.Evet;
+                FisTasarimi("PrintLayout/Fis.frm");
+                erp?.Invoke(new ApiClient());
+                IocBuilder.Instance.Resolve<ISyncService>().Start(true);
+                var kasiyer = new DataService().GetKasiyerList().Single(k => k.Adi == "KASIYER1");
+                LogonHelper.User = kasiyer;
+                SettingsManager.ActiveUserId = kasiyer.Id;
+                SettingsManager.UserRoles = new List<UserRoleDto> { new UserRoleDto { UserId = kasiyer.Id, Role = new RoleDto { Authority = new AuthorityDto() } } };
+                zamanlayici.Tick += (s, e) => Cevapla();
+                zamanlayici.Start();
+                Form = new frmMain(kasiyer);
+                Form.Show();
+                Application.DoEvents();
+            }
+
+            static void FisTasarimi(string yol) {
+                var r = new XtraReport();
+                var detay = new DetailReportBand { DataMember = "Hareketler" };
+                detay.Bands.Add(new DetailBand { Controls = { Etiket("[StokAdi] + ' ' + [Miktar] + ' x ' + [Fiyat]") } });
+                r.Bands.AddRange(new Band[] { new ReportHeaderBand { Controls = { Etiket("'Belge No: ' + [BelgeNo]") } }, new DetailBand(), detay });
+                Directory.CreateDirectory("PrintLayout");
+                r.SaveLayout(yol);
+            }
+
+            static XRLabel Etiket(string ifade) {
+                var l = new XRLabel();
+                l.ExpressionBindings.Add(new ExpressionBinding("BeforePrint", "Text", ifade));
+                return l;
+            }
+
+            /// <summary>Messages are noted and confirmed, the payment summary sends the receipt on.</summary>
+            void Cevapla() {
+                foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList()) {
+                    if (f is frmMesajDialog) {
+                        Mesajlar.Add(string.Join(" ", Tum(f).OfType<Label>().Select(l => l.Text)));
+                        f.DialogResult = Tum(f).Any(c => c.Text == "Evet") ? DialogResult.Yes : DialogResult.OK;
+                    }
+                    else if (f is frmOdemeSonlandirma) f.DialogResult = DialogResult.OK;
+                    else Yanitla(f);
+                }
+            }
+
+            public static IEnumerable<Control> Tum(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Tum(x)));
+
+            public static void Tikla(Control c) => typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty });
+
+            public T Alan<T>(string ad) => (T)typeof(frmMain).GetField(ad, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);
+
+            /// <summary>Types the text in the input box and presses the key there.</summary>
+            public void Tus(Keys tus, string metin = "") {
+                var kutu = Tum(Alan<ucxStokBilgi>("pnlStokBilgi")).OfType<TextBox>().Single();
+                kutu.Text = metin;
+                typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(kutu, new object[] { new KeyEventArgs(tus) });
+                Application.DoEvents();
+            }
+
+            public void BelgeTuru(EvrakTipleri tur) {
+                var stokBilgi = Alan<ucxStokBilgi>("pnlStokBilgi");
+                var olay = (EventHandler<BelgeTurChangeEventArgs>)typeof(ucxStokBilgi).GetField("OnBelgeTurChangeEvent", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(stokBilgi);
+                olay(stokBilgi, new BelgeTurChangeEventArgs { BelgeTuru = tur });
+            }
+
+            public decimal Net => Form.pnlGrid.FisToplami - Form.pnlGrid.ToplamIndirim;
+
+            public JToken Fisler => new Durum().Oku()["Fisler"];
+
+            public void Dispose() {
+                Form.Close();
+                Form.Dispose();
+                zamanlayici.Dispose();
+                Yazarkasa.Dispose();
+                Terazi.Dispose();
+                Cekmece.Dispose();
+                env.Dispose();
+            }
+        }
+
+        [Fact]
+        public void BarcodeSalePaidInCash_IsSavedSentToTheRegisterAndPrinted() {
+            using (var kasa = new Kasa()) {
+                kasa.Tus(Keys.Enter, "8690000000028");
+                kasa.Tus(Keys.F10);
+
+                var uow = new UnitOfWork();
+                var evrak = uow.Evraklar.FindAll().Single();
+                Assert.True(evrak.Aktarildi);
+                Assert.Equal("Ekmek 250 g", uow.Hareketler.FindAll().Single(h => h.EvrakId == evrak.Id).StokAdi);
+                Assert.Equal(10m, uow.Odemeler.FindAll().Single(o => o.EvrakId == evrak.Id).Tutar);
+                var fis = Assert.Single(kasa.Fisler);
+                Assert.Equal(evrak.BelgeNo, (string)fis["BelgeNo"]);
+                Assert.Equal("8690000000028", (string)fis["Satirlar"].Single()["Barkod"]);
+                Assert.Contains("Ekmek 250 g 1 x 10", File.ReadAllText(Directory.GetFiles("Print").Single()));
+                Assert.Equal(1, kasa.Cekmece.AcilmaSayisi);
+                Assert.Equal(0, kasa.Form.pnlGrid.RowCount);
+            }
+        }
+
+        [Fact]
+        public void QuantityTimesBarcode_AWeighedProduct_AndAWeightBarcode_GiveTheirLines() {
+            using (var kasa = new Kasa()) {
+                new UnitOfWork().ExecuteQuery("INSERT INTO BarkodParametre (Flag, KodUzunluk, IcerikUzunluk, Bolen, Carpan, Icerik) VALUES ('27', 7, 5, 1000, 1, 0)");
+                SettingsManager.AppSettings.SatirBirlesirilsin = SatirBirlestirmeTipleri.SeriliKayit;
+                kasa.Terazi.Agirlik = 1.25m;
+
+                kasa.Tus(Keys.Enter, "3*8690000000011");
+                kasa.Tus(Keys.Enter, "2700003");
+                kasa.Tus(Keys.Enter, "270000301500");
+
+                var satirlar = kasa.Form.pnlGrid.Lines;
+                Assert.Equal(new[] { 3m, 1.25m, 1.5m }, satirlar.Select(s => s.Miktar));
+                Assert.Equal(new[] { 97.5m, 57.38m, 68.85m }, satirlar.Select(s => s.Tutar));
+            }
+        }
+
+        [Fact]
+        public void UnknownBarcode_ShowsItsMessage_AndAddsNothing() {
+            using (var kasa = new Kasa()) {
+                kasa.Tus(Keys.Enter, "1234");
+
+                Assert.Contains(kasa.Mesajlar, m => m.Contains("Ürün Bulunamadı !"));
+                Assert.Equal(0, kasa.Form.pnlGrid.RowCount);
+            }
+        }
+
+        [Fact]
+        public void CardPaymentAboveTheTotal_IsRefused() {
+            using (var kasa = new Kasa()) {
+                kasa.Alan<ucxOdemePad>("pnlOdeme").Payments.Single(p => p.OdemeTipi == PaymentTypes.BANKA_KREDI_KARTI).HesapKodu = "B01";
+                kasa.Tus(Keys.Enter, "8690000000028");
+
+                kasa.Tus(Keys.F11, "50");
+
+                Assert.Contains(kasa.Mesajlar, m => m.Contains("fiş tutarını aşmayacak tutar girmelisiniz"));
+                Assert.Empty(kasa.Form.pnlGrid.PaymentList);
+                Assert.Empty(new UnitOfWork().Evraklar.FindAll());
+            }
+        }
+
+        [Fact]
+        public void ControlledReturn_AddsThePickedLinesOfAnEarlierReceiptAsAReturn() {
+            using (var kasa = new Kasa()) {
+                kasa.Tus(Keys.Enter, "2*8690000000028");
+                kasa.Tus(Keys.F10);
+                var satilan = new UnitOfWork().Hareketler.FindAll().Single();
+                SettingsManager.AppSettings.IadeIslemTipi = IadeIslemTipleri.Kontrollü;
+                kasa.Yanitla = f => {
+                    if (!(f is frmFisListesi)) return false;
+                    Kasa.Tikla(Kasa.Tum(f).First(c => c.Text == "Tümünü Seç"));
+                    Kasa.Tikla(Kasa.Tum(f).First(c => c.Text == "İade Al"));
+                    return true;
+                };
+
+                kasa.BelgeTuru(EvrakTipleri.IADE);
+                kasa.Tus(Keys.F10);
+
+                var iade = new UnitOfWork().Evraklar.FindAll().Single(e => e.EvrakTip == (byte)EvrakTipleri.IADE);
+                var satir = new UnitOfWork().Hareketler.FindAll().Single(h => h.EvrakId == iade.Id);
+                Assert.Equal(satilan.Id, satir.ReferansId);
+                Assert.Equal(2m, satir.Miktar);
+                Assert.Single(kasa.Fisler);
+            }
+        }
+
+        [Fact]
+        public void PromotionDefinedInTheErp_ChangesTheTotal() {
+            using (var kasa = new Kasa(erp => {
+                erp.Query<object>("INSERT INTO PROMOSYONLAR (kod, aciklama, baslangic_tarihi, bitis_tarihi, promosyon_tipi, alt_promosyon_tipi, deger, " +
+                    "odeme_tipi_nakit, odeme_tipi_kredi_karti) VALUES ('P002', 'Ekmekte 2 TL', '2024-01-01', '2099-12-31', 1, 2, 2, 0, 0)");
+                erp.Query<object>("INSERT INTO PROMOSYON_URUNLERI VALUES ('P002', 'STK002', 1)");
+            })) {
+                kasa.Tus(Keys.Enter, "3*8690000000028");
+
+                Assert.Equal(30m, kasa.Form.pnlGrid.FisToplami);
+                Assert.Equal(24m, kasa.Net);
+            }
+        }
+
+        [Fact]
+        public void ParkedReceipt_ComesBackByItsNumber() {
+            using (var kasa = new Kasa()) {
+                SettingsManager.AppSettings.BeklemeyeAlınanEvrakYazdırılsın = true;
+                kasa.Tus(Keys.Enter, "8690000000028");
+
+                kasa.Tus(Keys.F7);
+                Assert.Contains("BEKLEYEN FİŞ", File.ReadAllText(Directory.GetFiles("Print").Single()));
+                Assert.Equal(0, kasa.Form.pnlGrid.RowCount);
+                kasa.Tus(Keys.Enter, Path.GetFileNameWithoutExtension(Directory.GetFiles("Park").Single()));
+
+                Assert.Equal("8690000000028", kasa.Form.pnlGrid.Lines.Single().Barkod);
+            }
+        }
+    }
+}
