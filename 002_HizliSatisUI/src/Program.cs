@@ -14,7 +14,7 @@ namespace HizliSatis.UI {
             using (var giris = new frmLogin(false)) {
                 // Result stays null when the form closed for a restart after the setup.
                 if (giris.ShowDialog() != DialogResult.OK || giris.Result == null) return;
-                // frmMain joins here when it compiles: Application.Run(new frmMain(giris.Result));
+                Application.Run(new frmMain(giris.Result));
             }
         }
     }

@@ -119,7 +119,7 @@ namespace HizliSatis.UI
                     break;
 
                 case Functions.ANA_MENU:
-                    // The main menu (frmAnaMenu) comes from another branch and is joined here.
+                    using (var menu = new frmAnaMenu()) menu.ShowDialog(this);
                     break;
             }
             pnlStokBilgi.ClearInput();
