@@ -32,9 +32,10 @@ namespace HizliSatis.Tests {
             public readonly SeriCihaz Terazi, Cekmece;
             public frmMain Form;
             public readonly List<string> Mesajlar = new List<string>();
-            /// <summary>Answers a dialog other than a message or the payment summary; true when it did.</summary>
+            /// <summary>Answers a dialog before the defaults do; true when it did.</summary>
             public Func<Form, bool> Yanitla = f => false;
             readonly Timer zamanlayici = new Timer { Interval = 100 };
+            readonly HashSet<Form> islenen = new HashSet<Form>();
 
             public Kasa(Action<ApiClient> erp = null) {
                 env.StartServer();
@@ -85,16 +86,22 @@ namespace HizliSatis.Tests {
                 return l;
             }
 
-            /// <summary>Messages are noted and confirmed, the payment summary sends the receipt on.</summary>
+            /// <summary>Messages are noted and confirmed, the payment summary sends the receipt on. A dialog is answered from
+            /// the message loop, not inside Tick, so that one the answer opens gets answered too.</summary>
             void Cevapla() {
-                foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList()) {
-                    if (f is frmMesajDialog) {
-                        Mesajlar.Add(string.Join(" ", Tum(f).OfType<Label>().Select(l => l.Text)));
-                        f.DialogResult = Tum(f).Any(c => c.Text == "Evet") ? DialogResult.Yes : DialogResult.OK;
-                    }
-                    else if (f is frmOdemeSonlandirma) f.DialogResult = DialogResult.OK;
-                    else Yanitla(f);
+                foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && !islenen.Contains(f)).ToList()) {
+                    islenen.Add(f);
+                    f.BeginInvoke(new Action(() => { try { Cevapla(f); } finally { islenen.Remove(f); } }));
                 }
+            }
+
+            void Cevapla(Form f) {
+                if (f.IsDisposed || Yanitla(f)) return;
+                if (f is frmMesajDialog) {
+                    Mesajlar.Add(string.Join(" ", Tum(f).OfType<Label>().Select(l => l.Text)));
+                    f.DialogResult = Tum(f).Any(c => c.Text == "Evet") ? DialogResult.Yes : DialogResult.OK;
+                }
+                else if (f is frmOdemeSonlandirma) f.DialogResult = DialogResult.OK;
             }
 
             public static IEnumerable<Control> Tum(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Tum(x)));
