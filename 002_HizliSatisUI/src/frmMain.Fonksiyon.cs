@@ -76,11 +76,6 @@ namespace HizliSatis.UI
                     break;
 
                 case Functions.MUSTERI_SEC:
-                    if (pnlGrid.PaymentList.Count > 0)
-                    {
-                        frmMesajDialog.ShowError(new[] { "Uyarı", "Ödeme alınmış fişte müşteri değiştirilemez !" });
-                        return;
-                    }
                     using (var frm = new frmListe { FormTipi = frmListe.FormTipleri.MusteriListesi })
                     {
                         if (frm.ShowDialog() == DialogResult.OK && !string.IsNullOrEmpty(frm.SelectedValue))
