@@ -58,18 +58,6 @@ namespace HizliSatis.Tests {
         }
 
         [Fact]
-        public void RegisterPortThatCannotBeOpened_GivesThePortAcilamadiError() {
-            // The HelpDesk's CheckDrawer (frmMain.2.cs, not compiled yet) shows "Port Açılamadı" for this result.
-            using (new TestEnvironment()) {
-                SettingsManager.AppSettings.YazarkasaIP = "127.0.0.1";
-                SettingsManager.AppSettings.YazarkasaPort = TestEnvironment.FreePort().ToString();
-                var result = new VeraService().Start();
-                Assert.False(result.Success);
-                Assert.Contains("port açılamadı", result.ErrorMessage.ToLower());
-            }
-        }
-
-        [Fact]
         public void WeighedProduct_TakesItsQuantityFromTheScale() {
             using (new TestEnvironment()) {
                 int port = TestEnvironment.FreePort();

@@ -76,6 +76,21 @@ namespace HizliSatis.Tests {
         }
 
         [Fact]
+        public void HealthCheck_TurnsARegisterPortThatCannotBeOpenedIntoPortAcilamadi() {
+            using (var env = new TestEnvironment()) {
+                env.StartServer();
+                SettingsManager.AppSettings.YazarkasaTipi = YazarkasaTipleri.Hugin;
+                SettingsManager.AppSettings.YazarkasaIP = "127.0.0.1";
+                SettingsManager.AppSettings.YazarkasaPort = TestEnvironment.FreePort().ToString();
+                var main = SignIn();
+                try {
+                    Assert.StartsWith("Port Açılamadı", Text(main, "LblCashDrawerStatus"));
+                }
+                finally { Close(main); }
+            }
+        }
+
+        [Fact]
         public void SqlConsole_RunsACommandAndAQuery() {
             using (var env = new TestEnvironment()) {
                 env.StartServer();
