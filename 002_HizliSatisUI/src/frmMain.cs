@@ -2523,7 +2523,7 @@ namespace HizliSatis.UI
                 var button = UIHelper.QatHelper.PluButtonList.FirstOrDefault(s => s.Ctrl == v.Control && s.Alt == v.Alt && s.KeyCode == v.KeyCode.ToString());
                 if (button != null)
                 {
-                    var item = (TileItem)tileHizliTus.Groups[0].Items.FirstOrDefault(s => s.Tag != null && ((PluKeyDto)s.Tag).Key == button.Key);
+                    var item = (TileItem)tileHizliTus.Groups[0].Items.FirstOrDefault(s => s.Tag is PluKeyDto p && p.Key == button.Key);
                     if (item != null) item.PerformItemClick();
                 }
             }

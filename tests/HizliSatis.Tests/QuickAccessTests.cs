@@ -22,9 +22,11 @@ namespace HizliSatis.Tests {
 
         /// <summary>A till whose dialogs name a new department "Fırın" and give a new key the bread; Sil is confirmed.</summary>
         static Kasa Ac() {
-            QatHelper.DepartmentList.Clear(); // the lists are read once per process
-            QatHelper.PluButtonList.Clear();
             var kasa = new Kasa();
+            QatHelper.DepartmentList.Clear(); // the lists are read once per process (first touched in the till's settings)
+            QatHelper.PluButtonList.Clear();
+            kasa.Form.LoadDepartmentButtons();
+            kasa.Form.ActiveTile = null;
             kasa.Yanitla = f => {
                 if (f is frmDepartman) Kasa.Tum(f).OfType<TextBox>().Single().Text = "Fırın";
                 else if (f is frmPluKey p) Kasa.Tum(f).OfType<ListBox>().Single().SelectedItem = p.ProductList.Single(u => u.Barkodu == Ekmek);
@@ -58,6 +60,8 @@ namespace HizliSatis.Tests {
                 UrunTuslari(kasa).Single().PerformItemClick();
 
                 Assert.Equal(Ekmek, kasa.Form.pnlGrid.Lines.Single().Barkod);
+                QatHelper.DepartmentList.Clear();
+                QatHelper.PluButtonList.Clear();
             }
         }
 
