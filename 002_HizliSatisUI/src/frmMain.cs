@@ -73,7 +73,7 @@ namespace HizliSatis.UI
         {
             if (GetLastInputInfo(ref info))
             {
-                return TimeSpan.FromMilliseconds(Environment.TickCount - info.dwTime);
+                return TimeSpan.FromMilliseconds(unchecked((uint)Environment.TickCount - info.dwTime));
             }
 
             return TimeSpan.Zero;

@@ -175,7 +175,7 @@ namespace DevExpress.XtraEditors {
     /// <summary>Shows an HTML template plainly: its &lt;input name=X&gt; places host the child control X,
     /// elements with an id become buttons raising ElementMouseClick, other text shows as labels.</summary>
     public class HtmlContentControl : FlowLayoutPanel, ISupportInitialize {
-        static readonly Regex Element = new Regex(@"<(input|img)\b([^>]*)/?>|<(\w+)\b([^>]*\bid\s*=\s*""[^""]*""[^>]*)>(.*?)</\3>|>([^<>]+)<", RegexOptions.Singleline);
+        static readonly Regex Element = new Regex(@"<(input|img)\b([^>]*)/?>|<(\w+)\b([^>]*\bid\s*=\s*""[^""]*""[^>]*)>(.*?)</\3>|>([^<>]+)(?=<)|<(br)\s*/?>", RegexOptions.Singleline);
         readonly List<Control> made = new List<Control>();
         public HtmlContentControl() { WrapContents = false; HtmlTemplate = new HtmlTemplate(); }
         public HtmlTemplate HtmlTemplate { get; }
@@ -194,6 +194,11 @@ namespace DevExpress.XtraEditors {
             int order = 0;
             foreach (Match m in Element.Matches(HtmlTemplate.Template ?? "")) {
                 Control c = null;
+                if (m.Groups[7].Success) {
+                    // <br/>: the next element starts a new row
+                    if (order > 0) { SetFlowBreak(Controls[order - 1], true); WrapContents = true; }
+                    continue;
+                }
                 if (m.Groups[1].Success) {
                     var attrs = m.Groups[2].Value;
                     var name = Attr(attrs, "name");

@@ -26,7 +26,7 @@ namespace HizliSatis.Tests {
         }
 
         /// <summary>A till: work folder, stand-in ERP, register, scale and drawer, and the open sales screen.</summary>
-        class Kasa : IDisposable {
+        internal class Kasa : IDisposable {
             readonly TestEnvironment env = new TestEnvironment();
             public readonly YazarkasaStandIn Yazarkasa;
             public readonly SeriCihaz Terazi, Cekmece;

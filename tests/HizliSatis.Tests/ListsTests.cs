@@ -1,0 +1,110 @@
+// The sales screen's list keys as a cashier uses them: line delete, the customer list (frmListe), the stock list
+// (frmStokListe) with its search and label printing. Built on SalesTests.Kasa; the dialogs are worked by its timer.
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraReports.UI;
+using HizliSatis.Core.DataAccess;
+using HizliSatis.Core.Dto;
+using HizliSatis.Core.Helper;
+using HizliSatis.Data.Entities;
+using HizliSatis.UI;
+using Xunit;
+using Kasa = HizliSatis.Tests.SalesTests.Kasa;
+
+namespace HizliSatis.Tests {
+    public class ListsTests {
+        static T Alan<T>(object o, string ad) => (T)o.GetType().GetField(ad, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+
+        /// <summary>Clicks the button the form's HTML box made for the element with this text.</summary>
+        static void Ogeye(Control kutu, string metin) =>
+            typeof(Control).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(Kasa.Tum(kutu).OfType<Button>().First(b => b.Text == metin), new object[] { new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
+
+        [Fact]
+        public void DeleteKey_RemovesTheFocusedLine_AndRecordsTheCancellation() {
+            using (var kasa = new Kasa()) {
+                kasa.Tus(Keys.Enter, "8690000000011");
+                kasa.Tus(Keys.Enter, "8690000000028");
+
+                kasa.Tus(Keys.F2);
+
+                Assert.Equal("8690000000011", kasa.Form.pnlGrid.Lines.Single().Barkod);
+                var iptal = new UnitOfWork().Repository<IptalHareket>().FindAll().Single();
+                Assert.Equal(("8690000000028", 0), (iptal.Barkodu, iptal.Tip));
+            }
+        }
+
+        [Fact]
+        public void CustomerPickedFromTheList_BecomesTheReceiptsCustomer() {
+            using (var kasa = new Kasa()) {
+                bool acildi = false;
+                kasa.Yanitla = f => {
+                    if (f is frmCariAdresRehber) {
+                        var adresler = Kasa.Tum(f).OfType<DataGridView>().Single();
+                        adresler.CurrentCell = adresler.Rows[1].Cells[0];
+                        Kasa.Tikla(Kasa.Tum(f).First(c => c.Text == "Seç"));
+                        return true;
+                    }
+                    if (!(f is frmListe) || acildi) return false;
+                    acildi = true;
+                    Alan<Control>(f, "txtInput").Text = "C001";
+                    Kasa.Tikla(Alan<Control>(f, "btnSearch"));
+                    // posted: the address dialog it opens is answered by a later tick
+                    f.BeginInvoke(new Action(() => Kasa.Tikla(Alan<Control>(f, "btnOk"))));
+                    return true;
+                };
+
+                kasa.Tus(Keys.F3);
+
+                Assert.Equal("C001", kasa.Form.AktifMusteri.Kodu);
+                Assert.Equal(2, kasa.Form.pnlGrid.AdresNo);
+            }
+        }
+
+        [Fact]
+        public void StockListSearch_FindsAProductByANamePart_AndThePickIsSold() {
+            using (var kasa = new Kasa()) {
+                SettingsManager.AppSettings.OtomatikAra = true;
+                int bulunan = -1;
+                kasa.Yanitla = f => {
+                    if (!(f is frmStokListe)) return false;
+                    Alan<Control>(f, "txtFiltre").Text = "kmek";
+                    bulunan = Alan<DevExpress.XtraGrid.Views.Grid.GridView>(f, "viewStok").RowCount;
+                    Ogeye(Alan<Control>(f, "searchBox"), "Seç");
+                    return true;
+                };
+
+                kasa.Tus(Keys.F6);
+
+                Assert.Equal(1, bulunan);
+                Assert.Equal("8690000000028", kasa.Form.pnlGrid.Lines.Single().Barkod);
+            }
+        }
+
+        [Fact]
+        public void LabelPrintsFromTheSavedLabelDesign() {
+            using (var kasa = new Kasa()) {
+                var l = new XRLabel();
+                l.ExpressionBindings.Add(new ExpressionBinding("BeforePrint", "Text", "[StokAdi] + ' ' + [Fiyat1]"));
+                new XtraReport { Bands = { new DetailBand { Controls = { new XRPanel { Controls = { l } } } } } }.SaveLayout("PrintLayout/Raf.etk");
+                SettingsManager.AppSettings.EtiketDizaynAdi = "Raf";
+                SettingsManager.AppSettings.EtiketYazici = "EtiketYazici";
+                kasa.Yanitla = f => {
+                    if (!(f is frmStokListe)) return false;
+                    var v = Alan<DevExpress.XtraGrid.Views.Grid.GridView>(f, "viewStok");
+                    v.FocusedRowHandle = Enumerable.Range(0, v.RowCount).First(i => ((StokListItemDto)v.GetRow(i)).Barkodu == "8690000000028");
+                    Ogeye(Alan<Control>(f, "designBox"), "Etiket Yaz");
+                    f.DialogResult = DialogResult.Cancel;
+                    return true;
+                };
+
+                kasa.Tus(Keys.F6);
+
+                Assert.Contains("Ekmek 250 g 10", File.ReadAllText(Directory.GetFiles("Print").Single()));
+            }
+        }
+    }
+}
