@@ -41,53 +41,6 @@ namespace HizliSatis.Tests {
         }
 
         [Fact]
-        public void UrunSilSqlOfFrmListe_RunsOnTheSchemaAndRemovesTheProductsRows() {
-            using (new TestEnvironment()) {
-                var uow = new UnitOfWork();
-                foreach (var kod in new[] { "A'1", "B2" }) {
-                    var stok = new Stok { Kodu = kod, Adi = kod };
-                    uow.Stok.Add(stok);
-                    uow.SaveChanges();
-                    var evrak = new Evrak { BelgeNo = kod };
-                    uow.Evraklar.Add(evrak);
-                    uow.SaveChanges();
-                    uow.Repository<Barkod>().Add(new Barkod { StokId = stok.Id, Barkodu = kod + "-B" });
-                    uow.Repository<Fiyat>().Add(new Fiyat { StokId = stok.Id, Fiyati = 5 });
-                    uow.Hareketler.Add(new Hareket { EvrakId = evrak.Id, StokId = stok.Id, StokKodu = kod });
-                    uow.Repository<HareketPromosyon>().Add(new HareketPromosyon { EvrakId = evrak.Id, PromosyonKodu = "P" });
-                    uow.Repository<PromosyonKriterUrun>().Add(new PromosyonKriterUrun { PromosyonKodu = "P", StokKodu = kod });
-                    uow.Repository<PromosyonUrun>().Add(new PromosyonUrun { PromosyonKodu = "P", StokKodu = kod });
-                    uow.Repository<PartiLot>().Add(new PartiLot { StokKodu = kod, PartiKodu = "L" });
-                    uow.SaveChanges();
-                }
-
-                // The statements of frmListe.UrunSil (002_HizliSatisUI/src/frmListe.cs:721-734), copied
-                // as written because frmListe.cs does not compile yet.
-                string SqlMetni(string deger) => deger?.Replace("'", "''");
-                var _uow = new UnitOfWork();
-                string stokKodu = "A'1";
-                Stok v_Stok = _uow.Stok.FindOne(s => s.Kodu == stokKodu);
-                _uow.ExecuteQuery(string.Format("Delete From Barkod Where StokId ={0}", v_Stok.Id));
-                _uow.ExecuteQuery(string.Format("Delete From Fiyat Where StokId ={0}", v_Stok.Id));
-                _uow.ExecuteQuery(string.Format("Delete From HareketPromosyon Where EvrakId IN (Select EvrakId From Hareket Where StokId={0})", v_Stok.Id));
-                _uow.ExecuteQuery(string.Format("Delete From Evrak Where Id IN (Select EvrakId From Hareket Where StokId={0})", v_Stok.Id));
-                _uow.ExecuteQuery(string.Format("Delete From Hareket Where StokId={0}", v_Stok.Id));
-
-                _uow.ExecuteQuery("Delete From PromosyonKriterUrun Where StokKodu = '" + SqlMetni(v_Stok.Kodu) + "'");
-                _uow.ExecuteQuery("Delete From PromosyonUrun Where StokKodu = '" + SqlMetni(v_Stok.Kodu) + "'");
-                _uow.ExecuteQuery("Delete From PartiLot Where StokKodu = '" + SqlMetni(v_Stok.Kodu) + "'");
-                _uow.ExecuteQuery(string.Format("Delete From Stok Where Id ={0}", v_Stok.Id));
-
-                var data = new DataService();
-                foreach (var tablo in new[] { "Stok", "Barkod", "Fiyat", "Evrak", "Hareket", "HareketPromosyon", "PromosyonKriterUrun", "PromosyonUrun", "PartiLot" })
-                    Assert.Equal(1, data.GetDataTable("Select * From " + tablo).Rows.Count);
-                Assert.Null(_uow.Stok.FindOne(s => s.Kodu == stokKodu));
-                Assert.Equal("B2", _uow.Stok.FindAll().Single().Kodu);
-                Assert.Equal("B2-B", new DataService().ListStok("").Single().Barkodu);
-            }
-        }
-
-        [Fact]
         public void SqlCeEngineVerify_TellsASoundDbSdfFromADamagedOne() {
             using (new TestEnvironment()) {
                 new DataService().GetAktarilmayanEvrakSayisi();

@@ -24,6 +24,35 @@ namespace HizliSatis.Tests {
                 .Invoke(Kasa.Tum(kutu).OfType<Button>().First(b => b.Text == metin), new object[] { new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
 
         [Fact]
+        public void ProductListDelete_RemovesTheProductAndTheRowsThatNameIt() {
+            using (var kasa = new Kasa()) {
+                var uow = new UnitOfWork();
+                var ekmek = uow.Stok.FindOne(x => x.Kodu == "STK002");
+                var evrak = new Evrak { BelgeNo = "E1" };
+                uow.Evraklar.Add(evrak);
+                uow.SaveChanges();
+                uow.Hareketler.Add(new Hareket { EvrakId = evrak.Id, StokId = ekmek.Id, StokKodu = ekmek.Kodu });
+                uow.Repository<HareketPromosyon>().Add(new HareketPromosyon { EvrakId = evrak.Id, PromosyonKodu = "P" });
+                uow.Repository<PartiLot>().Add(new PartiLot { StokKodu = ekmek.Kodu, PartiKodu = "L" });
+                uow.SaveChanges();
+
+                using (var liste = new frmListe { FormTipi = frmListe.FormTipleri.UrunListesi }) {
+                    liste.Show();
+                    Alan<Control>(liste, "txtInput").Text = "Ekmek";
+                    Kasa.Tikla(Alan<Control>(liste, "btnSearch"));
+                    Kasa.Tikla(Alan<Control>(liste, "btnDeleteRecord"));
+                }
+
+                var data = new HizliSatis.Service.DataService();
+                Assert.Null(new UnitOfWork().Stok.FindOne(x => x.Kodu == "STK002"));
+                foreach (var sql in new[] { "Select * From Barkod Where StokId = " + ekmek.Id, "Select * From Fiyat Where StokId = " + ekmek.Id,
+                    "Select * From Evrak", "Select * From Hareket", "Select * From HareketPromosyon", "Select * From PartiLot" })
+                    Assert.Empty(data.GetDataTable(sql).Rows);
+                Assert.NotNull(new UnitOfWork().Stok.FindOne(x => x.Kodu == "STK001"));
+            }
+        }
+
+        [Fact]
         public void DeleteKey_RemovesTheFocusedLine_AndRecordsTheCancellation() {
             using (var kasa = new Kasa()) {
                 kasa.Tus(Keys.Enter, "8690000000011");
