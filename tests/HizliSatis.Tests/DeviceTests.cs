@@ -11,7 +11,8 @@ namespace HizliSatis.Tests {
     /// (those forms are not compiled yet).</summary>
     public class DeviceTests {
         /// <summary>Asks the register stand-in what it recorded, over the register protocol.</summary>
-        class Durum : TcpYazarkasaService {
+        /// <summary>Reads the register stand-in's state (open receipt, closed receipts, departments).</summary>
+        internal class Durum : TcpYazarkasaService {
             public JToken Oku() => Gonder<JToken>("DURUM").ResultValue;
         }
 

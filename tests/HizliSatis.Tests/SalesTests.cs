@@ -18,13 +18,10 @@ using HizliSatis.UI;
 using Newtonsoft.Json.Linq;
 using StubServer;
 using Xunit;
+using Durum = HizliSatis.Tests.DeviceTests.Durum;
 
 namespace HizliSatis.Tests {
     public class SalesTests {
-        class Durum : TcpYazarkasaService {
-            public JToken Oku() => Gonder<JToken>("DURUM").ResultValue;
-        }
-
         /// <summary>A till: work folder, stand-in ERP, register, scale and drawer, and the open sales screen.</summary>
         internal class Kasa : IDisposable {
             readonly TestEnvironment env = new TestEnvironment();

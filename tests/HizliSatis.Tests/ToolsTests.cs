@@ -13,13 +13,10 @@ using HizliSatis.UI;
 using Newtonsoft.Json.Linq;
 using StubServer;
 using Xunit;
+using Durum = HizliSatis.Tests.DeviceTests.Durum;
 
 namespace HizliSatis.Tests {
     public class ToolsTests {
-        class Durum : TcpYazarkasaService {
-            public JToken Oku() => Gonder<JToken>("DURUM").ResultValue;
-        }
-
         static T Alan<T>(object o, string ad) => (T)o.GetType().GetField(ad, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
 
         static void Tikla(Control kap, string metin) =>
