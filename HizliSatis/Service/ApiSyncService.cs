@@ -176,10 +176,19 @@ namespace HizliSatis.Service {
             return sayi;
         }
 
-        /// <summary>Cashiers and server-authorised users, with the password the till's sign-in checks.</summary>
-        int Kasiyerler(string t) => Yaz(client.Query<Kullanici>(
-            "SELECT no AS No, adi AS Adi, uzun_adi AS UzunAdi, sifre AS Sifre, sifre AS PasswordSalt, srv_yetkilisi AS SrvYetkilisi, pasif AS Pasif " +
-            "FROM KULLANICILAR WHERE (kasiyer = 1 OR srv_yetkilisi = 1) AND degisiklik_tarihi >= " + t), k => k.No.ToString());
+        /// <summary>Changed cashiers and server-authorised users, with the password the till's sign-in checks; then all the users' roles.</summary>
+        int Kasiyerler(string t) {
+            var sayi = Yaz(client.Query<Kullanici>(
+                "SELECT no AS No, adi AS Adi, uzun_adi AS UzunAdi, sifre AS Sifre, sifre AS PasswordSalt, srv_yetkilisi AS SrvYetkilisi, pasif AS Pasif " +
+                "FROM KULLANICILAR WHERE (kasiyer = 1 OR srv_yetkilisi = 1) AND degisiklik_tarihi >= " + t), k => k.No.ToString());
+            Roller();
+            return sayi;
+        }
+
+        /// <summary>Each user's role with its rights: the whole table, without a change date.</summary>
+        int Roller() => Yaz(client.Query<KullaniciRol>(
+            "SELECT u.kullanici_no AS KullaniciNo, r.no AS RolNo, r.adi AS RolAdi, r.yetkiler AS Yetkiler " +
+            "FROM KULLANICI_ROLLERI u JOIN ROLLER r ON r.no = u.rol_no"), r => r.KullaniciNo.ToString(), r => true);
 
         /// <summary>Cash and bank accounts, active sellers and product group names: whole tables, without a change date.</summary>
         int Hesaplar(string t) =>

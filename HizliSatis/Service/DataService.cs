@@ -16,6 +16,7 @@ using HizliSatis.Core.Helper;
 using HizliSatis.Core.Logging;
 using HizliSatis.Data;
 using HizliSatis.Data.Entities;
+using Newtonsoft.Json;
 
 namespace HizliSatis.Service {
     public class DataService : IDataService {
@@ -134,6 +135,11 @@ namespace HizliSatis.Service {
             "SELECT * FROM DovizKur WHERE Tarih >= @gun AND Tarih < @sonra ORDER BY DovizCinsi", new { gun = tarih.Date, sonra = tarih.Date.AddDays(1) }).ToList());
 
         public List<KasiyerDto> GetKasiyerList() => Oku(c => c.Query<KasiyerDto>("SELECT * FROM Kullanici WHERE Pasif = 0 ORDER BY No").ToList());
+
+        public List<UserRoleDto> GetUserRoles() => Oku(c => c.Query<KullaniciRol>("SELECT * FROM KullaniciRol").Select(r => new UserRoleDto {
+            UserId = r.KullaniciNo,
+            Role = new RoleDto { Id = r.RolNo, Adi = r.RolAdi, Authority = JsonConvert.DeserializeObject<AuthorityDto>(r.Yetkiler ?? "{}") }
+        }).ToList());
 
         public List<string> GetStokSeriNoList(string stokKodu) => Oku(c => c.Query<string>(
             "SELECT SeriNo FROM StokSeriNo WHERE StokKodu = @stokKodu AND Satildi = 0 ORDER BY SeriNo", new { stokKodu }).ToList());

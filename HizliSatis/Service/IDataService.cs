@@ -34,6 +34,8 @@ namespace HizliSatis.Service {
         /// <summary>The rates recorded for the date.</summary>
         List<DovizKur> GetDovizKur(DateTime tarih);
         List<KasiyerDto> GetKasiyerList();
+        /// <summary>The users' roles synced from the ERP, keyed by the user's No (SettingsManager.ActiveUserId).</summary>
+        List<UserRoleDto> GetUserRoles();
         /// <summary>The serial numbers of the product not yet sold.</summary>
         List<string> GetStokSeriNoList(string stokKodu);
         /// <summary>The discount matrix row for the codes and payment plan, or null.</summary>

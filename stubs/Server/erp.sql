@@ -24,6 +24,16 @@ CREATE TABLE HIZLI_SATIS_KASA_AYARLARI (
 CREATE TABLE EVRAKLAR (no INTEGER PRIMARY KEY, kayit_tarihi DATETIME DEFAULT (datetime('now','localtime')), belge_no TEXT,
     cari_kodu TEXT, tutar REAL, odenen REAL, icerik TEXT);
 
+-- Till roles: each role's rights (AuthorityDto as JSON: the discount limit MaksIskontoOrani in percent and one
+-- AuthorityTypes value per right, a right left out is Evet) and each user's role (KULLANICILAR.no).
+CREATE TABLE ROLLER (no INTEGER PRIMARY KEY, adi TEXT NOT NULL, yetkiler TEXT NOT NULL DEFAULT '{}');
+CREATE TABLE KULLANICI_ROLLERI (kullanici_no INTEGER PRIMARY KEY, rol_no INTEGER NOT NULL);
+INSERT INTO ROLLER VALUES (1, 'Yönetici', '{"MaksIskontoOrani":100}'),
+    (2, 'Kasiyer', '{"MaksIskontoOrani":10,"YazarkasaIslemIptalEdebilir":"Her_Zaman_Sor","KasaOdemeYapabilir":"Hayir",
+    "FiyatDegisikligiYapabilir":"Hayir","SenkronSifirlayabilir":"Hayir","DizaynDegistirebilir":"Hayir",
+    "OdemeTipiTanimlayabilir":"Hayir","FonksiyonListesiDuzenleyebilir":"Hayir","YeniUrunTanimiYapabilir":"Hayir"}');
+INSERT INTO KULLANICI_ROLLERI VALUES (1, 1), (2, 2);
+
 -- Products: stock cards, units, barcodes, price lists and prices, taxes, depots.
 CREATE TABLE VERGILER (no INTEGER PRIMARY KEY, adi TEXT, oran REAL, departman_no INTEGER);
 CREATE TABLE DEPOLAR (no INTEGER PRIMARY KEY, adi TEXT);

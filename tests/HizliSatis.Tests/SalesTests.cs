@@ -55,17 +55,25 @@ namespace HizliSatis.Tests {
                 a.VarsayilanYazici = "FisYazici";
                 a.BilgiFisiYazdirmaSorgu = OnayTip.Evet;
                 FisTasarimi("PrintLayout/Fis.frm");
+                a.KayitYapildi = a.KurulumTamamlandi = true;
                 erp?.Invoke(new ApiClient());
-                IocBuilder.Instance.Resolve<ISyncService>().Start(true);
-                var kasiyer = new DataService().GetKasiyerList().Single(k => k.Adi == "KASIYER1");
-                LogonHelper.User = kasiyer;
-                SettingsManager.ActiveUserId = kasiyer.Id;
-                SettingsManager.UserRoles = new List<UserRoleDto> { new UserRoleDto { UserId = kasiyer.Id, Role = new RoleDto { Authority = new AuthorityDto() } } };
+                KasaGirisi();
                 zamanlayici.Tick += (s, e) => Cevapla();
                 zamanlayici.Start();
-                Form = new frmMain(kasiyer);
+                Form = new frmMain(LogonHelper.User);
                 Form.Show();
                 Application.DoEvents();
+            }
+
+            /// <summary>KASIYER1 signs in as Program runs it; a new till's first sign-in brings the ERP data into db.sdf.</summary>
+            static void KasaGirisi() {
+                using (var giris = new frmLogin(false)) {
+                    giris.Show();
+                    var login = Tum(giris).OfType<UI.UserControls.ucLogin>().Single();
+                    login.cmbKasiyer.Text = "KASIYER1";
+                    login.txtSifre.Text = "1234";
+                    login.btnGiris.PerformClick();
+                }
             }
 
             static void FisTasarimi(string yol) {
@@ -248,6 +256,29 @@ namespace HizliSatis.Tests {
                 kasa.Tus(Keys.Enter, Path.GetFileNameWithoutExtension(Directory.GetFiles("Park").Single()));
 
                 Assert.Equal("8690000000028", kasa.Form.pnlGrid.Lines.Single().Barkod);
+            }
+        }
+
+        [Fact]
+        public void CashiersRole_RefusesTheSyncReset_AndRunsTheRegisterCancelAfterASupervisorsPassword() {
+            using (var kasa = new Kasa()) {
+                var sorulan = 0;
+                kasa.Yanitla = f => {
+                    if (!(f is frmInput)) return false;
+                    sorulan++;
+                    Kasa.Tum(f).OfType<TextBox>().Single().Text = "srv";
+                    Kasa.Tikla(Kasa.Tum(f).First(c => c.Text == "Tamam"));
+                    return true;
+                };
+
+                kasa.Tus(Keys.Control | Keys.R);
+                Assert.Contains(kasa.Mesajlar, m => m.Contains("Bu işlemi yapma yetkiniz bulunmuyor!"));
+                kasa.Mesajlar.Clear();
+                kasa.Tus(Keys.Control | Keys.Y);
+
+                Assert.Equal(1, sorulan);
+                Assert.Contains(kasa.Mesajlar, m => m.Contains("İşlem iptal edilemedi") && m.Contains("Açık fiş yok"));
+                Assert.DoesNotContain(kasa.Mesajlar, m => m.Contains("yetkiniz bulunmuyor"));
             }
         }
     }

@@ -2,7 +2,8 @@
  * The cashier's sign-in: name and password, checked against the cashiers synced into db.sdf, so
  * that it also works while the ERP is out of reach (LogonHelper.IsOffline). A till with no cashiers
  * yet fetches them from the ERP first. When the data service answers, the cashier is also signed in
- * there. In lock mode the cashier is the one given in Result and only the password is asked.
+ * there. The users' roles synced into db.sdf are loaded at sign-in (SettingsManager.UserRoles). In
+ * lock mode the cashier is the one given in Result and only the password is asked.
  * Sign-in (OK) and exit (Cancel) set DialogResult and raise LoginButtonClick.
  */
 using System;
@@ -92,6 +93,7 @@ namespace HizliSatis.UI.UserControls {
             LogonHelper.IsOffline = !sync.BaglantiKontrol();
             if (!LogonHelper.IsOffline) sync.Login(kasiyer.Adi, kasiyer.PasswordSalt);
             SettingsManager.ActiveUserId = kasiyer.No;
+            SettingsManager.UserRoles = IocBuilder.Instance.Resolve<IDataService>().GetUserRoles();
             Result = kasiyer;
             lblMesaj.Text = "";
             txtSifre.Text = "";

@@ -58,6 +58,15 @@ namespace HizliSatis.Data.Entities {
         public bool SrvYetkilisi { get; set; }
     }
 
+    /// <summary>A user's role (KullaniciNo = Kullanici.No): its name and rights, AuthorityDto as JSON.</summary>
+    public class KullaniciRol {
+        public int Id { get; set; }
+        public int KullaniciNo { get; set; }
+        public int RolNo { get; set; }
+        public string RolAdi { get; set; }
+        public string Yetkiler { get; set; }
+    }
+
     /// <summary>A salesperson.</summary>
     public class Satici {
         public int Id { get; set; }
