@@ -193,7 +193,8 @@ CREATE TABLE Firma (
     Telefon1 TEXT,
     Telefon2 TEXT,
     VergiDaire TEXT,
-    VergiNo TEXT
+    VergiNo TEXT,
+    EFaturaVar BIT NOT NULL DEFAULT 0
 );
 CREATE TABLE Kasa (
     Id INTEGER PRIMARY KEY AUTOINCREMENT,

@@ -12,6 +12,7 @@ using Dapper;
 using HizliSatis.Core.DataAccess;
 using HizliSatis.Core.DataAccess.EntityFramework;
 using HizliSatis.Core.Helper;
+using HizliSatis.Core.Logging;
 using HizliSatis.Data.Entities;
 using HizliSatis.Service.Dto;
 using HizliSatis.Service.Interfaces;
@@ -24,6 +25,7 @@ namespace HizliSatis.Service {
         readonly IDataService _dataService;
         readonly IApiService _apiService;
         readonly ApiClient client = new ApiClient();
+        readonly ILoggerService<ApiSyncService> logger = IocBuilder.Instance.Resolve<ILoggerService<ApiSyncService>>();
 
         public event EventHandler<SyncEventArgs> OnSyncEvent;
 
@@ -43,6 +45,12 @@ namespace HizliSatis.Service {
         }
 
         void Bildir(string mesaj) => OnSyncEvent?.Invoke(this, new SyncEventArgs { Message = mesaj });
+
+        /// <summary>A failed import or transfer: reported and written to the log.</summary>
+        void Hata(string mesaj, Exception ex = null) {
+            logger.Error(mesaj, ex);
+            Bildir(mesaj);
+        }
 
         public bool Login(string kullaniciAdi, string sifre) {
             var sonuc = client.Login(kullaniciAdi, sifre ?? "", false);
@@ -69,12 +77,15 @@ namespace HizliSatis.Service {
             Aktar(null, Hesaplar);
             Aktar(SyncTypes.DovizKur, DovizKurlari);
             Aktar(SyncTypes.Promosyon, Promosyonlar);
+            Aktar(null, FirmaVeBarkodParametreleri, "Firma, barkod parametreleri");
+            Aktar(SyncTypes.SeriNoLot, SeriNoLotlar);
+            Aktar(SyncTypes.Paket, Paketler);
         }
 
         /// <summary>Runs one import with the date literal of its last sync, then moves the last
         /// date on; an error is reported and leaves the date where it was.</summary>
-        void Aktar(SyncTypes? tip, Func<string, int> islem) {
-            var ad = tip?.ToString() ?? "Kasa, banka, satıcı, grup";
+        void Aktar(SyncTypes? tip, Func<string, int> islem, string adi = "Kasa, banka, satıcı, grup") {
+            var ad = tip?.ToString() ?? adi;
             lock (kilit)
                 try {
                     var son = tip == null ? DateTime.MinValue : SyncHelper.Instance.GetLastDate(tip.Value);
@@ -84,7 +95,7 @@ namespace HizliSatis.Service {
                     if (sayi > 0) Bildir($"{ad}: {sayi} kayıt güncellendi.");
                 }
                 catch (Exception ex) {
-                    Bildir($"{ad} aktarılamadı: {ex.Message}");
+                    Hata($"{ad} aktarılamadı: {ex.Message}", ex);
                 }
         }
 
@@ -140,7 +151,7 @@ namespace HizliSatis.Service {
             "SELECT s.kod AS Kodu, s.adi AS Adi, b1.birim_adi AS Birim1Adi, b2.birim_adi AS Birim2Adi, b3.birim_adi AS Birim3Adi, " +
             "b2.katsayi AS Birim2Katsayi, b3.katsayi AS Birim3Katsayi, v.departman_no AS KdvDep, s.grup_kodu AS AnaGrupKodu, " +
             "s.tartilan AS TartilanUrun, s.kasada_fiyat_belirlenir AS KasadaFiyatBelirlenir, s.iskonto_yapilamaz AS IskontoYapilamaz, " +
-            "s.satisi_dursun AS SatisiDursun, s.pasif AS Pasif FROM STOKLAR s " +
+            "s.satisi_dursun AS SatisiDursun, s.pasif AS Pasif, s.detay_takip AS DetayTakipSekli FROM STOKLAR s " +
             "LEFT JOIN STOK_BIRIMLERI b1 ON b1.stok_kodu = s.kod AND b1.birim_no = 1 " +
             "LEFT JOIN STOK_BIRIMLERI b2 ON b2.stok_kodu = s.kod AND b2.birim_no = 2 " +
             "LEFT JOIN STOK_BIRIMLERI b3 ON b3.stok_kodu = s.kod AND b3.birim_no = 3 " +
@@ -165,8 +176,8 @@ namespace HizliSatis.Service {
         int Cariler(string t) {
             var sayi = Yaz(client.Query<Cari>(
                 "SELECT kod AS Kodu, unvan AS Adi, unvan2 AS Soyadi, vergi_no AS VergiNo, vergi_dairesi AS VergiDaireAdi, " +
-                "doviz_cinsi AS DovizCinsi, 255 AS DovizCinsi1, 255 AS DovizCinsi2, perakende AS PerakendeCari, efatura AS EFaturaAktif, " +
-                "iskonto_kodu AS IskontoKodu, odeme_plan_no AS OdemePlanNo FROM CARILER WHERE degisiklik_tarihi >= " + t), c => c.Kodu);
+                "doviz_cinsi AS DovizCinsi, doviz_cinsi1 AS DovizCinsi1, doviz_cinsi2 AS DovizCinsi2, perakende AS PerakendeCari, efatura AS EFaturaAktif, " +
+                "iskonto_kodu AS IskontoKodu, odeme_plan_no AS OdemePlanNo, fiyat_liste_no AS FiyatListeNo FROM CARILER WHERE degisiklik_tarihi >= " + t), c => c.Kodu);
             var adresler = Bagla(client.Query<ErpAdres>(
                 "SELECT a.cari_kodu AS CariKodu, a.adres_no AS No, a.cadde AS Adres1, a.ilce AS Ilce, a.il AS IL, a.telefon AS Telefon1 " +
                 "FROM CARI_ADRESLERI a JOIN CARILER c ON c.kod = a.cari_kodu WHERE c.degisiklik_tarihi >= " + t),
@@ -207,17 +218,44 @@ namespace HizliSatis.Service {
             return sayi;
         }
 
+        /// <summary>The company (one row, replaced; EFaturaVar when it is an e-invoice or e-archive user) and the
+        /// weight/price barcode parameters: whole tables, without a change date.</summary>
+        int FirmaVeBarkodParametreleri(string t) =>
+            Yaz(client.Query<Firma>(
+                "SELECT fir_unvan AS Unvan1, fir_unvan2 AS Unvan2, fir_vergi_dairesi AS VergiDaire, fir_FVergiNo AS VergiNo, fir_cadde AS Cadde, " +
+                "fir_ilce AS Ilce, fir_il AS IL, fir_tel AS Telefon1, CASE WHEN fir_efatura = 1 OR fir_earsiv = 1 THEN 1 ELSE 0 END AS EFaturaVar FROM FIRMALAR"),
+                f => "") +
+            Yaz(client.Query<BarkodParametre>("SELECT flag AS Flag, kod_uzunluk AS KodUzunluk, icerik_uzunluk AS IcerikUzunluk, bolen AS Bolen, " +
+                "carpan AS Carpan, icerik AS Icerik FROM BARKOD_PARAMETRELERI"), b => b.Flag, b => true);
+
+        /// <summary>Changed serial numbers and lots of tracked products; a serial number sold at the till stays sold.</summary>
+        int SeriNoLotlar(string t) =>
+            Yaz(client.Query<StokSeriNo>("SELECT stok_kodu AS StokKodu, seri_no AS SeriNo FROM STOK_SERI_NOLARI WHERE degisiklik_tarihi >= " + t),
+                s => s.StokKodu + "/" + s.SeriNo, koru: (eski, yeni) => yeni.Satildi = eski.Satildi) +
+            Yaz(client.Query<PartiLot>("SELECT stok_kodu AS StokKodu, parti_kodu AS PartiKodu, lot_no AS LotNo, son_kullanma_tarihi AS SonKullanmaTarihi " +
+                "FROM PARTI_LOTLARI WHERE degisiklik_tarihi >= " + t), p => $"{p.StokKodu}/{p.PartiKodu}/{p.LotNo}");
+
+        /// <summary>Changed packages, then the products of those packages, which replace their old ones.</summary>
+        int Paketler(string t) {
+            var paketler = client.Query<PaketTanim>("SELECT kod AS Kodu, adi AS PaketIsmi FROM PAKETLER WHERE degisiklik_tarihi >= " + t);
+            var kodlar = new HashSet<string>(paketler.Select(p => p.Kodu));
+            Yaz(client.Query<Paket>("SELECT u.paket_kodu AS PaketKodu, u.stok_kodu AS StokKodu, u.miktar AS Miktar, u.fiyat AS Fiyat " +
+                "FROM PAKET_URUNLERI u JOIN PAKETLER p ON p.kod = u.paket_kodu WHERE p.degisiklik_tarihi >= " + t),
+                u => u.PaketKodu + "/" + u.StokKodu, u => kodlar.Contains(u.PaketKodu));
+            return Yaz(paketler, p => p.Kodu);
+        }
+
         public int ExportEvrak() {
             lock (kilit) {
                 var sayi = 0;
                 foreach (var evrak in _dataService.GetAktarilmayanEvraklar()) {
                     var sonuc = _apiService.SaveInvoice(ApiMapper.MapToMikroEvrak(evrak, new UnitOfWork()));
                     if (sonuc == null) {
-                        Bildir("Evraklar aktarılamadı: ERP bağlantısı yok.");
+                        Hata("Evraklar aktarılamadı: ERP bağlantısı yok.");
                         break;
                     }
                     if (!sonuc.success) {
-                        Bildir($"{evrak.BelgeNo} numaralı evrak aktarılamadı: {sonuc.message}");
+                        Hata($"{evrak.BelgeNo} numaralı evrak aktarılamadı: {sonuc.message}");
                         continue;
                     }
                     using (var c = Veritabani.Ac())
@@ -256,7 +294,7 @@ namespace HizliSatis.Service {
                 a = client.Query<ErpKasaAyar>("SELECT * FROM HIZLI_SATIS_KASA_AYARLARI").FirstOrDefault(r => r.hska_makine_id == makineId);
             }
             catch (Exception ex) {
-                Bildir("Kasa ayarları alınamadı: " + ex.Message);
+                Hata("Kasa ayarları alınamadı: " + ex.Message, ex);
                 return null;
             }
             if (a == null) return null;

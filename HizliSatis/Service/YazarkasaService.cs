@@ -12,12 +12,14 @@ using System.Net.Sockets;
 using System.Text;
 using HizliSatis.Core.Dto.Yazarkasa;
 using HizliSatis.Core.Helper;
+using HizliSatis.Core.Logging;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
 namespace HizliSatis.Service {
     public abstract class TcpYazarkasaService : IYazarkasaService {
         public const int BaglantiSuresi = 3000, CevapSuresi = 10000;
+        static readonly ILoggerService<TcpYazarkasaService> logger = IocBuilder.Instance.Resolve<ILoggerService<TcpYazarkasaService>>();
 
         public MethodResult<bool> Start() => Gonder<bool>("BAGLAN", new { Marka = GetType().Name.Replace("Service", "") });
 
@@ -84,6 +86,7 @@ namespace HizliSatis.Service {
                 var deger = cevap["Veri"];
                 if (deger != null && deger.Type != JTokenType.Null) sonuc.ResultValue = deger.ToObject<T>();
                 else if (typeof(T) == typeof(bool)) sonuc.ResultValue = (T)(object)sonuc.Success;
+                if (!sonuc.Success) logger.Error($"Yazarkasa {komut}: {sonuc.ErrorCode} {sonuc.ErrorMessage}");
                 return sonuc;
             } catch (Exception ex) when (ex is IOException || ex is SocketException || ex is JsonException) {
                 return Hata<T>("ILETISIM", ex.Message);
@@ -92,7 +95,11 @@ namespace HizliSatis.Service {
             }
         }
 
-        static MethodResult<T> Hata<T>(string kod, string mesaj) => new MethodResult<T> { ErrorCode = kod, ErrorMessage = mesaj };
+        /// <summary>A register not set up, not reached or not answering: the error is logged and returned.</summary>
+        static MethodResult<T> Hata<T>(string kod, string mesaj) {
+            logger.Error($"Yazarkasa: {kod} {mesaj}");
+            return new MethodResult<T> { ErrorCode = kod, ErrorMessage = mesaj };
+        }
     }
 
     public class HuginService : TcpYazarkasaService { }

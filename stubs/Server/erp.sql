@@ -8,7 +8,8 @@ CREATE TABLE VERITABANLARI (ad TEXT PRIMARY KEY, aciklama TEXT);
 CREATE TABLE KULLANICILAR (no INTEGER PRIMARY KEY, adi TEXT NOT NULL UNIQUE, uzun_adi TEXT, sifre TEXT NOT NULL,
     srv_yetkilisi INTEGER NOT NULL DEFAULT 0, kasiyer INTEGER NOT NULL DEFAULT 0, pasif INTEGER NOT NULL DEFAULT 0,
     degisiklik_tarihi DATETIME DEFAULT (datetime('now','localtime')));
-CREATE TABLE FIRMALAR (fir_unvan TEXT, fir_unvan2 TEXT, fir_FVergiNo TEXT, fir_vergi_dairesi TEXT);
+CREATE TABLE FIRMALAR (fir_unvan TEXT, fir_unvan2 TEXT, fir_FVergiNo TEXT, fir_vergi_dairesi TEXT, fir_cadde TEXT, fir_ilce TEXT,
+    fir_il TEXT, fir_tel TEXT, fir_efatura INTEGER DEFAULT 0, fir_earsiv INTEGER DEFAULT 0);
 CREATE TABLE KART_TIPLERI (kart_tipi TEXT PRIMARY KEY, tablo TEXT NOT NULL);
 CREATE TABLE HIZLI_SATIS_KASA_AYARLARI (
     hska_makine_id TEXT NOT NULL PRIMARY KEY, hska_kasa_no INTEGER NOT NULL,
@@ -29,7 +30,7 @@ CREATE TABLE VERGILER (no INTEGER PRIMARY KEY, adi TEXT, oran REAL, departman_no
 CREATE TABLE DEPOLAR (no INTEGER PRIMARY KEY, adi TEXT);
 CREATE TABLE STOKLAR (kod TEXT PRIMARY KEY, adi TEXT NOT NULL, kisa_adi TEXT, grup_kodu TEXT, vergi_no INTEGER,
     tartilan INTEGER DEFAULT 0, kasada_fiyat_belirlenir INTEGER DEFAULT 0, iskonto_yapilamaz INTEGER DEFAULT 0,
-    satisi_dursun INTEGER DEFAULT 0, pasif INTEGER DEFAULT 0, degisiklik_tarihi DATETIME DEFAULT (datetime('now','localtime')));
+    satisi_dursun INTEGER DEFAULT 0, pasif INTEGER DEFAULT 0, detay_takip INTEGER DEFAULT 0, degisiklik_tarihi DATETIME DEFAULT (datetime('now','localtime')));
 CREATE TABLE STOK_BIRIMLERI (stok_kodu TEXT NOT NULL, birim_no INTEGER NOT NULL, birim_adi TEXT, katsayi REAL DEFAULT 1,
     PRIMARY KEY (stok_kodu, birim_no));
 CREATE TABLE BARKODLAR (barkod TEXT PRIMARY KEY, stok_kodu TEXT NOT NULL, birim_no INTEGER DEFAULT 1,
@@ -42,7 +43,8 @@ CREATE TABLE FIYATLAR (stok_kodu TEXT NOT NULL, liste_no INTEGER NOT NULL, depo_
 -- Customers, their addresses and account movements (fn_CariHesapBakiye sums borc - alacak).
 CREATE TABLE CARILER (kod TEXT PRIMARY KEY, unvan TEXT NOT NULL, unvan2 TEXT, vergi_no TEXT, vergi_dairesi TEXT,
     doviz_cinsi INTEGER DEFAULT 0, perakende INTEGER DEFAULT 0, efatura INTEGER DEFAULT 0, iskonto_kodu TEXT,
-    odeme_plan_no INTEGER DEFAULT 0, muh_kodu TEXT, degisiklik_tarihi DATETIME DEFAULT (datetime('now','localtime')));
+    odeme_plan_no INTEGER DEFAULT 0, muh_kodu TEXT, fiyat_liste_no INTEGER DEFAULT 0, doviz_cinsi1 INTEGER DEFAULT 255,
+    doviz_cinsi2 INTEGER DEFAULT 255, degisiklik_tarihi DATETIME DEFAULT (datetime('now','localtime')));
 CREATE TABLE CARI_ADRESLERI (cari_kodu TEXT NOT NULL, adres_no INTEGER NOT NULL, cadde TEXT, ilce TEXT, il TEXT,
     telefon TEXT, PRIMARY KEY (cari_kodu, adres_no));
 CREATE TABLE CARI_HAREKETLERI (no INTEGER PRIMARY KEY, cari_kodu TEXT NOT NULL, tarih DATETIME DEFAULT (datetime('now','localtime')),
@@ -66,6 +68,19 @@ CREATE TABLE PROMOSYONLAR (kod TEXT PRIMARY KEY, aciklama TEXT, baslangic_tarihi
 CREATE TABLE PROMOSYON_URUNLERI (promosyon_kodu TEXT NOT NULL, stok_kodu TEXT NOT NULL, miktar REAL DEFAULT 1,
     PRIMARY KEY (promosyon_kodu, stok_kodu));
 
+-- Serial numbers and lots (STOKLAR.detay_takip 1: serial no, 2: lot), weight/price barcode parameters (icerik 0: quantity,
+-- 1: price, 2: amount), packages and their products.
+CREATE TABLE STOK_SERI_NOLARI (stok_kodu TEXT NOT NULL, seri_no TEXT NOT NULL,
+    degisiklik_tarihi DATETIME DEFAULT (datetime('now','localtime')), PRIMARY KEY (stok_kodu, seri_no));
+CREATE TABLE PARTI_LOTLARI (stok_kodu TEXT NOT NULL, parti_kodu TEXT NOT NULL, lot_no INTEGER NOT NULL DEFAULT 0,
+    son_kullanma_tarihi DATE, degisiklik_tarihi DATETIME DEFAULT (datetime('now','localtime')),
+    PRIMARY KEY (stok_kodu, parti_kodu, lot_no));
+CREATE TABLE BARKOD_PARAMETRELERI (flag TEXT PRIMARY KEY, kod_uzunluk INTEGER, icerik_uzunluk INTEGER, bolen REAL DEFAULT 1,
+    carpan REAL DEFAULT 1, icerik INTEGER DEFAULT 0);
+CREATE TABLE PAKETLER (kod TEXT PRIMARY KEY, adi TEXT, degisiklik_tarihi DATETIME DEFAULT (datetime('now','localtime')));
+CREATE TABLE PAKET_URUNLERI (paket_kodu TEXT NOT NULL, stok_kodu TEXT NOT NULL, miktar REAL DEFAULT 1, fiyat REAL DEFAULT 0,
+    PRIMARY KEY (paket_kodu, stok_kodu));
+
 -- Web API: application info, surveys and answers, customer parameters, product images.
 CREATE TABLE UYGULAMA_BILGISI (guncel_surum TEXT);
 CREATE TABLE ANKETLER (no INTEGER PRIMARY KEY, surum TEXT NOT NULL, baslik TEXT);
@@ -80,7 +95,8 @@ CREATE TABLE URUN_RESIMLERI (barkod TEXT PRIMARY KEY, resim TEXT);
 -- Sample data: one company, the SRV user, a cashier, a seller, a few products, customers, promotions.
 INSERT INTO VERITABANLARI VALUES ('ORNEK_FIRMA', 'Örnek Firma');
 INSERT INTO KART_TIPLERI VALUES ('672', 'HIZLI_SATIS_KASA_AYARLARI');
-INSERT INTO FIRMALAR VALUES ('Örnek Ticaret', 'Ltd. Şti.', '1234567890', 'Merkez');
+INSERT INTO FIRMALAR VALUES ('Örnek Ticaret', 'Ltd. Şti.', '1234567890', 'Merkez', 'Atatürk Bulvarı 10', 'Çankaya', 'Ankara',
+    '03120000001', 0, 0);
 INSERT INTO KULLANICILAR (no, adi, uzun_adi, sifre, srv_yetkilisi, kasiyer) VALUES
     (1, 'SRV', 'Sistem Yöneticisi', 'srv', 1, 0),
     (2, 'KASIYER1', 'Ayşe Yılmaz', '1234', 0, 1);
@@ -115,6 +131,23 @@ INSERT INTO CARI_HAREKETLERI (cari_kodu, evrak_no, aciklama, borc, alacak) VALUE
 INSERT INTO PROMOSYONLAR (kod, aciklama, baslangic_tarihi, bitis_tarihi, promosyon_tipi, alt_promosyon_tipi, deger)
     VALUES ('P001', 'Sütte %10 indirim', '2024-01-01', '2099-12-31', 1, 1, 10);
 INSERT INTO PROMOSYON_URUNLERI VALUES ('P001', 'STK001', 1);
+-- A serial-number product, a lot product, the weight barcode parameter, a customer with its own price list and a second
+-- currency, a package.
+INSERT INTO STOKLAR (kod, adi, kisa_adi, grup_kodu, vergi_no, detay_takip) VALUES
+    ('STK006', 'Kulaklık Bluetooth', 'Kulaklık', NULL, 4, 1), ('STK007', 'Yoğurt 1 kg', 'Yoğurt', 'GIDA', 2, 2);
+INSERT INTO STOK_BIRIMLERI VALUES ('STK006', 1, 'ADET', 1), ('STK007', 1, 'ADET', 1);
+INSERT INTO BARKODLAR (barkod, stok_kodu, birim_no) VALUES ('8690000000066', 'STK006', 1), ('8690000000073', 'STK007', 1);
+INSERT INTO FIYATLAR (stok_kodu, liste_no, depo_no, birim_no, fiyat) VALUES ('STK006', 1, 0, 1, 750), ('STK007', 1, 0, 1, 85),
+    ('STK001', 2, 0, 1, 30), ('STK002', 2, 0, 1, 9);
+INSERT INTO STOK_SERI_NOLARI (stok_kodu, seri_no) VALUES ('STK006', 'SN1001'), ('STK006', 'SN1002'), ('STK006', 'SN1003');
+INSERT INTO PARTI_LOTLARI (stok_kodu, parti_kodu, lot_no, son_kullanma_tarihi) VALUES
+    ('STK007', 'P24A', 1, date('now', '+10 days')), ('STK007', 'P24B', 2, date('now', '+20 days'));
+INSERT INTO BARKOD_PARAMETRELERI VALUES ('27', 7, 5, 1000, 1, 0);
+INSERT INTO FIYAT_LISTELERI VALUES (2, 'Toptan Satış');
+INSERT INTO CARILER (kod, unvan, unvan2, vergi_no, vergi_dairesi, fiyat_liste_no, doviz_cinsi1) VALUES
+    ('C002', 'Deniz Otel', 'A.Ş.', '5555555555', 'Kordon', 2, 1);
+INSERT INTO PAKETLER (kod, adi) VALUES ('PKT001', 'Kahvaltı Paketi');
+INSERT INTO PAKET_URUNLERI VALUES ('PKT001', 'STK001', 2, 30), ('PKT001', 'STK002', 1, 9);
 INSERT INTO UYGULAMA_BILGISI VALUES ('1.0.0.0');
 INSERT INTO ANKETLER VALUES (1, '0.9.0.0', 'Memnuniyet anketi');
 INSERT INTO ANKET_SORULARI VALUES (1, 1, 'Programdan memnun musunuz?', 'Evet;Kısmen;Hayır');

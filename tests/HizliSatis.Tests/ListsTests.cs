@@ -46,7 +46,7 @@ namespace HizliSatis.Tests {
                 var data = new HizliSatis.Service.DataService();
                 Assert.Null(new UnitOfWork().Stok.FindOne(x => x.Kodu == "STK002"));
                 foreach (var sql in new[] { "Select * From Barkod Where StokId = " + ekmek.Id, "Select * From Fiyat Where StokId = " + ekmek.Id,
-                    "Select * From Evrak", "Select * From Hareket", "Select * From HareketPromosyon", "Select * From PartiLot" })
+                    "Select * From Evrak", "Select * From Hareket", "Select * From HareketPromosyon", "Select * From PartiLot Where StokKodu = 'STK002'" })
                     Assert.Empty(data.GetDataTable(sql).Rows);
                 Assert.NotNull(new UnitOfWork().Stok.FindOne(x => x.Kodu == "STK001"));
             }

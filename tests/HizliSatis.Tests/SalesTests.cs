@@ -159,7 +159,6 @@ namespace HizliSatis.Tests {
         [Fact]
         public void QuantityTimesBarcode_AWeighedProduct_AndAWeightBarcode_GiveTheirLines() {
             using (var kasa = new Kasa()) {
-                new UnitOfWork().ExecuteQuery("INSERT INTO BarkodParametre (Flag, KodUzunluk, IcerikUzunluk, Bolen, Carpan, Icerik) VALUES ('27', 7, 5, 1000, 1, 0)");
                 SettingsManager.AppSettings.SatirBirlesirilsin = SatirBirlestirmeTipleri.SeriliKayit;
                 kasa.Terazi.Agirlik = 1.25m;
 
@@ -170,6 +169,27 @@ namespace HizliSatis.Tests {
                 var satirlar = kasa.Form.pnlGrid.Lines;
                 Assert.Equal(new[] { 3m, 1.25m, 1.5m }, satirlar.Select(s => s.Miktar));
                 Assert.Equal(new[] { 97.5m, 57.38m, 68.85m }, satirlar.Select(s => s.Tutar));
+            }
+        }
+
+        [Fact]
+        public void SerialNumberProduct_SoldWithThePickedSerial_WhichIsNoLongerOffered() {
+            using (var kasa = new Kasa()) {
+                kasa.Yanitla = f => {
+                    if (!(f is frmSeriNoGiris)) return false;
+                    var liste = Kasa.Tum(f).OfType<CheckedListBox>().Single();
+                    liste.SetItemChecked(liste.Items.IndexOf("SN1002"), true);
+                    Kasa.Tikla(Kasa.Tum(f).First(c => c.Text == "Tamam"));
+                    return true;
+                };
+
+                kasa.Tus(Keys.Enter, "8690000000066");
+                kasa.Tus(Keys.F10);
+
+                var satir = new UnitOfWork().Hareketler.FindAll().Single();
+                Assert.Equal("SN1002", satir.SeriNolar);
+                Assert.Equal(1m, satir.Miktar);
+                Assert.Equal(new[] { "SN1001", "SN1003" }, new DataService().GetStokSeriNoList("STK006"));
             }
         }
 

@@ -5,6 +5,7 @@ using System.Linq;
 using HizliSatis.Core.DataAccess;
 using HizliSatis.Core.Dto;
 using HizliSatis.Core.Helper;
+using HizliSatis.Core.Logging;
 using HizliSatis.Data.Entities;
 using HizliSatis.Service;
 using HizliSatis.Service.Dto;
@@ -50,8 +51,40 @@ namespace HizliSatis.Tests {
                 Assert.Equal("Çay 1 kg", cay.StokAdi);
                 Assert.Equal(120m, cay.Fiyat);
                 Assert.Equal(20m, cay.Kdv);
-                Assert.Equal(5, new UnitOfWork().Stok.FindAll().Count());
+                Assert.Equal(7, new UnitOfWork().Stok.FindAll().Count());
                 Assert.Contains("Stok: 1 kayıt güncellendi.", mesajlar);
+            }
+        }
+
+        [Fact]
+        public void Start_BringsTheCompanyTrackingBarcodeParametersCustomerListsAndPackages_AndLogsAFailedImport() {
+            using (var env = new TestEnvironment()) {
+                env.StartServer();
+                var client = new ApiClient();
+                client.Query<object>("UPDATE FIRMALAR SET fir_earsiv = 1");
+                var sync = IocBuilder.Instance.Resolve<ISyncService>();
+
+                sync.Start(true);
+
+                var data = new DataService();
+                var uow = new UnitOfWork();
+                Assert.Equal("Örnek Ticaret", uow.Repository<Firma>().FindAll().Single().Unvan1);
+                Assert.True(SettingsManager.EFaturaVar);
+                Assert.Equal(DetayTakipSekilleri.SeriNo, data.GetUrun("8690000000066", 0, false, 1, 0).DetayTakipSekli);
+                Assert.Equal(new[] { "SN1001", "SN1002", "SN1003" }, data.GetStokSeriNoList("STK006"));
+                Assert.Equal(DetayTakipSekilleri.Lot, data.GetUrun("8690000000073", 0, false, 1, 0).DetayTakipSekli);
+                Assert.Equal(2, uow.Repository<PartiLot>().Find(p => p.StokKodu == "STK007").Count());
+                Assert.Equal(1000m, data.GetBarkodParametreleri().Single(p => p.Flag == "27").Bolen);
+                var otel = data.GetMusteri("C002");
+                Assert.Equal(new byte[] { 0, 1, 255 }, new[] { otel.DovizCinsi, otel.DovizCinsi1, otel.DovizCinsi2 });
+                Assert.Equal(30m, data.GetUrun("8690000000011", otel.Id, false, -1, 0).Fiyat);
+                Assert.Equal("Kahvaltı Paketi", data.ListPaket("PKT001").Single().PaketIsmi);
+                Assert.Equal(2, uow.Repository<Paket>().Find(p => p.PaketKodu == "PKT001").Count());
+
+                client.Query<object>("DROP TABLE PAKETLER");
+                sync.Start(false);
+
+                Assert.Contains(new LogService().GetLogs(DateTime.Today, DateTime.Today.AddDays(1)), l => l.Kaynak == "ApiSyncService" && l.Mesaj.StartsWith("Paket aktarılamadı"));
             }
         }
 

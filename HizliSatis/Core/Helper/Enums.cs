@@ -125,6 +125,8 @@ namespace HizliSatis.Core.Helper {
         [Description("Cari")] Cari,
         [Description("Kasiyer")] Kasiyer,
         [Description("Döviz Kuru")] DovizKur,
-        [Description("Promosyon")] Promosyon
+        [Description("Promosyon")] Promosyon,
+        [Description("Seri No, Parti Lot")] SeriNoLot,
+        [Description("Paket")] Paket
     }
 }

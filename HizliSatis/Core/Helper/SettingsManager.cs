@@ -1,12 +1,14 @@
 /*
  * The program's settings: AppSettings is read from settings.json in the working folder on first
- * access and written back by Save(). The user roles, the active user and the e-invoice flag are
- * held for the running session only.
+ * access and written back by Save(). The user roles and the active user are held for the running
+ * session only; the e-invoice flag is read from the company synced into db.sdf.
  */
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using Dapper;
+using HizliSatis.Core.DataAccess;
 using HizliSatis.Core.Dto;
 using Newtonsoft.Json;
 
@@ -38,8 +40,13 @@ namespace HizliSatis.Core.Helper {
         /// <summary>The signed-in user's id (UserRoleDto.UserId).</summary>
         public static int ActiveUserId { get; set; }
 
-        /// <summary>True when the company issues e-invoices / e-archive documents.</summary>
-        public static bool EFaturaVar { get; set; }
+        /// <summary>True when the company (Firma, synced from the ERP) issues e-invoices / e-archive documents.</summary>
+        public static bool EFaturaVar {
+            get {
+                using (var c = Veritabani.Ac())
+                    return c.ExecuteScalar<int>("SELECT COUNT(*) FROM Firma WHERE EFaturaVar = 1") > 0;
+            }
+        }
 
         /// <summary>
         /// The active user's authority; with no role for the user every right is Hayir and the

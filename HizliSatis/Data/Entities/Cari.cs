@@ -86,6 +86,8 @@ namespace HizliSatis.Data.Entities {
         public string Telefon2 { get; set; }
         public string VergiDaire { get; set; }
         public string VergiNo { get; set; }
+        /// <summary>The company issues e-invoices or e-archive documents.</summary>
+        public bool EFaturaVar { get; set; }
     }
 
     /// <summary>A cash account.</summary>
