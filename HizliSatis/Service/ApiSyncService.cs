@@ -83,7 +83,7 @@ namespace HizliSatis.Service {
         }
 
         /// <summary>Runs one import with the date literal of its last sync, then moves the last
-        /// date on; an error is reported and leaves the date where it was.</summary>
+        /// date on; an error is reported, logged and leaves the date where it was.</summary>
         void Aktar(SyncTypes? tip, Func<string, int> islem, string adi = "Kasa, banka, satıcı, grup") {
             var ad = tip?.ToString() ?? adi;
             lock (kilit)
