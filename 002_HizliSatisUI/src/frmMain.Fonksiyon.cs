@@ -1,7 +1,7 @@
 /*
  * The sales screen's function keys (ucxFuncPad.OnFunctionClick): each key runs, behind YetkiKontrol with its function's
  * permission, what the sales screen holds for it: line delete, park, sync reset, register cancel, product search,
- * customer and salesperson pick, screen layout and the main menu.
+ * customer and salesperson pick, cash collection and payment with a customer, screen layout and the main menu.
  */
 using System;
 using System.IO;
@@ -10,8 +10,10 @@ using System.Windows.Forms;
 using DevExpress.LookAndFeel;
 using HizliSatis.Controls;
 using HizliSatis.Controls.Events;
+using HizliSatis.Core.DataAccess;
 using HizliSatis.Core.Dto;
 using HizliSatis.Core.Helper;
+using HizliSatis.Data.Entities;
 
 namespace HizliSatis.UI
 {
@@ -84,6 +86,33 @@ namespace HizliSatis.UI
                             pnlGrid.AdresNo = frm.AdresNo;
                             SonEvrakYaz();
                         }
+                    }
+                    break;
+
+                case Functions.KASA_TAHSILAT:
+                case Functions.KASA_ODEME:
+                    using (var frm = new frmListe { FormTipi = frmListe.FormTipleri.MusteriListesi })
+                    using (var tutar = new frmInput(frmInput.FormTipi.StokListFiyatGirisi))
+                    using (var aciklama = new frmAciklama())
+                    {
+                        tutar.lblCaption.Text = "TUTAR GİRİŞİ";
+                        if (frm.ShowDialog() != DialogResult.OK || string.IsNullOrEmpty(frm.SelectedValue) || tutar.ShowDialog() != DialogResult.OK) break;
+                        aciklama.ShowDialog();
+                        var tahsilat = e.Fonksiyon == Functions.KASA_TAHSILAT;
+                        var kasaEvrak = new KasaTahsilatTediye
+                        {
+                            BelgeNo = SettingsManager.AppSettings.KasaNo.Value + DateTime.Now.ToString("yyMMddHHmmss"),
+                            Tarih = DateTime.Now,
+                            CariKod = frm.SelectedValue,
+                            Tutar = tutar.ResultFiyat,
+                            EvrakTip = (byte)(tahsilat ? 0 : 1),
+                            OdemeTip = (byte)PaymentTypes.NAKIT,
+                            Aciklama = aciklama.Aciklama ?? ""
+                        };
+                        var uow = IocBuilder.Instance.Resolve<IUnitOfWork>();
+                        uow.Repository<KasaTahsilatTediye>().Add(kasaEvrak);
+                        uow.SaveChanges();
+                        EvrakYazdir(kasaEvrak.Id, tahsilat ? "Kasa Tahsilat" : "Kasa Tediye");
                     }
                     break;
 

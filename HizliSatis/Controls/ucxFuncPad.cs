@@ -18,6 +18,8 @@ namespace HizliSatis.Controls {
             (Functions.SATICI_SEC, "Satıcı Seç", "SaticiSec", Keys.F4),
             (Functions.URUN_BUL, "Ürün Bul", "UrunBul", Keys.F6),
             (Functions.EVRAK_BEKLEMEYE_AL, "Beklemeye Al", "BeklemeyeAl", Keys.F7),
+            (Functions.KASA_TAHSILAT, "Kasa Tahsilat", "KasaTahsilat", Keys.Control | Keys.T),
+            (Functions.KASA_ODEME, "Kasa Ödeme", "KasaOdeme", Keys.Control | Keys.O),
             (Functions.YAZARKASA_PB_ISLEM_IPTAL, "Yazarkasa İşlem İptal", "YazarkasaIslemIptal", Keys.Control | Keys.Y),
             (Functions.EKRAN_DUZENI_DEGISTIR, "Ekran Düzeni", "EkranDuzeni", Keys.Control | Keys.E),
             (Functions.SENK_ZAMAN_SIFIRLAMA, "Senkron Sıfırla", "SenkZamanSifirla", Keys.Control | Keys.R),

@@ -7,6 +7,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraReports.UI;
+using DevExpress.XtraReports.UserDesigner;
 using HizliSatis.Controls;
 using HizliSatis.Controls.Events;
 using HizliSatis.Core.DataAccess;
@@ -77,7 +78,7 @@ namespace HizliSatis.Tests {
                 r.SaveLayout(yol);
             }
 
-            static XRLabel Etiket(string ifade) {
+            internal static XRLabel Etiket(string ifade) {
                 var l = new XRLabel();
                 l.ExpressionBindings.Add(new ExpressionBinding("BeforePrint", "Text", ifade));
                 return l;
@@ -250,5 +251,42 @@ namespace HizliSatis.Tests {
                 Assert.Equal("8690000000028", kasa.Form.pnlGrid.Lines.Single().Barkod);
             }
         }
+
+        [Fact]
+        public void CashCollectionFromACustomer_IsSavedAndPrintedWithTheCashLayoutFromTheDesigner() {
+            using (var kasa = new Kasa())
+            using (var menu = new frmAnaMenu()) {
+                bool secildi = false;
+                kasa.Yanitla = f => {
+                    if (f is XRDesignForm d) {
+                        d.DesignMdiController.ActiveDesignPanel.Report.Bands[0].Controls.Add(Kasa.Etiket("[BelgeNo] + ' ' + [CariUnvan] + ' ' + [Tutar] + ' ' + [Aciklama]"));
+                        d.Controls.OfType<ToolStrip>().Single().Items.Cast<ToolStripItem>().Single(i => i.Text == "Farklı Kaydet").PerformClick();
+                        d.Close();
+                    }
+                    else if (f is frmListe && !secildi) {
+                        secildi = true;
+                        Kasa.Tum(f).First(c => c.Name == "txtInput").Text = "C001";
+                        Kasa.Tikla(Kasa.Tum(f).First(c => c.Name == "btnSearch"));
+                        f.BeginInvoke(new Action(() => Kasa.Tikla(Kasa.Tum(f).First(c => c.Name == "btnOk"))));
+                    }
+                    else if (f is frmCariAdresRehber) Kasa.Tikla(Kasa.Tum(f).First(c => c.Text == "Seç"));
+                    else if (f is frmInput || f is frmAciklama) {
+                        Kasa.Tum(f).OfType<TextBox>().Single().Text = f is frmInput ? "250" : "Devir";
+                        Kasa.Tikla(Kasa.Tum(f).First(c => c.Text == "Tamam"));
+                    }
+                    else return false;
+                    return true;
+                };
+                menu.Show();
+                Kasa.Tum(menu).OfType<Button>().Where(b => b.Text == "Yeni").ElementAt(3).PerformClick(); // "Kasa Evrakı"
+
+                kasa.Tus(Keys.Control | Keys.T);
+
+                var evrak = new UnitOfWork().Repository<KasaTahsilatTediye>().FindAll().Single();
+                Assert.Equal(("C001", 250m, 0, "Devir"), (evrak.CariKod, evrak.Tutar, (int)evrak.EvrakTip, evrak.Aciklama));
+                Assert.Contains(evrak.BelgeNo + " Kaya Gıda Ltd. Şti. 250 Devir", File.ReadAllText(Directory.GetFiles("Print").Single()));
+            }
+        }
+
     }
 }
