@@ -81,7 +81,7 @@ namespace HizliSatis.UI
                         if (frm.ShowDialog() == DialogResult.OK && !string.IsNullOrEmpty(frm.SelectedValue))
                         {
                             AktifMusteri = dataServis.GetMusteri(frm.SelectedValue);
-                            pnlGrid.AdresNo = frm.AdresNo;
+                            AktifMusteri.AdresNo = frm.AdresNo;
                             SonEvrakYaz();
                         }
                     }

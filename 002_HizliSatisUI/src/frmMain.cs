@@ -2447,6 +2447,8 @@ namespace HizliSatis.UI
                 {
                     var evrak = LastDocumentHelper.Instance.Get<EvrakDto>("evrak.json");
                     AktifMusteri = evrak.Musteri;
+                    AktifBelgeTuru = evrak.EvrakTipi;
+                    pnlStokBilgi.SetBelgeText(AktifBelgeTuru == EvrakTipleri.IADE ? "İade" : AktifBelgeTuru == EvrakTipleri.FATURA ? "Fatura" : "Fiş");
                     foreach (var item in evrak.Lines)
                     {
                         UrunBul((item.Miktar + "*" + item.Barkod), item.Fiyat, fiyatSorgu: false);

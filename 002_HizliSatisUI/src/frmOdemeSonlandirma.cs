@@ -23,7 +23,7 @@ namespace HizliSatis.UI {
             satirlar = satirlar ?? new List<LineItemDto>();
             var liste = odemeler?.ToList() ?? new List<PaymentDto>();
             decimal araToplam = satirlar.Sum(s => s.Tutar), indirim = satirlar.Sum(s => s.IndirimToplam);
-            decimal odenecek = araToplam - indirim - odemeTipliFark, odenen = liste.Sum(o => o.Tutar);
+            decimal odenecek = araToplam - indirim, odenen = liste.Sum(o => o.Tutar);
 
             var ozet = new TableLayoutPanel { Dock = DockStyle.Top, AutoSize = true, ColumnCount = 2, Padding = new Padding(12, 8, 12, 0) };
             ozet.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 60));

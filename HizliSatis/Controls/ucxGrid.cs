@@ -101,8 +101,8 @@ namespace HizliSatis.Controls {
         public decimal ToplamIndirim => evrak.Lines.Sum(s => s.IndirimToplam);
         decimal NetToplam => FisToplami - ToplamIndirim;
         decimal OdenenToplam => evrak.Payments.Sum(o => o.Tutar);
-        /// <summary>The customer's delivery address number for the document.</summary>
-        public int AdresNo { get; set; }
+        /// <summary>The customer's delivery address number for the document: the AdresNo of its customer.</summary>
+        public int AdresNo { get => evrak.Musteri?.AdresNo ?? 0; set { if (evrak.Musteri != null) evrak.Musteri.AdresNo = value; } }
         /// <summary>True: no discounts (matrix or cashier's) on this receipt.</summary>
         public bool IndirimIptal { get; set; }
         public int FocusedRowHandle => grid.CurrentRow?.Index ?? -1;
@@ -171,7 +171,6 @@ namespace HizliSatis.Controls {
         /// <summary>Starts a new receipt (in the same currency).</summary>
         public void ClearAll() {
             evrak = new EvrakDto { DovizCinsi = evrak.DovizCinsi };
-            AdresNo = 0;
             SetPromotionText("");
             Yenile(-1);
         }

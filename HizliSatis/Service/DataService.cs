@@ -1,6 +1,6 @@
 /*
  * IDataService on the till database db.sdf, with Dapper on SqlCeConnection. Amounts: a line's
- * Tutar is Fiyat x Miktar with VAT, its net is Tutar less its three discounts, and a document's
+ * Tutar is the screen's (Fiyat x Miktar with VAT, rounded), its net is Tutar less its three discounts, and a document's
  * totals are summed from the nets (GenelToplam with VAT, AraToplam without, Vergi the VAT).
  */
 using System;
@@ -168,7 +168,7 @@ namespace HizliSatis.Service {
                     var satirlar = (evrak.Lines ?? new List<LineItemDto>()).Select((l, i) => (Satir: l, Hareket: new Hareket {
                         SatirNo = i + 1, StokId = l.StokId, StokKodu = l.StokKodu, StokAdi = l.StokAdi, Barkod = l.Barkod,
                         Birim = l.Birim, BirimNo = l.BirimNo, BirimKatsayi = l.BirimKatsayi, Miktar = l.Miktar, Fiyat = l.Fiyat,
-                        Tutar = l.Fiyat * l.Miktar, KdvOrani = l.KdvOrani, KdvDep = l.KdvDep,
+                        Tutar = l.Tutar, KdvOrani = l.KdvOrani, KdvDep = l.KdvDep,
                         IndirimTutari1 = l.IndirimTutari1, IndirimTutari2 = l.IndirimTutari2, IndirimTutari3 = l.IndirimTutari3,
                         DovizCinsi = l.DovizCinsi, DovizFiyati = l.DovizFiyati, DovizKur = l.DovizKur, SeriNolar = l.SeriNolar,
                         PartiKodu = l.PartiKodu, LotNo = l.LotNo, DepoNo = l.DepoNo, FiyatListeNo = l.FiyatListeNo,

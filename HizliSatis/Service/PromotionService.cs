@@ -4,7 +4,8 @@
  * means the whole basket): ADET promotions once per KriterMiktar units, TUTAR promotions when their
  * amount reaches KriterTutar. The discount falls on the promoted products (PromosyonUrun, Miktar
  * units per time earned; none means the criterion lines). Lines marked IskontoYapilamaz take part
- * in nothing.
+ * in nothing. A promotion bound to payment types is listed before payment and taken off once the
+ * sale is paid with them alone.
  */
 using System;
 using System.Collections.Generic;
@@ -80,7 +81,7 @@ namespace HizliSatis.Service {
             foreach (var s in satirlar) {
                 var liste = (s.Promosyonlar ?? Enumerable.Empty<HareketPromosyon>()).Concat(kazanilan[s]).ToList();
                 s.Promosyonlar = liste;
-                s.IndirimTutari3 = Math.Min(Tutar(s), liste.Where(p => !p.OdemeTipineBagliPromosyon).Sum(p => p.IndirimTutari));
+                s.IndirimTutari3 = Math.Min(Tutar(s), liste.Where(p => odemeAlindi || !p.OdemeTipineBagliPromosyon).Sum(p => p.IndirimTutari));
                 promosyonFark += s.IndirimTutari3;
             }
         }

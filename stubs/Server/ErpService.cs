@@ -66,17 +66,18 @@ namespace StubServer {
         }
 
         /// <summary>Stores a sales document; with a customer code it also books the total as debit
-        /// and the payments as credit on the customer's account.</summary>
+        /// and what was not left on the open account (OdemeTipi 2) as credit on the customer's account.</summary>
         object Evrak(JToken evrak) {
             Func<string, double> toplam = alan => evrak[alan]?.Sum(x => (double?)x["Tutar"] ?? 0) ?? 0;
             double tutar = toplam("Satirlar"), odenen = toplam("Odemeler");
+            var acikHesap = evrak["Odemeler"]?.Where(o => (int)o["OdemeTipi"] == 2).Sum(o => (double)o["Tutar"]) ?? 0;
             var cari = (string)evrak["CariKodu"];
             var belgeNo = (string)evrak["Evrak"]?["BelgeNo"];
             var no = _db.Query("insert into EVRAKLAR (belge_no, cari_kodu, tutar, odenen, icerik) values (@p0, @p1, @p2, @p3, @p4); select last_insert_rowid() as no",
                 belgeNo, cari, tutar, odenen, evrak.ToString(Formatting.None)).First()["no"];
             if (!string.IsNullOrEmpty(cari))
                 _db.Execute("insert into CARI_HAREKETLERI (cari_kodu, evrak_no, aciklama, borc, alacak) values (@p0, @p1, @p2, @p3, @p4)",
-                    cari, no, "Satış " + belgeNo, tutar, odenen);
+                    cari, no, "Satış " + belgeNo, tutar, tutar - acikHesap);
             return Sonuc(true, "Evrak kaydedildi.", no);
         }
 

@@ -23,7 +23,7 @@ namespace HizliSatis.Tests {
                 var evrak = new EvrakDto {
                     EvrakTipi = EvrakTipleri.FİŞ, BelgeNo = "1250101120000", Tarih = DateTime.Now, Musteri = data.GetMusteri("M001"),
                     Lines = new List<LineItemDto> {
-                        new LineItemDto { StokKodu = "01.0001", StokAdi = "Şeker", Barkod = "8690000000011", Birim = "Adet", Fiyat = 59, Miktar = 2, KdvOrani = 18 }
+                        new LineItemDto { StokKodu = "01.0001", StokAdi = "Şeker", Barkod = "8690000000011", Birim = "Adet", Fiyat = 59, Miktar = 2, Tutar = 118, KdvOrani = 18 }
                     }
                 };
 

@@ -10,6 +10,7 @@ using HizliSatis.Core.DataAccess;
 using HizliSatis.Core.Dto;
 using HizliSatis.Core.Helper;
 using HizliSatis.Data.Entities;
+using HizliSatis.Service.Interfaces;
 using HizliSatis.UI;
 using Xunit;
 using Kasa = HizliSatis.Tests.SalesTests.Kasa;
@@ -67,7 +68,7 @@ namespace HizliSatis.Tests {
         }
 
         [Fact]
-        public void CustomerPickedFromTheList_BecomesTheReceiptsCustomer() {
+        public void CustomerPickedFromTheList_WithItsSecondAddress_BuysOnOpenAccount_RoundedAndOwed() {
             using (var kasa = new Kasa()) {
                 bool acildi = false;
                 kasa.Yanitla = f => {
@@ -90,6 +91,13 @@ namespace HizliSatis.Tests {
 
                 Assert.Equal("C001", kasa.Form.AktifMusteri.Kodu);
                 Assert.Equal(2, kasa.Form.pnlGrid.AdresNo);
+                kasa.Terazi.Agirlik = 1.25m;
+                kasa.Tus(Keys.Enter, "2700003");
+                kasa.Tus(Keys.F12);
+
+                var evrak = new UnitOfWork().Evraklar.FindAll().Single();
+                Assert.Equal((2, 57.38m), (evrak.AdresNo, evrak.GenelToplam));
+                Assert.Equal(1057.38m, IocBuilder.Instance.Resolve<IApiService>().GetCustomerBalance("C001").Bakiye);
             }
         }
 

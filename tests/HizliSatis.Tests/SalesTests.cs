@@ -223,16 +223,29 @@ namespace HizliSatis.Tests {
         }
 
         [Fact]
-        public void PromotionDefinedInTheErp_ChangesTheTotal() {
+        public void PromotionsDefinedInTheErp_ChangeTheTotal_ACashOnlyOneWhenPaidInCash() {
             using (var kasa = new Kasa(erp => {
                 erp.Query<object>("INSERT INTO PROMOSYONLAR (kod, aciklama, baslangic_tarihi, bitis_tarihi, promosyon_tipi, alt_promosyon_tipi, deger, " +
-                    "odeme_tipi_nakit, odeme_tipi_kredi_karti) VALUES ('P002', 'Ekmekte 2 TL', '2024-01-01', '2099-12-31', 1, 2, 2, 0, 0)");
-                erp.Query<object>("INSERT INTO PROMOSYON_URUNLERI VALUES ('P002', 'STK002', 1)");
+                    "odeme_tipi_nakit, odeme_tipi_kredi_karti) VALUES ('P002', 'Ekmekte 2 TL', '2024-01-01', '2099-12-31', 1, 2, 2, 0, 0), " +
+                    "('P003', 'Nakitte 1 TL', '2024-01-01', '2099-12-31', 1, 2, 1, 1, 0)");
+                erp.Query<object>("INSERT INTO PROMOSYON_URUNLERI VALUES ('P002', 'STK002', 1), ('P003', 'STK002', 1)");
             })) {
                 kasa.Tus(Keys.Enter, "3*8690000000028");
 
                 Assert.Equal(30m, kasa.Form.pnlGrid.FisToplami);
                 Assert.Equal(24m, kasa.Net);
+                kasa.Tus(Keys.F10);
+                Assert.Equal(21m, new UnitOfWork().Evraklar.FindAll().Single().GenelToplam);
+                Assert.Equal(21m, (decimal)kasa.Fisler.Single()["Toplam"]);
+            }
+        }
+
+        [Fact]
+        public void UnfinishedReturn_IsResumedAsAReturn() {
+            var iade = new EvrakDto { EvrakTipi = EvrakTipleri.IADE, Lines = { new LineItemDto { Barkod = "8690000000028", Miktar = 2, Fiyat = 10 } } };
+            using (var kasa = new Kasa(erp => LastDocumentHelper.Instance.Save(iade, "evrak.json"))) {
+                Assert.Equal(2m, kasa.Form.pnlGrid.Lines.Single().Miktar);
+                Assert.Equal(EvrakTipleri.IADE, LastDocumentHelper.Instance.Get<EvrakDto>("evrak.json").EvrakTipi);
             }
         }
 
