@@ -31,7 +31,7 @@ CREATE TABLE ROLLER (no INTEGER PRIMARY KEY, adi TEXT NOT NULL, yetkiler TEXT NO
 CREATE TABLE KULLANICI_ROLLERI (kullanici_no INTEGER PRIMARY KEY, rol_no INTEGER NOT NULL);
 INSERT INTO ROLLER VALUES (1, 'Yönetici', '{"MaksIskontoOrani":100}'),
     (2, 'Kasiyer', '{"MaksIskontoOrani":10,"YazarkasaIslemIptalEdebilir":"Her_Zaman_Sor","KasaOdemeYapabilir":"Hayir",
-    "FiyatDegisikligiYapabilir":"Hayir","SenkronSifirlayabilir":"Hayir","DizaynDegistirebilir":"Hayir",
+    "FiyatDegisikligiYapabilir":"Hayir","SenkronSifirlayabilir":"Hayir",
     "OdemeTipiTanimlayabilir":"Hayir","FonksiyonListesiDuzenleyebilir":"Hayir","YeniUrunTanimiYapabilir":"Hayir"}');
 INSERT INTO KULLANICI_ROLLERI VALUES (1, 1), (2, 2);
 
