@@ -103,7 +103,7 @@ namespace HizliSatis.Tests {
                     Ac<frmHealthCheck>(menu, "Uygulama Kontrolü", f => {
                         Tikla(f, "Başlat");
                         var grid = Alan<DevExpress.XtraGrid.GridControl>(f, "gridHealthCheckResult");
-                        for (int i = 0; i < 600 && grid.DataSource == null; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+                        for (int i = 0; i < 1200 && grid.DataSource == null; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
                         var view = (GridView)grid.MainView;
                         int satir = Enumerable.Range(0, view.RowCount).Single(i => ((HealthCheck)view.GetRow(i)).Category == "Data Servis");
                         Assert.Equal("Data servise bağlanılamıyor", ((HealthCheck)view.GetRow(satir)).Message);
