@@ -45,6 +45,7 @@ namespace HizliSatis.UI
 
         private void Save()
         {
+            Directory.CreateDirectory(Path.Combine(IOHelper.GetAppPath(), "PrintLayout"));
             if (panel.Report.Tag != null && !string.IsNullOrEmpty(panel.Report.Tag.ToString()))
                 panel.Report.SaveLayout(Path.Combine(IOHelper.GetAppPath(), "PrintLayout", panel.Report.Tag.ToString()));
             else

@@ -1,7 +1,8 @@
 /*
  * The till's main menu (the ANA_MENU key): the tools nothing else opens - register departments, product
- * transfer, the health check - and the print layout designers of the documents whose layout names the
- * settings hold (sale, invoice, return and cash documents as PrintLayout/*.frm, the park slip as *.prk).
+ * transfer, the health check, the product and package lists - and the print layout designers of the
+ * documents whose layout names the settings hold (sale, invoice, return and cash documents as
+ * PrintLayout/*.frm, the park slip as *.prk).
  * A layout saved as new in the designer becomes the one its setting names.
  */
 using System;
@@ -44,14 +45,16 @@ namespace HizliSatis.UI {
         };
 
         public frmAnaMenu() {
-            FormAraclari.Hazirla(this, "Ana Menü", 760, 470);
+            FormAraclari.Hazirla(this, "Ana Menü", 760, 550);
             StartPosition = FormStartPosition.CenterScreen;
 
-            var araclar = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 96, Padding = new Padding(8) };
+            var araclar = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 176, Padding = new Padding(8) };
             araclar.Controls.AddRange(new Control[] {
                 Arac("Ökc Yönetimi", () => new frmOkcYonetim()),
                 Arac("Ürün Aktarım", () => new frmUrunAktarim()),
-                Arac("Uygulama Kontrolü", () => new frmHealthCheck())
+                Arac("Uygulama Kontrolü", () => new frmHealthCheck()),
+                Arac("Ürün Listesi", () => new frmListe { FormTipi = frmListe.FormTipleri.UrunListesi }),
+                Arac("Paket Listesi", () => new frmListe { FormTipi = frmListe.FormTipleri.PaketListesi })
             });
 
             var tablo = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 4, Padding = new Padding(4) };

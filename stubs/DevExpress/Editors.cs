@@ -212,9 +212,11 @@ namespace DevExpress.XtraEditors {
         public new RepositoryItemComboBox Properties => (RepositoryItemComboBox)base.Properties;
         public object SelectedItem { get => EditValue; set => EditValue = value; }
         public int SelectedIndex { get => Properties.Items.IndexOf(EditValue); set => EditValue = value >= 0 && value < Properties.Items.Count ? Properties.Items[value] : null; }
+        /// <summary>With the text editor disabled, a click in the box drops the list.</summary>
+        public ComboBoxEdit() { Box.Click += (s, e) => { if (Properties.TextEditStyle == TextEditStyles.DisableTextEditor) OpenList(); }; }
+        void OpenList() => ShowDropDown(Properties.Items.Select(i => (Convert.ToString(i), i)), v => EditValue = v, Properties.AppearanceDropDown);
         public override void PerformClick(EditorButton button) {
-            if (button.Kind == ButtonPredefines.Combo || button.Kind == ButtonPredefines.DropDown)
-                ShowDropDown(Properties.Items.Select(i => (Convert.ToString(i), i)), v => EditValue = v, Properties.AppearanceDropDown);
+            if (button.Kind == ButtonPredefines.Combo || button.Kind == ButtonPredefines.DropDown) OpenList();
             base.PerformClick(button);
         }
     }

@@ -1,11 +1,14 @@
 // The sales screen's list keys as a cashier uses them: line delete, the customer list (frmListe), the stock list
-// (frmStokListe) with its search and label printing. Built on SalesTests.Kasa; the dialogs are worked by its timer.
+// (frmStokListe) with its search and label printing; the main menu's product list (frmListe) and its label designer.
+// Built on SalesTests.Kasa; the dialogs are worked by its timer.
 using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using DevExpress.XtraEditors;
 using DevExpress.XtraReports.UI;
+using DevExpress.XtraReports.UserDesigner;
 using HizliSatis.Core.DataAccess;
 using HizliSatis.Core.Dto;
 using HizliSatis.Core.Helper;
@@ -49,6 +52,38 @@ namespace HizliSatis.Tests {
                     "Select * From Evrak", "Select * From Hareket", "Select * From HareketPromosyon", "Select * From PartiLot" })
                     Assert.Empty(data.GetDataTable(sql).Rows);
                 Assert.NotNull(new UnitOfWork().Stok.FindOne(x => x.Kodu == "STK001"));
+            }
+        }
+
+        [Fact]
+        public void ProductListFromTheMainMenu_PrintsTheFoundProductsLabel_FromANewDesign() {
+            using (var kasa = new Kasa())
+            using (var menu = new frmAnaMenu()) {
+                Directory.Delete("PrintLayout", true); // a new till has none
+                kasa.Yanitla = f => {
+                    if (f is XRDesignForm tasarim) {
+                        var etiket = new XRLabel();
+                        etiket.ExpressionBindings.Add(new ExpressionBinding("BeforePrint", "Text", "[StokAdi] + ' ' + [Fiyat1]"));
+                        tasarim.DesignMdiController.ActiveDesignPanel.Report.Bands[0].Controls.Add(new XRPanel { Controls = { etiket } });
+                        tasarim.Controls.OfType<ToolStrip>().Single().Items.Cast<ToolStripItem>().Single(i => i.Text == "Farklı Kaydet").PerformClick();
+                        tasarim.Close();
+                        return true;
+                    }
+                    if (!(f is frmListe)) return false;
+                    Alan<Control>(f, "txtInput").Text = "Ekmek";
+                    Kasa.Tikla(Alan<Control>(f, "btnSearch"));
+                    var dizayn = Alan<ComboBoxEdit>(f, "cmbEtiketDizayn");
+                    dizayn.PerformClick(dizayn.Properties.Buttons[1]);
+                    dizayn.SelectedIndex = 0;
+                    Kasa.Tikla(Alan<Control>(f, "btnEtiket"));
+                    f.DialogResult = DialogResult.Cancel;
+                    return true;
+                };
+                menu.Show();
+                Kasa.Tikla(Kasa.Tum(menu).First(c => c.Text == "Ürün Listesi"));
+
+                Assert.Empty(kasa.Mesajlar);
+                Assert.Contains("Ekmek 250 g 10", File.ReadAllText(Directory.GetFiles("Print").Single()));
             }
         }
 
