@@ -89,6 +89,25 @@ namespace HizliSatis.Tests {
         }
 
         [Fact]
+        public void PackageListFromTheMainMenu_ListsThePackageSyncedFromTheErp() {
+            using (var kasa = new Kasa())
+            using (var menu = new frmAnaMenu()) {
+                object paket = null;
+                kasa.Yanitla = f => {
+                    if (!(f is frmListe)) return false;
+                    Kasa.Tikla(Alan<Control>(f, "btnSearch"));
+                    paket = Alan<DevExpress.XtraGrid.Views.Grid.GridView>(f, "viewList").GetRowCellValue(0, "PaketIsmi");
+                    f.DialogResult = DialogResult.Cancel;
+                    return true;
+                };
+                menu.Show();
+                Kasa.Tikla(Kasa.Tum(menu).First(c => c.Text == "Paket Listesi"));
+
+                Assert.Equal("Kahvaltı Paketi", paket);
+            }
+        }
+
+        [Fact]
         public void DeleteKey_RemovesTheFocusedLine_AndRecordsTheCancellation() {
             using (var kasa = new Kasa()) {
                 kasa.Tus(Keys.Enter, "8690000000011");
