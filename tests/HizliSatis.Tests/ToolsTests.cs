@@ -102,9 +102,8 @@ namespace HizliSatis.Tests {
                     menu.Show();
                     Ac<frmHealthCheck>(menu, "Uygulama Kontrolü", f => {
                         Tikla(f, "Başlat");
-                        var grid = Alan<DevExpress.XtraGrid.GridControl>(f, "gridHealthCheckResult");
-                        for (int i = 0; i < 1200 && grid.DataSource == null; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
-                        var view = (GridView)grid.MainView;
+                        var view = (GridView)Alan<DevExpress.XtraGrid.GridControl>(f, "gridHealthCheckResult").MainView;
+                        for (int i = 0; i < 1200 && view.RowCount == 0; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
                         int satir = Enumerable.Range(0, view.RowCount).Single(i => ((HealthCheck)view.GetRow(i)).Category == "Data Servis");
                         Assert.Equal("Data servise bağlanılamıyor", ((HealthCheck)view.GetRow(satir)).Message);
                         Assert.Equal("Hata", view.GetRowCellDisplayText(satir, view.Columns["StatusIcon"]));
