@@ -1,6 +1,6 @@
 /*
  * Shows the web API's survey for this program version, one choice per question, and sends the
- * answers with this machine's id through the customer-survey-answer call (status 1: completed).
+ * answers with this machine's id through the survey-answer save call (status 2: completed).
  */
 using System.Collections.Generic;
 using System.Drawing;
@@ -55,7 +55,7 @@ namespace HizliSatis.UI {
         }
 
         void Gonder() {
-            var cevap = new AnketCevapRequest { MachineId = LogonHelper.MachineId, VersionNo = VersionNo, SurveyId = Survey?.Id ?? 0, Status = 1 };
+            var cevap = new AnketCevapRequest { MachineId = LogonHelper.MachineId, VersionNo = VersionNo, SurveyId = Survey?.Id ?? 0, Status = 2 };
             foreach (var p in secenekler) {
                 var secilen = p.Value.Controls.OfType<RadioButton>().FirstOrDefault(r => r.Checked);
                 if (secilen == null && p.Value.Controls.Count > 0) {
@@ -64,7 +64,7 @@ namespace HizliSatis.UI {
                 }
                 cevap.Answers.Add(new AnketCevap { QuestionId = p.Key.Id, Question = p.Key.Text, Answer = secilen?.Text });
             }
-            new HizliSatisApiService().GetCustomerSurveyAnswer(cevap);
+            new HizliSatisApiService().SaveCustomerSurveyAnswer(cevap);
             DialogResult = DialogResult.OK;
         }
     }

@@ -1518,7 +1518,7 @@ namespace HizliSatis.UI
                             MachineId = LogonHelper.MachineId,
                             VersionNo = version
                         });
-                        if (answer == null || (answer != null && answer.Status == 1))//Status 2-Kapatıldı,1-Tamamlandı
+                        if (answer == null || (answer != null && answer.Status == 1))//Status 2-Tamamlandı,1-Kapatıldı
                         {
                             var frm = new frmAnket()
                             {

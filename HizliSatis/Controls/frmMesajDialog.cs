@@ -39,6 +39,7 @@ namespace HizliSatis.Controls {
             if (onay) {
                 CancelButton = Buton("Hayır", DialogResult.No);
                 AcceptButton = Buton("Evet", DialogResult.Yes);
+                ActiveControl = (Control)AcceptButton;
             }
             else AcceptButton = CancelButton = Buton("Tamam", DialogResult.OK);
             govde.Controls.Add(metin);

@@ -158,7 +158,7 @@ namespace HizliSatis.Service {
         /// <summary>Taxes have no change date: all of them, keyed by register department; the
         /// register slot, price and limit set at the till are kept.</summary>
         public void ImportVergi() => Aktar(SyncTypes.Vergi, t => Yaz(client.Query<Vergi>(
-            "SELECT no AS No, adi AS Adi, oran AS Oran, departman_no AS DepartmanNo FROM VERGILER"),
+            "SELECT no - 1 AS No, adi AS Adi, oran AS Oran, departman_no AS DepartmanNo FROM VERGILER"),
             v => v.DepartmanNo?.ToString() ?? "#" + v.No, v => true, (eski, yeni) => { yeni.No = eski.No; yeni.Fiyat = eski.Fiyat; yeni.Limit = eski.Limit; }));
 
         /// <summary>Changed customers, then all the addresses of those customers.</summary>

@@ -27,6 +27,9 @@ namespace HizliSatis.Service {
         public CustomerSurveyAnswerDto GetCustomerSurveyAnswer(CustomerSurveyAnswerRequest request) =>
             Call<CustomerSurveyAnswerDto>("api/survey/answer", request);
 
+        public bool SaveCustomerSurveyAnswer(CustomerSurveyAnswerRequest request) =>
+            Call<ApiResponse<object>>("api/survey/answer/save", request)?.success == true;
+
         public bool SaveCustomerParameter(CustomerParameterRequest request) =>
             Call<ApiResponse<object>>("api/customer/parameter", request)?.success == true;
     }

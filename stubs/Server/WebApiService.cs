@@ -23,6 +23,10 @@ namespace StubServer {
                 case "api/survey/answer":
                     return JsonConvert.SerializeObject(_db.Query("select durum as Status, tarih as Date from ANKET_CEVAPLARI where makine_id = @p0 and surum = @p1",
                         (string)body["MachineId"], (string)body["VersionNo"]).FirstOrDefault());
+                case "api/survey/answer/save":
+                    _db.Execute("insert or replace into ANKET_CEVAPLARI (makine_id, surum, durum, icerik) values (@p0, @p1, @p2, @p3)",
+                        (string)body["MachineId"], (string)body["VersionNo"], (int?)body["Status"], body.ToString(Formatting.None));
+                    return new { success = true, message = "" };
                 case "api/customer/parameter": {
                     var p = body["CustomerParameter"];
                     _db.Execute("insert or replace into MUSTERI_PARAMETRELERI (makine_id, firma_kodu, vergi_no, kayit_tarihi, icerik) values (@p0, @p1, @p2, @p3, @p4)",

@@ -72,7 +72,7 @@ CREATE TABLE ANKETLER (no INTEGER PRIMARY KEY, surum TEXT NOT NULL, baslik TEXT)
 CREATE TABLE ANKET_SORULARI (anket_no INTEGER NOT NULL, sira INTEGER NOT NULL, soru TEXT, secenekler TEXT,
     PRIMARY KEY (anket_no, sira));
 CREATE TABLE ANKET_CEVAPLARI (makine_id TEXT NOT NULL, surum TEXT NOT NULL, durum INTEGER,
-    tarih DATETIME DEFAULT (datetime('now','localtime')), PRIMARY KEY (makine_id, surum));
+    tarih DATETIME DEFAULT (datetime('now','localtime')), icerik TEXT, PRIMARY KEY (makine_id, surum));
 CREATE TABLE MUSTERI_PARAMETRELERI (makine_id TEXT PRIMARY KEY, firma_kodu TEXT, vergi_no TEXT, kayit_tarihi DATETIME,
     icerik TEXT);
 CREATE TABLE URUN_RESIMLERI (barkod TEXT PRIMARY KEY, resim TEXT);

@@ -67,6 +67,7 @@ namespace HizliSatis.Tests {
                     Assert.Equal(1.25m, TeraziHelper.GetAgirlikVeri());
                     terazi.Sabit = false;
                     Assert.Equal(-1m, TeraziHelper.GetAgirlikVeri());
+                    Assert.True(TeraziHelper.CheckPort(SettingsManager.AppSettings.TeraziPort)); // the HelpDesk's check: it answered
                 }
             }
         }

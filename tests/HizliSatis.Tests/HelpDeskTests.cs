@@ -23,7 +23,11 @@ namespace HizliSatis.Tests {
             login.Show();
             login.TxtPassword.Text = "srv";
             login.BtnLogin.PerformClick();
-            var main = Application.OpenForms.OfType<frmMain>().Single();
+            return Wait(Application.OpenForms.OfType<frmMain>().Single());
+        }
+
+        /// <summary>Lets the health check (started on Shown or by "Yenile") run to the end.</summary>
+        static frmMain Wait(frmMain main) {
             var worker = F<System.ComponentModel.BackgroundWorker>(main, "backgroundWorker1");
             var until = DateTime.Now.AddSeconds(60);
             do { Application.DoEvents(); System.Threading.Thread.Sleep(20); } while ((worker.IsBusy || Text(main, "LblDatabaseStatus") == "") && DateTime.Now < until);
@@ -61,8 +65,8 @@ namespace HizliSatis.Tests {
         }
 
         [Fact]
-        public void HealthCheck_ShowsTheDataServiceDown() {
-            using (new TestEnvironment()) {
+        public void HealthCheck_ShowsTheDataServiceDown_AndOnlineAgainOnRefresh() {
+            using (var env = new TestEnvironment()) {
                 var main = SignIn();
                 try {
                     Assert.Equal("Data servis bağlantısı yok.Cylavo'da incele.", Text(main, "LblDataServiceStatus"));
@@ -70,6 +74,11 @@ namespace HizliSatis.Tests {
                     Assert.True(F<Control>(main, "HLDataServiceStatus").Visible);
                     Assert.Equal("Data servise erişilemediği için kasa bilgileri okunamadı.", Text(main, "LblErpStatus"));
                     Assert.Equal("• Offline", F<DevExpress.XtraBars.BarStaticItem>(main, "bsiDataServiceStatus").Text.Trim());
+                    env.StartServer();
+                    F<DevExpress.XtraBars.BarButtonItem>(main, "btnRefresh").PerformClick();
+                    Wait(main);
+                    Assert.Equal("Data servis bağlantısı kuruldu", Text(main, "LblDataServiceStatus"));
+                    Assert.Equal("•Online", F<DevExpress.XtraBars.BarStaticItem>(main, "bsiDataServiceStatus").Text);
                 }
                 finally { Close(main); LogonHelper.IsOffline = false; }
             }

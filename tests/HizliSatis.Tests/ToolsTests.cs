@@ -79,12 +79,9 @@ namespace HizliSatis.Tests {
                     menu.Show();
                     Ac<frmOkcYonetim>(menu, "Ökc Yönetimi", f => {
                         Tikla(f, "Departmanları Yeniden Yükle");
-                        // Each department gets the register's VAT slot of its rate, as picked in the grid.
+                        // Each department is sent as loaded, with the register's VAT slot of its rate.
                         var view = Alan<GridView>(f, "viewDepartman");
-                        var kdvler = Alan<System.Collections.Generic.List<YazarkasaKdvDto>>(f, "_yazarkasaKdvList");
-                        Assert.Equal(4, view.RowCount);
-                        for (int i = 0; i < view.RowCount; i++)
-                            view.SetRowCellValue(i, "KdvNo", kdvler.Single(k => k.Value == (int)view.GetRowCellValue(i, "KdvOran")).Index);
+                        Assert.Equal(new[] { 0, 1, 2, 3 }, Enumerable.Range(0, view.RowCount).Select(i => Convert.ToInt32(view.GetRowCellValue(i, "KdvNo"))));
                         Tikla(f, "Ökc Departman Güncelle");
                     });
                     var departmanlar = (JArray)new Durum().Oku()["Departmanlar"];

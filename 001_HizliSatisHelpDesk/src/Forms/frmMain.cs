@@ -233,10 +233,7 @@ namespace HizliSatis.HelpDesk.Forms
                     string.IsNullOrWhiteSpace(this.TxtSettings.Text))
                     return;
                 var result = this._client.Login("SRV", SettingsManager.AppSettings.SrvSifre, false);
-                if (!result.Item1)
-                {
-                    LogonHelper.IsOffline = true;
-                }
+                LogonHelper.IsOffline = !result.Item1;
                 SetStatusBarMessages();
                 this.Start();
             }

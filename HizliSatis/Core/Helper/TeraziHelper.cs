@@ -16,7 +16,8 @@ namespace HizliSatis.Core.Helper {
         /// <summary>True when a scale answers a weight request on the port.</summary>
         public static bool CheckPort(string port) {
             try {
-                return AgirlikOku(port) != null;
+                AgirlikOku(port);
+                return true;
             } catch (Exception) {
                 return false;
             }

@@ -12,6 +12,8 @@ namespace HizliSatis.Service.Interfaces {
         SurveyDto GetSurvey(string version);
         /// <summary>This machine's answer to the version's survey, or null.</summary>
         CustomerSurveyAnswerDto GetCustomerSurveyAnswer(CustomerSurveyAnswerRequest request);
+        /// <summary>Stores this machine's answer to the version's survey; false when not stored.</summary>
+        bool SaveCustomerSurveyAnswer(CustomerSurveyAnswerRequest request);
         /// <summary>Reports the till's settings; false when not stored.</summary>
         bool SaveCustomerParameter(CustomerParameterRequest request);
     }

@@ -51,7 +51,7 @@ namespace HizliSatis.Core.Api.Dto {
         public List<string> Options { get; set; } = new List<string>();
     }
 
-    /// <summary>This till's answer state for a survey: 1 completed, 2 closed.</summary>
+    /// <summary>This till's answer state for a survey: 2 completed, 1 closed (asked again).</summary>
     public class CustomerSurveyAnswerDto {
         public int Status { get; set; }
     }
