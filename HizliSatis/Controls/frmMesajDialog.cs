@@ -39,7 +39,7 @@ namespace HizliSatis.Controls {
             if (onay) {
                 CancelButton = Buton("Hayır", DialogResult.No);
                 AcceptButton = Buton("Evet", DialogResult.Yes);
-                ActiveControl = (Control)AcceptButton;
+                Shown += (s, e) => ((Control)AcceptButton).Focus();
             }
             else AcceptButton = CancelButton = Buton("Tamam", DialogResult.OK);
             govde.Controls.Add(metin);
