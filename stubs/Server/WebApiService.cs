@@ -48,8 +48,8 @@ namespace StubServer {
         string Anket(string surum) {
             var anket = _db.Query("select no as Id, baslik as Title, surum as VersionNo from ANKETLER where surum = @p0", surum ?? "").FirstOrDefault();
             if (anket != null)
-                anket["Questions"] = _db.Query("select sira as No, soru as Text, secenekler from ANKET_SORULARI where anket_no = @p0 order by sira", anket["Id"])
-                    .Select(s => new { No = s["No"], Text = s["Text"], Options = ((string)s["secenekler"] ?? "").Split(';') }).ToList();
+                anket["Questions"] = _db.Query("select sira as Id, soru as Text, secenekler from ANKET_SORULARI where anket_no = @p0 order by sira", anket["Id"])
+                    .Select(s => new { Id = s["Id"], Text = s["Text"], Options = ((string)s["secenekler"] ?? "").Split(';') }).ToList();
             return JsonConvert.SerializeObject(anket);
         }
     }
