@@ -2466,6 +2466,8 @@ namespace HizliSatis.UI
             {
                 var evrak = DocSuspensionHelper.Instance.Get<EvrakDto>(dosyaAdi);
                 ParkFileName = dosyaAdi;
+                AktifBelgeTuru = evrak.EvrakTipi;
+                pnlStokBilgi.SetBelgeText(AktifBelgeTuru == EvrakTipleri.IADE ? "İade" : AktifBelgeTuru == EvrakTipleri.FATURA ? "Fatura" : "Fiş");
                 foreach (var item in evrak.Lines)
                 {
                     UrunBul((item.Miktar + "*" + item.Barkod), item.Fiyat, fiyatSorgu: false, parkEvrak: true, line: item);

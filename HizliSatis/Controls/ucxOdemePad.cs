@@ -1,6 +1,7 @@
 /*
  * The payment keys of the sales screen (cash, card, open account, meal card, ...): a key raises
- * OnPaymentClick with its PaymentKeyDto. The key editor offers the cash/bank accounts and the
+ * OnPaymentClick with its PaymentKeyDto (by default cash on the till's cash account, card on the first
+ * synced bank). The key editor offers the cash/bank accounts and the
  * register's payment types through the Kasalar, Bankalar and YazarKasaOdemeTipleri callbacks.
  */
 using System;
@@ -11,6 +12,7 @@ using HizliSatis.Controls.Events;
 using HizliSatis.Core.Dto.Yazarkasa;
 using HizliSatis.Core.Helper;
 using HizliSatis.Data.Entities;
+using HizliSatis.Service;
 
 namespace HizliSatis.Controls {
     public class ucxOdemePad : ucxTusPad<PaymentKeyDto> {
@@ -26,7 +28,7 @@ namespace HizliSatis.Controls {
 
         protected override List<PaymentKeyDto> Varsayilan() => new List<PaymentKeyDto> {
             new PaymentKeyDto { Adi = "Nakit", OdemeTipi = PaymentTypes.NAKIT, HesapKodu = SettingsManager.AppSettings.NakitKasaKodu, KisaYol = Keys.F10 },
-            new PaymentKeyDto { Adi = "Kredi Kartı", OdemeTipi = PaymentTypes.BANKA_KREDI_KARTI, KisaYol = Keys.F11 },
+            new PaymentKeyDto { Adi = "Kredi Kartı", OdemeTipi = PaymentTypes.BANKA_KREDI_KARTI, HesapKodu = IocBuilder.Instance.Resolve<IDataService>().GetBankaList().FirstOrDefault()?.Kodu, KisaYol = Keys.F11 },
             new PaymentKeyDto { Adi = "Açık Hesap", OdemeTipi = PaymentTypes.ACIK_HESAP, KisaYol = Keys.F12 },
             new PaymentKeyDto { Adi = "Yemek Kartı", OdemeTipi = PaymentTypes.YEMEK_KARTI, KisaYol = Keys.Control | Keys.F12 }
         };

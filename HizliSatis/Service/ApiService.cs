@@ -1,12 +1,13 @@
 /*
  * IApiService over HTTP: customer balance, documents and prices go to the ERP data service
  * (AppSettings.ApiUrl), promotions and product images to the web API (AppSettings.WebApiUrl).
- * A failed call gives null (or false), as the callers expect.
+ * A failed call gives null (or false), as the callers expect; a document not taken is logged.
  */
 using System;
 using System.Collections.Generic;
 using HizliSatis.Core.Dto;
 using HizliSatis.Core.Helper;
+using HizliSatis.Core.Logging;
 using HizliSatis.Data.Entities;
 using HizliSatis.Service.Dto;
 using HizliSatis.Service.Interfaces;
@@ -31,8 +32,12 @@ namespace HizliSatis.Service {
             return Dene(() => ApiClient.Call<CariBakiyeDto>(Erp("api/cari/bakiye"), new { CariKodu = cariKodu }));
         }
 
+        /// <summary>A document that is not taken (no answer or refused) is written to the log.</summary>
         public ApiResponse<int> SaveInvoice(MikroEvrakDto evrak) {
-            return Dene(() => ApiClient.Call<ApiResponse<int>>(Erp("api/evrak"), evrak));
+            var sonuc = Dene(() => ApiClient.Call<ApiResponse<int>>(Erp("api/evrak"), evrak));
+            if (sonuc?.success != true)
+                IocBuilder.Instance.Resolve<ILoggerService<ApiService>>().Error($"{evrak?.Evrak?["BelgeNo"]} numaralı evrak aktarılamadı: {sonuc?.message ?? "ERP bağlantısı yok."}");
+            return sonuc;
         }
 
         public Tuple<bool, string> FiyatGuncelle(string stokKodu, int birimNo, decimal fiyat, int depoNo) {

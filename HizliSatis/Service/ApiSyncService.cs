@@ -46,7 +46,7 @@ namespace HizliSatis.Service {
 
         void Bildir(string mesaj) => OnSyncEvent?.Invoke(this, new SyncEventArgs { Message = mesaj });
 
-        /// <summary>A failed import or transfer: reported and written to the log.</summary>
+        /// <summary>A failed import: reported and written to the log.</summary>
         void Hata(string mesaj, Exception ex = null) {
             logger.Error(mesaj, ex);
             Bildir(mesaj);
@@ -260,11 +260,11 @@ namespace HizliSatis.Service {
                 foreach (var evrak in _dataService.GetAktarilmayanEvraklar()) {
                     var sonuc = _apiService.SaveInvoice(ApiMapper.MapToMikroEvrak(evrak, new UnitOfWork()));
                     if (sonuc == null) {
-                        Hata("Evraklar aktarılamadı: ERP bağlantısı yok.");
+                        Bildir("Evraklar aktarılamadı: ERP bağlantısı yok.");
                         break;
                     }
                     if (!sonuc.success) {
-                        Hata($"{evrak.BelgeNo} numaralı evrak aktarılamadı: {sonuc.message}");
+                        Bildir($"{evrak.BelgeNo} numaralı evrak aktarılamadı: {sonuc.message}");
                         continue;
                     }
                     using (var c = Veritabani.Ac())

@@ -57,6 +57,8 @@ namespace DevExpress.XtraSplashScreen {
                 Bounds = target.RectangleToScreen(target.ClientRectangle);
                 Controls.Add(new Label { Text = "…", Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleCenter, Font = new Font(SystemFonts.DefaultFont.FontFamily, 24F), ForeColor = Color.White });
             }
+            /// <summary>The overlay doesn't take the keyboard from the form under it.</summary>
+            protected override bool ShowWithoutActivation => true;
             void IOverlaySplashScreenHandle.Close() { if (InvokeRequired) BeginInvoke(new Action(Close)); else Close(); }
         }
 

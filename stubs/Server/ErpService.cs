@@ -65,11 +65,13 @@ namespace StubServer {
             return new { success = true, message = "Kart kaydedildi.", kartTipi, data = kart };
         }
 
-        /// <summary>Stores a sales document; with a customer code it also books the total as debit
-        /// and what was not left on the open account (OdemeTipi 2) as credit on the customer's account.</summary>
+        /// <summary>Stores a sales document; with a customer code it also books the total (after discounts) as debit
+        /// and what was not left on the open account (OdemeTipi 2) as credit on the customer's account; a return
+        /// (EvrakTip 2) the other way round.</summary>
         object Evrak(JToken evrak) {
             Func<string, double> toplam = alan => evrak[alan]?.Sum(x => (double?)x["Tutar"] ?? 0) ?? 0;
-            double tutar = toplam("Satirlar"), odenen = toplam("Odemeler");
+            double tutar = (double?)evrak["Evrak"]?["GenelToplam"] ?? toplam("Satirlar"), odenen = toplam("Odemeler");
+            var iade = (int?)evrak["Evrak"]?["EvrakTip"] == 2;
             var acikHesap = evrak["Odemeler"]?.Where(o => (int)o["OdemeTipi"] == 2).Sum(o => (double)o["Tutar"]) ?? 0;
             var cari = (string)evrak["CariKodu"];
             var belgeNo = (string)evrak["Evrak"]?["BelgeNo"];
@@ -77,7 +79,7 @@ namespace StubServer {
                 belgeNo, cari, tutar, odenen, evrak.ToString(Formatting.None)).First()["no"];
             if (!string.IsNullOrEmpty(cari))
                 _db.Execute("insert into CARI_HAREKETLERI (cari_kodu, evrak_no, aciklama, borc, alacak) values (@p0, @p1, @p2, @p3, @p4)",
-                    cari, no, "Satış " + belgeNo, tutar, tutar - acikHesap);
+                    cari, no, (iade ? "İade " : "Satış ") + belgeNo, iade ? tutar - acikHesap : tutar, iade ? tutar : tutar - acikHesap);
             return Sonuc(true, "Evrak kaydedildi.", no);
         }
 

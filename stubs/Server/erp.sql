@@ -139,7 +139,7 @@ INSERT INTO CARI_ADRESLERI VALUES ('C001', 1, 'Atatürk Cad. 1', 'Merkez', 'Anka
 INSERT INTO CARI_HAREKETLERI (cari_kodu, evrak_no, aciklama, borc, alacak) VALUES ('C001', NULL, 'Devir', 1250, 0),
     ('C001', NULL, 'Tahsilat', 0, 250);
 INSERT INTO PROMOSYONLAR (kod, aciklama, baslangic_tarihi, bitis_tarihi, promosyon_tipi, alt_promosyon_tipi, deger)
-    VALUES ('P001', 'Sütte %10 indirim', '2024-01-01', '2099-12-31', 1, 1, 10);
+    VALUES ('P001', 'Sütte %10 indirim', '2024-01-01', '2099-12-31', 1, 3, 10);
 INSERT INTO PROMOSYON_URUNLERI VALUES ('P001', 'STK001', 1);
 -- A serial-number product, a lot product, the weight barcode parameter, a customer with its own price list and a second
 -- currency, a package.

@@ -215,7 +215,6 @@ namespace HizliSatis.Tests {
         [Fact]
         public void CardPaymentAboveTheTotal_IsRefused() {
             using (var kasa = new Kasa()) {
-                kasa.Alan<ucxOdemePad>("pnlOdeme").Payments.Single(p => p.OdemeTipi == PaymentTypes.BANKA_KREDI_KARTI).HesapKodu = "B01";
                 kasa.Tus(Keys.Enter, "8690000000028");
 
                 kasa.Tus(Keys.F11, "50");
@@ -279,9 +278,10 @@ namespace HizliSatis.Tests {
         }
 
         [Fact]
-        public void ParkedReceipt_ComesBackByItsNumber() {
+        public void ParkedReturn_ComesBackByItsNumber_AsAReturn() {
             using (var kasa = new Kasa()) {
                 SettingsManager.AppSettings.BeklemeyeAlınanEvrakYazdırılsın = true;
+                kasa.BelgeTuru(EvrakTipleri.IADE);
                 kasa.Tus(Keys.Enter, "8690000000028");
 
                 kasa.Tus(Keys.F7);
@@ -290,6 +290,7 @@ namespace HizliSatis.Tests {
                 kasa.Tus(Keys.Enter, Path.GetFileNameWithoutExtension(Directory.GetFiles("Park").Single()));
 
                 Assert.Equal("8690000000028", kasa.Form.pnlGrid.Lines.Single().Barkod);
+                Assert.Equal(EvrakTipleri.IADE, kasa.Alan<EvrakTipleri>("AktifBelgeTuru"));
             }
         }
 
