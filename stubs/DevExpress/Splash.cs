@@ -50,16 +50,13 @@ namespace DevExpress.XtraSplashScreen {
 
     /// <summary>Shows and closes the wait/splash form (one at a time) and overlays.</summary>
     public class SplashScreenManager {
-        class Overlay : Form, IOverlaySplashScreenHandle {
-            public Overlay(Control target) {
-                FormBorderStyle = FormBorderStyle.None; ShowInTaskbar = false; StartPosition = FormStartPosition.Manual;
-                BackColor = Color.Gray; Opacity = 0.5;
-                Bounds = target.RectangleToScreen(target.ClientRectangle);
-                Controls.Add(new Label { Text = "…", Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleCenter, Font = new Font(SystemFonts.DefaultFont.FontFamily, 24F), ForeColor = Color.White });
+        /// <summary>A grey layer laid inside the form over the control, so the keyboard stays where it was.</summary>
+        class Overlay : Label, IOverlaySplashScreenHandle {
+            public Overlay() {
+                Text = "…"; TextAlign = ContentAlignment.MiddleCenter; BackColor = Color.Gray; ForeColor = Color.White;
+                Font = new Font(SystemFonts.DefaultFont.FontFamily, 24F);
             }
-            /// <summary>The overlay doesn't take the keyboard from the form under it.</summary>
-            protected override bool ShowWithoutActivation => true;
-            void IOverlaySplashScreenHandle.Close() { if (InvokeRequired) BeginInvoke(new Action(Close)); else Close(); }
+            void IOverlaySplashScreenHandle.Close() { if (InvokeRequired) BeginInvoke(new Action(Dispose)); else Dispose(); }
         }
 
         readonly Form form;
@@ -69,12 +66,13 @@ namespace DevExpress.XtraSplashScreen {
         public static SplashScreenManager Default { get; private set; }
         public bool IsSplashFormVisible => form.Visible;
 
-        /// <summary>Lays a grey form over the control (on the control's thread, so a worker may call it).</summary>
+        /// <summary>Lays a grey layer over the control (on the control's thread, so a worker may call it).</summary>
         public static IOverlaySplashScreenHandle ShowOverlayForm(Control owner) {
             if (owner.InvokeRequired) return (IOverlaySplashScreenHandle)owner.Invoke(new Func<IOverlaySplashScreenHandle>(() => ShowOverlayForm(owner)));
-            var overlay = new Overlay(owner);
-            var top = owner.FindForm();
-            if (top != null && top.Visible) overlay.Show(top); else overlay.Show();
+            var top = owner.FindForm() ?? owner;
+            var overlay = new Overlay { Bounds = top.RectangleToClient(owner.RectangleToScreen(owner.ClientRectangle)) };
+            top.Controls.Add(overlay);
+            overlay.BringToFront();
             overlay.Refresh();
             return overlay;
         }
