@@ -302,8 +302,7 @@ namespace HizliSatis.UI
                     }
                 }
 
-                AktifBelgeTuru = ee.BelgeTuru;
-                pnlStokBilgi.SetBelgeText(ee.BelgeTuru == EvrakTipleri.FİŞ ? "Fiş" : ee.BelgeTuru == EvrakTipleri.FATURA ? "Fatura" : "İade");
+                BelgeTuruAyarla(ee.BelgeTuru);
                 pnlGrid.InvokeOnTotalChanged();
             };
 
@@ -2447,8 +2446,7 @@ namespace HizliSatis.UI
                 {
                     var evrak = LastDocumentHelper.Instance.Get<EvrakDto>("evrak.json");
                     AktifMusteri = evrak.Musteri;
-                    AktifBelgeTuru = evrak.EvrakTipi;
-                    pnlStokBilgi.SetBelgeText(AktifBelgeTuru == EvrakTipleri.IADE ? "İade" : AktifBelgeTuru == EvrakTipleri.FATURA ? "Fatura" : "Fiş");
+                    BelgeTuruAyarla(evrak.EvrakTipi);
                     foreach (var item in evrak.Lines)
                     {
                         UrunBul((item.Miktar + "*" + item.Barkod), item.Fiyat, fiyatSorgu: false);
@@ -2459,6 +2457,13 @@ namespace HizliSatis.UI
             }
         }
 
+        /// <summary>Sets the active document type and shows it on the input line.</summary>
+        private void BelgeTuruAyarla(EvrakTipleri tur)
+        {
+            AktifBelgeTuru = tur;
+            pnlStokBilgi.SetBelgeText(tur == EvrakTipleri.FİŞ ? "Fiş" : tur == EvrakTipleri.FATURA ? "Fatura" : "İade");
+        }
+
         private void ParkEvrakYukle(string barkod)
         {
             var dosyaAdi = barkod + ".json";
@@ -2466,8 +2471,7 @@ namespace HizliSatis.UI
             {
                 var evrak = DocSuspensionHelper.Instance.Get<EvrakDto>(dosyaAdi);
                 ParkFileName = dosyaAdi;
-                AktifBelgeTuru = evrak.EvrakTipi;
-                pnlStokBilgi.SetBelgeText(AktifBelgeTuru == EvrakTipleri.IADE ? "İade" : AktifBelgeTuru == EvrakTipleri.FATURA ? "Fatura" : "Fiş");
+                BelgeTuruAyarla(evrak.EvrakTipi);
                 foreach (var item in evrak.Lines)
                 {
                     UrunBul((item.Miktar + "*" + item.Barkod), item.Fiyat, fiyatSorgu: false, parkEvrak: true, line: item);

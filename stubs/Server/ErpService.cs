@@ -69,12 +69,12 @@ namespace StubServer {
         /// and what was not left on the open account (OdemeTipi 2) as credit on the customer's account; a return
         /// (EvrakTip 2) the other way round.</summary>
         object Evrak(JToken evrak) {
-            Func<string, double> toplam = alan => evrak[alan]?.Sum(x => (double?)x["Tutar"] ?? 0) ?? 0;
-            double tutar = (double?)evrak["Evrak"]?["GenelToplam"] ?? toplam("Satirlar"), odenen = toplam("Odemeler");
-            var iade = (int?)evrak["Evrak"]?["EvrakTip"] == 2;
+            var belge = evrak["Evrak"];
+            double tutar = (double)belge["GenelToplam"], odenen = evrak["Odemeler"]?.Sum(o => (double)o["Tutar"]) ?? 0;
+            var iade = (int)belge["EvrakTip"] == 2;
             var acikHesap = evrak["Odemeler"]?.Where(o => (int)o["OdemeTipi"] == 2).Sum(o => (double)o["Tutar"]) ?? 0;
             var cari = (string)evrak["CariKodu"];
-            var belgeNo = (string)evrak["Evrak"]?["BelgeNo"];
+            var belgeNo = (string)belge["BelgeNo"];
             var no = _db.Query("insert into EVRAKLAR (belge_no, cari_kodu, tutar, odenen, icerik) values (@p0, @p1, @p2, @p3, @p4); select last_insert_rowid() as no",
                 belgeNo, cari, tutar, odenen, evrak.ToString(Formatting.None)).First()["no"];
             if (!string.IsNullOrEmpty(cari))
