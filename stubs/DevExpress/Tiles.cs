@@ -1,7 +1,7 @@
 // Stand-in for the DevExpress tile controls (TileControl and the navigation TileBar): a
 // FlowLayoutPanel showing one button per tile, written on plain WinForms because the real library
 // can't be had here. A left click raises ItemClick; with ItemCheckMode set, a right click toggles
-// Checked and raises CheckedChanged.
+// Checked and raises CheckedChanged. A click takes the keyboard focus.
 using System;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
@@ -194,6 +194,7 @@ namespace DevExpress.XtraEditors {
         public TileControl() {
             Groups = new TileGroupCollection(this);
             AutoScroll = true;
+            SetStyle(ControlStyles.Selectable, true);
             AppearanceItem.Normal.Changed += (s, e) => Rebuild();
         }
         public TileGroupCollection Groups { get; }
@@ -218,6 +219,8 @@ namespace DevExpress.XtraEditors {
         internal void RaiseItemClick(TileItemEventArgs e) => ItemClick?.Invoke(this, e);
         internal void RaiseItemCheckedChanged(TileItemEventArgs e) => ItemCheckedChanged?.Invoke(this, e);
         internal void RaiseClick(MouseEventArgs e) { OnMouseClick(e); OnClick(e); }
+        /// <summary>A click in the area, a tile included, leaves the keyboard here, so KeyUp gets the keys pressed next.</summary>
+        protected override void OnClick(EventArgs e) { base.OnClick(e); Focus(); }
         internal virtual void Select(TileItem item) { }
         /// <summary>Puts the buttons of the current tiles in place.</summary>
         internal void Rebuild() {

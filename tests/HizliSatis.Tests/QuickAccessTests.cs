@@ -1,7 +1,9 @@
 // The till's quick-access keys as frmMain shows them (department tiles above, product tiles below), edited through
-// frmDepartman/frmPluKey and kept in Layout/*.json; and a layout saved in the main menu's designer printing the next sale.
+// frmDepartman/frmPluKey and kept in Layout/*.json, sold by a click or by their shortcut; and a layout saved in the main menu's designer printing the next sale.
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraBars.Navigation;
 using DevExpress.XtraEditors;
@@ -64,6 +66,35 @@ namespace HizliSatis.Tests {
                 QatHelper.PluButtonList.Clear();
             }
         }
+
+        [Fact]
+        public void ShortcutPressedAfterAClickInTheQuickAccessArea_SellsItsKeysProduct() {
+            using (var kasa = Ac()) {
+                var tuslar = new Queue<(string Barkod, Keys Tus)>(new[] { (Ekmek, Keys.F8), ("8690000000011", Keys.Control | Keys.F9) });
+                var yanit = kasa.Yanitla;
+                kasa.Yanitla = f => {
+                    if (!(f is frmPluKey p)) return yanit(f);
+                    var (barkod, tus) = tuslar.Dequeue();
+                    Kasa.Tum(f).OfType<ListBox>().Single().SelectedItem = p.ProductList.Single(u => u.Barkodu == barkod);
+                    Bas(Kasa.Tum(f).OfType<TextBox>().Single(t => t.ReadOnly), "OnKeyDown", tus); // the shortcut box
+                    Kasa.Tikla(Kasa.Tum(f).First(c => c.Text == "Tamam"));
+                    return true;
+                };
+                Ekle(kasa);
+                kasa.Alan<TileItem>("tileHizliTusEkle").PerformItemClick();
+
+                Kasa.Tikla(kasa.Alan<TileControl>("tileHizliTus"));
+                foreach (var tus in new[] { Keys.F8, Keys.Control | Keys.F9, Keys.F7 })
+                    Bas(Kasa.Tum(kasa.Form).Single(c => c.Focused), "OnKeyUp", tus);
+
+                Assert.Equal(new[] { Ekmek, "8690000000011" }, kasa.Form.pnlGrid.Lines.Select(l => l.Barkod));
+                QatHelper.DepartmentList.Clear();
+                QatHelper.PluButtonList.Clear();
+            }
+        }
+
+        static void Bas(Control c, string olay, Keys tus) =>
+            typeof(Control).GetMethod(olay, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { new KeyEventArgs(tus) });
 
         [Fact]
         public void DeletingADepartment_RemovesItsTiles() {
