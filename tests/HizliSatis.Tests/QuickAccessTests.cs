@@ -3,7 +3,6 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraBars.Navigation;
 using DevExpress.XtraEditors;
@@ -76,7 +75,7 @@ namespace HizliSatis.Tests {
                     if (!(f is frmPluKey p)) return yanit(f);
                     var (barkod, tus) = tuslar.Dequeue();
                     Kasa.Tum(f).OfType<ListBox>().Single().SelectedItem = p.ProductList.Single(u => u.Barkodu == barkod);
-                    Bas(Kasa.Tum(f).OfType<TextBox>().Single(t => t.ReadOnly), "OnKeyDown", tus); // the shortcut box
+                    Kasa.Bas(Kasa.Tum(f).OfType<TextBox>().Single(t => t.ReadOnly), "OnKeyDown", tus); // the shortcut box
                     Kasa.Tikla(Kasa.Tum(f).First(c => c.Text == "Tamam"));
                     return true;
                 };
@@ -85,16 +84,13 @@ namespace HizliSatis.Tests {
 
                 Kasa.Tikla(kasa.Alan<TileControl>("tileHizliTus"));
                 foreach (var tus in new[] { Keys.F8, Keys.Control | Keys.F9, Keys.F7 })
-                    Bas(Kasa.Tum(kasa.Form).Single(c => c.Focused), "OnKeyUp", tus);
+                    Kasa.Bas(Kasa.Tum(kasa.Form).Single(c => c.Focused), "OnKeyUp", tus);
 
                 Assert.Equal(new[] { Ekmek, "8690000000011" }, kasa.Form.pnlGrid.Lines.Select(l => l.Barkod));
                 QatHelper.DepartmentList.Clear();
                 QatHelper.PluButtonList.Clear();
             }
         }
-
-        static void Bas(Control c, string olay, Keys tus) =>
-            typeof(Control).GetMethod(olay, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { new KeyEventArgs(tus) });
 
         [Fact]
         public void DeletingADepartment_RemovesItsTiles() {

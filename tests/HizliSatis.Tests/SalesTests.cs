@@ -120,9 +120,13 @@ namespace HizliSatis.Tests {
             public void Tus(Keys tus, string metin = "") {
                 var kutu = Tum(Alan<ucxStokBilgi>("pnlStokBilgi")).OfType<TextBox>().Single();
                 kutu.Text = metin;
-                typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(kutu, new object[] { new KeyEventArgs(tus) });
+                Bas(kutu, "OnKeyDown", tus);
                 Application.DoEvents();
             }
+
+            /// <summary>Raises a key event (OnKeyDown or OnKeyUp) on the control.</summary>
+            public static void Bas(Control c, string olay, Keys tus) =>
+                typeof(Control).GetMethod(olay, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { new KeyEventArgs(tus) });
 
             public void BelgeTuru(EvrakTipleri tur) {
                 var stokBilgi = Alan<ucxStokBilgi>("pnlStokBilgi");
