@@ -244,15 +244,9 @@ namespace HizliSatis.Service {
             Yaz(client.Query<PartiLot>("SELECT stok_kodu AS StokKodu, parti_kodu AS PartiKodu, lot_no AS LotNo, son_kullanma_tarihi AS SonKullanmaTarihi " +
                 "FROM PARTI_LOTLARI WHERE degisiklik_tarihi >= " + t), p => $"{p.StokKodu}/{p.PartiKodu}/{p.LotNo}");
 
-        /// <summary>Changed packages, then the products of those packages, which replace their old ones.</summary>
-        int Paketler(string t) {
-            var paketler = client.Query<PaketTanim>("SELECT kod AS Kodu, adi AS PaketIsmi FROM PAKETLER WHERE degisiklik_tarihi >= " + t);
-            var kodlar = new HashSet<string>(paketler.Select(p => p.Kodu));
-            Yaz(client.Query<Paket>("SELECT u.paket_kodu AS PaketKodu, u.stok_kodu AS StokKodu, u.miktar AS Miktar, u.fiyat AS Fiyat " +
-                "FROM PAKET_URUNLERI u JOIN PAKETLER p ON p.kod = u.paket_kodu WHERE p.degisiklik_tarihi >= " + t),
-                u => u.PaketKodu + "/" + u.StokKodu, u => kodlar.Contains(u.PaketKodu));
-            return Yaz(paketler, p => p.Kodu);
-        }
+        /// <summary>Changed packages.</summary>
+        int Paketler(string t) =>
+            Yaz(client.Query<PaketTanim>("SELECT kod AS Kodu, adi AS PaketIsmi FROM PAKETLER WHERE degisiklik_tarihi >= " + t), p => p.Kodu);
 
         public int ExportEvrak() {
             lock (kilit) {

@@ -319,7 +319,7 @@ namespace HizliSatis.Service {
             "WHERE c.Kodu LIKE @f OR c.Adi LIKE @f OR c.Soyadi LIKE @f OR c.VergiNo LIKE @f ORDER BY c.Adi, c.Soyadi", new { f = Benzer(filtre) }).ToList());
 
         public List<PaketItemDto> ListPaket(string filtre) => Oku(c => c.Query<PaketItemDto>(
-            "SELECT * FROM PaketTanim WHERE Kodu LIKE @f OR PaketIsmi LIKE @f ORDER BY PaketIsmi", new { f = Benzer(filtre) }).ToList());
+            "SELECT * FROM Paket WHERE Kodu LIKE @f OR PaketIsmi LIKE @f ORDER BY PaketIsmi", new { f = Benzer(filtre) }).ToList());
 
         public List<SaticiListItemDto> ListSatici(string filtre) => Oku(c => c.Query<SaticiListItemDto>(
             "SELECT * FROM Satici WHERE Kodu LIKE @f OR Adi LIKE @f ORDER BY Adi", new { f = Benzer(filtre) }).ToList());

@@ -88,8 +88,6 @@ CREATE TABLE PARTI_LOTLARI (stok_kodu TEXT NOT NULL, parti_kodu TEXT NOT NULL, l
 CREATE TABLE BARKOD_PARAMETRELERI (flag TEXT PRIMARY KEY, kod_uzunluk INTEGER, icerik_uzunluk INTEGER, bolen REAL DEFAULT 1,
     carpan REAL DEFAULT 1, icerik INTEGER DEFAULT 0);
 CREATE TABLE PAKETLER (kod TEXT PRIMARY KEY, adi TEXT, degisiklik_tarihi DATETIME DEFAULT (datetime('now','localtime')));
-CREATE TABLE PAKET_URUNLERI (paket_kodu TEXT NOT NULL, stok_kodu TEXT NOT NULL, miktar REAL DEFAULT 1, fiyat REAL DEFAULT 0,
-    PRIMARY KEY (paket_kodu, stok_kodu));
 
 -- Web API: application info, surveys and answers, customer parameters, product images.
 CREATE TABLE UYGULAMA_BILGISI (guncel_surum TEXT);
@@ -156,8 +154,7 @@ INSERT INTO BARKOD_PARAMETRELERI VALUES ('27', 7, 5, 1000, 1, 0);
 INSERT INTO FIYAT_LISTELERI VALUES (2, 'Toptan Satış');
 INSERT INTO CARILER (kod, unvan, unvan2, vergi_no, vergi_dairesi, fiyat_liste_no, doviz_cinsi1) VALUES
     ('C002', 'Deniz Otel', 'A.Ş.', '5555555555', 'Kordon', 2, 1);
-INSERT INTO PAKETLER (kod, adi) VALUES ('PKT001', 'Kahvaltı Paketi');
-INSERT INTO PAKET_URUNLERI VALUES ('PKT001', 'STK001', 2, 30), ('PKT001', 'STK002', 1, 9);
+INSERT INTO PAKETLER (kod, adi) VALUES ('PKT001', 'Kahvaltı Paketi'), ('PKT002', 'Çay Paketi');
 INSERT INTO UYGULAMA_BILGISI VALUES ('1.0.0.0');
 INSERT INTO ANKETLER VALUES (1, '0.9.0.0', 'Memnuniyet anketi');
 INSERT INTO ANKET_SORULARI VALUES (1, 1, 'Programdan memnun musunuz?', 'Evet;Kısmen;Hayır');

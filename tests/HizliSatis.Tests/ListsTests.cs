@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraReports.UserDesigner;
+using HizliSatis.Controls;
 using HizliSatis.Core.DataAccess;
 using HizliSatis.Core.Dto;
 using HizliSatis.Core.Helper;
@@ -104,6 +105,32 @@ namespace HizliSatis.Tests {
                 Kasa.Tikla(Kasa.Tum(menu).First(c => c.Text == "Paket Listesi"));
 
                 Assert.Equal("Kahvaltı Paketi", paket);
+            }
+        }
+
+        [Fact]
+        public void PackageListDelete_AnsweredNo_KeepsThePackage_AnsweredYes_RemovesOnlyIt() {
+            using (var kasa = new Kasa())
+            using (var liste = new frmListe { FormTipi = frmListe.FormTipleri.PaketListesi }) {
+                var soru = 0;
+                kasa.Yanitla = f => {
+                    if (!(f is frmMesajDialog) || ++soru > 1) return false;
+                    Kasa.Tikla(Kasa.Tum(f).First(c => c.Text == "Hayır"));
+                    return true;
+                };
+                var data = new HizliSatis.Service.DataService();
+                liste.Show();
+                Alan<Control>(liste, "txtInput").Text = "PKT001";
+                Kasa.Tikla(Alan<Control>(liste, "btnSearch"));
+
+                Kasa.Tikla(Alan<Control>(liste, "btnDeleteRecord"));
+                Assert.Single(data.ListPaket("PKT001"));
+                Kasa.Tikla(Alan<Control>(liste, "btnDeleteRecord"));
+
+                Assert.Equal(2, soru);
+                Assert.Empty(data.ListPaket("PKT001"));
+                Assert.Equal(0, Alan<DevExpress.XtraGrid.Views.Grid.GridView>(liste, "viewList").RowCount);
+                Assert.Single(data.ListPaket("PKT002"));
             }
         }
 

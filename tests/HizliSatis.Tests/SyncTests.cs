@@ -79,7 +79,6 @@ namespace HizliSatis.Tests {
                 Assert.Equal(new byte[] { 0, 1, 255 }, new[] { otel.DovizCinsi, otel.DovizCinsi1, otel.DovizCinsi2 });
                 Assert.Equal(30m, data.GetUrun("8690000000011", otel.Id, false, -1, 0).Fiyat);
                 Assert.Equal("Kahvaltı Paketi", data.ListPaket("PKT001").Single().PaketIsmi);
-                Assert.Equal(2, uow.Repository<Paket>().Find(p => p.PaketKodu == "PKT001").Count());
 
                 client.Query<object>("DROP TABLE PAKETLER");
                 sync.Start(false);

@@ -1,8 +1,9 @@
 /*
- * Till database (db.sdf) entities, one class per table named as the table; each property is a
- * column unless noted. Products, prices, taxes, currencies, lookups.
+ * Till database (db.sdf) entities, one class per table named as the table or its [Table]; each
+ * property is a column unless noted. Products, prices, taxes, currencies, lookups.
  */
 using System;
+using System.ComponentModel.DataAnnotations.Schema;
 
 namespace HizliSatis.Data.Entities {
     /// <summary>A product card. Birim1 is the base unit; Birim2/3 are larger units of Birim2/3Katsayi base units.</summary>
@@ -137,18 +138,10 @@ namespace HizliSatis.Data.Entities {
     }
 
     /// <summary>A package (a set of products sold together).</summary>
+    [Table("Paket")]
     public class PaketTanim {
         public int Id { get; set; }
         public string Kodu { get; set; }
         public string PaketIsmi { get; set; }
-    }
-
-    /// <summary>A product in a package.</summary>
-    public class Paket {
-        public int Id { get; set; }
-        public string PaketKodu { get; set; }
-        public string StokKodu { get; set; }
-        public decimal Miktar { get; set; }
-        public decimal Fiyat { get; set; }
     }
 }

@@ -1,10 +1,12 @@
 /*
  * Table access for the entities in HizliSatis.Data.Entities: Tablo<T> maps a class to the table of
- * the same name (its settable simple properties are the columns, Id the key), and Repository<T>
- * reads rows and keeps what was read, added or removed until IUnitOfWork.SaveChanges writes it.
+ * the same name, or the one its [Table] names (its settable simple properties are the columns, Id
+ * the key), and Repository<T> reads rows and keeps what was read, added or removed until
+ * IUnitOfWork.SaveChanges writes it.
  */
 using System;
 using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations.Schema;
 using System.Data;
 using System.Linq;
 using System.Linq.Expressions;
@@ -22,7 +24,7 @@ namespace HizliSatis.Core.DataAccess.EntityFramework {
     }
 
     public static class Tablo<T> where T : class {
-        public static readonly string Adi = typeof(T).Name;
+        public static readonly string Adi = typeof(T).GetCustomAttribute<TableAttribute>()?.Name ?? typeof(T).Name;
         static readonly PropertyInfo id = typeof(T).GetProperty("Id");
         public static readonly PropertyInfo[] Kolonlar = typeof(T).GetProperties()
             .Where(p => p.CanWrite && p.Name != "Id" && Basit(p.PropertyType)).ToArray();
