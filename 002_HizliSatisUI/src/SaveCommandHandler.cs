@@ -2,7 +2,8 @@
  * Claims the save, save-as and closing commands of a DevExpress report designer panel and writes
  * the panel's layout into the PrintLayout folder under the application path. A non-empty Tag is
  * used as the file name, so an existing layout is overwritten. Otherwise a new Evrak_NN.frm name
- * is numbered from the count of .frm files. The panel is then marked saved.
+ * is numbered from the count of .frm files, past any name already taken, and kept as the Tag. The
+ * panel is then marked saved.
  */
 using System.IO;
 using DevExpress.XtraReports.UserDesigner;

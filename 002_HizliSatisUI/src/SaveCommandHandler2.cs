@@ -53,7 +53,12 @@ namespace HizliSatis.UI
                 var files = IOHelper.GetFiles(IOHelper.GetAppPath(), "PrintLayout", "*.etk");
                 // Example: two .etk files already present give Etiket_03.etk; ToString("00") keeps
                 // at least two digits.
-                panel.Report.SaveLayout(Path.Combine(IOHelper.GetAppPath(), "PrintLayout", "Etiket_" + (files.Count + 1).ToString("00") + ".etk"));
+                // The next number whose file is not there yet (the count alone can name an existing file),
+                // kept as the report's Tag so that later saves of this layout overwrite it.
+                var no = files.Count + 1;
+                while (File.Exists(Path.Combine(IOHelper.GetAppPath(), "PrintLayout", "Etiket_" + no.ToString("00") + ".etk"))) no++;
+                panel.Report.Tag = "Etiket_" + no.ToString("00") + ".etk";
+                panel.Report.SaveLayout(Path.Combine(IOHelper.GetAppPath(), "PrintLayout", panel.Report.Tag.ToString()));
             }
 
             panel.ReportState = ReportState.Saved;

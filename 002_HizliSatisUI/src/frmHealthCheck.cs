@@ -214,17 +214,23 @@ public partial class frmHealthCheck : XtraForm
     public List<HealthCheck> PingServer()
     {
         // Pings the host part of ApiUrl with a 5000 ms timeout, a 32-byte zero buffer and
-        // DontFragment set.
-        Ping myPing = new Ping();
+        // DontFragment set. A host that can't be resolved or pinged counts as unreachable.
+        using Ping myPing = new Ping();
         PingOptions pingOptions = new PingOptions { DontFragment = true };
         byte[] buffer = new byte[32];
 
-        var reply = myPing.Send(
-            new Uri(SettingsManager.AppSettings.ApiUrl).Host,
-            5000,
-            buffer,
-            pingOptions
-        );
+        PingReply reply = null;
+        try
+        {
+            reply = myPing.Send(
+                new Uri(SettingsManager.AppSettings.ApiUrl).Host,
+                5000,
+                buffer,
+                pingOptions
+            );
+        }
+        catch (PingException) { }
+        catch (System.Net.Sockets.SocketException) { } // mono's answer to a name it can't resolve
 
         // A reply counts as reachable only when it is non-null and its status is Success. Both
         // outcomes use StatusTypes.Success and differ in the message and the flag.
@@ -411,9 +417,9 @@ public partial class frmHealthCheck : XtraForm
                 _healthChecks.Add(HealthCheck.Add($"Yazarkasa Port > {SettingsManager.AppSettings.YazarkasaPort}", "Yazarkasa", true, StatusTypes.Info));
                 _healthChecks.Add(HealthCheck.Add($"Yazarkasa Fiscal ID > {SettingsManager.AppSettings.FiscalID}", "Yazarkasa", true, StatusTypes.Info));
 
-                // True when either the IP or the port is non-empty. For example, an empty IP with
-                // port "4444" still passes.
-                durum = !string.IsNullOrEmpty(SettingsManager.AppSettings.YazarkasaIP) ||
+                // True only when both the IP and the port are set. For example, an empty IP with
+                // port "4444" fails.
+                durum = !string.IsNullOrEmpty(SettingsManager.AppSettings.YazarkasaIP) &&
                         !string.IsNullOrEmpty(SettingsManager.AppSettings.YazarkasaPort);
                 _healthChecks.Add(HealthCheck.Add(durum ? "IP ve Port bilgileri tanımlanmış" : "IP ve Port bilgileri tanımlanmamış!", "Yazarkasa", durum, StatusTypes.Success));
 
@@ -431,7 +437,7 @@ public partial class frmHealthCheck : XtraForm
                 _healthChecks.Add(HealthCheck.Add($"Yazarkasa IP > {SettingsManager.AppSettings.YazarkasaIP}", "Yazarkasa", true, StatusTypes.Info));
                 _healthChecks.Add(HealthCheck.Add($"Yazarkasa Port > {SettingsManager.AppSettings.YazarkasaPort}", "Yazarkasa", true, StatusTypes.Info));
                 // Profilo gets the same IP/port rule as Hugin but has no Fiscal ID row.
-                durum = !string.IsNullOrEmpty(SettingsManager.AppSettings.YazarkasaIP) ||
+                durum = !string.IsNullOrEmpty(SettingsManager.AppSettings.YazarkasaIP) &&
                         !string.IsNullOrEmpty(SettingsManager.AppSettings.YazarkasaPort);
                 _healthChecks.Add(HealthCheck.Add(durum ? "IP ve Port bilgileri tanımlanmış" : "IP ve Port bilgileri tanımlanmamış!", "Yazarkasa", durum, StatusTypes.Success));
                 break;
@@ -441,7 +447,7 @@ public partial class frmHealthCheck : XtraForm
                 _healthChecks.Add(HealthCheck.Add($"Yazarkasa IP > {SettingsManager.AppSettings.YazarkasaIP}", "Yazarkasa", true, StatusTypes.Info));
                 _healthChecks.Add(HealthCheck.Add($"Yazarkasa Port > {SettingsManager.AppSettings.YazarkasaPort}", "Yazarkasa", true, StatusTypes.Info));
                 _healthChecks.Add(HealthCheck.Add($"Yazarkasa Fiscal ID > {SettingsManager.AppSettings.FiscalID}", "Yazarkasa", true, StatusTypes.Info));
-                durum = !string.IsNullOrEmpty(SettingsManager.AppSettings.YazarkasaIP) ||
+                durum = !string.IsNullOrEmpty(SettingsManager.AppSettings.YazarkasaIP) &&
                         !string.IsNullOrEmpty(SettingsManager.AppSettings.YazarkasaPort);
                 _healthChecks.Add(HealthCheck.Add(durum ? "IP ve Port bilgileri tanımlanmış" : "IP ve Port bilgileri tanımlanmamış!", "Yazarkasa", durum, StatusTypes.Success));
 
@@ -454,7 +460,7 @@ public partial class frmHealthCheck : XtraForm
                 _healthChecks.Add(HealthCheck.Add($"Yazarkasa IP > {SettingsManager.AppSettings.YazarkasaIP}", "Yazarkasa", true, StatusTypes.Info));
                 _healthChecks.Add(HealthCheck.Add($"Yazarkasa Port > {SettingsManager.AppSettings.YazarkasaPort}", "Yazarkasa", true, StatusTypes.Info));
                 _healthChecks.Add(HealthCheck.Add($"Yazarkasa Fiscal ID > {SettingsManager.AppSettings.FiscalID}", "Yazarkasa", true, StatusTypes.Info));
-                durum = !string.IsNullOrEmpty(SettingsManager.AppSettings.YazarkasaIP) ||
+                durum = !string.IsNullOrEmpty(SettingsManager.AppSettings.YazarkasaIP) &&
                         !string.IsNullOrEmpty(SettingsManager.AppSettings.YazarkasaPort);
                 _healthChecks.Add(HealthCheck.Add(durum ? "IP ve Port bilgileri tanımlanmış" : "IP ve Port bilgileri tanımlanmamış!", "Yazarkasa", durum, StatusTypes.Success));
 
@@ -482,10 +488,11 @@ public partial class frmHealthCheck : XtraForm
             // pending documents.
             _syncServis.ExportEvrak();
 
-            // Reuses the count taken before the export. This row is added as true whatever
-            // ExportEvrak did.
-            _healthChecks.Add(HealthCheck.Add($"Aktarılmayan {evraklar.Count} evrak aktarıldı.", "Veri Aktarımı",
-                    true, StatusTypes.Info));
+            // Counts again after the export: the row names the documents that went, and is an
+            // error while any is left.
+            var kalan = _dataService.GetAktarilmayanEvraklar()?.Count ?? 0;
+            _healthChecks.Add(HealthCheck.Add($"Aktarılmayan {evraklar.Count - kalan} evrak aktarıldı.", "Veri Aktarımı",
+                    kalan == 0, kalan == 0 ? StatusTypes.Info : StatusTypes.Error));
         }
         else
             _healthChecks.Add(HealthCheck.Add("Tüm evraklar aktarılmış", "Veri Aktarımı", true,StatusTypes.Info));

@@ -120,6 +120,7 @@ namespace HizliSatis.UI
             btnDeleteRecord.Visible = LogonHelper.User.SrvYetkilisi;
             normalRow = new Font("Tahoma", 9f, FontStyle.Regular);
             focuedRow = new Font("Tahoma", 14f, FontStyle.Regular);
+            Disposed += (s, e) => { normalRow.Dispose(); focuedRow.Dispose(); };
         }
 
         /// <summary>
@@ -305,17 +306,23 @@ namespace HizliSatis.UI
         List<StokListItemDto> UrunAra(string filtre, int startRowIndex = 0, int take = 100)
         {
             IOverlaySplashScreenHandle ssh = SplashScreenManager.ShowOverlayForm(this);
-            List<StokListItemDto> list = dataServis.ListStok(filtre);
-            gridList.DataSource = list;
-            viewList.Columns["StokAdi"].MinWidth = 300;
-            viewList.OptionsSelection.MultiSelectMode = GridMultiSelectMode.CheckBoxRowSelect;
-            formatColumn();
-            addSummary();
-            viewList.BestFitColumns();
-            viewList.ClearSelection();
-            LoadLayout();
-            SplashScreenManager.CloseOverlayForm(ssh);
-            return list;
+            try
+            {
+                List<StokListItemDto> list = dataServis.ListStok(filtre);
+                gridList.DataSource = list;
+                viewList.Columns["StokAdi"].MinWidth = 300;
+                viewList.OptionsSelection.MultiSelectMode = GridMultiSelectMode.CheckBoxRowSelect;
+                formatColumn();
+                addSummary();
+                viewList.BestFitColumns();
+                viewList.ClearSelection();
+                LoadLayout();
+                return list;
+            }
+            finally
+            {
+                SplashScreenManager.CloseOverlayForm(ssh);
+            }
         }
 
         /// <summary>
@@ -516,7 +523,7 @@ namespace HizliSatis.UI
 
         public void RowDown()
         {
-            if (viewList.FocusedRowHandle < viewList.RowCount)
+            if (viewList.FocusedRowHandle < viewList.RowCount - 1)
                 viewList.FocusedRowHandle += 1;
         }
 
@@ -714,10 +721,8 @@ namespace HizliSatis.UI
             if (dialogResult != DialogResult.Yes)
                 return;
 
-            // SelectedValue is overwritten with the deleted stock code.
-            SelectedValue = ((StokListItemDto)viewList.GetFocusedRow()).StokKodu;
-
-            string stokKodu = SelectedValue;
+            // The deleted stock code is kept apart from SelectedValue, which a later pick appends to.
+            string stokKodu = ((StokListItemDto)viewList.GetFocusedRow()).StokKodu;
             Stok v_Stok = _uow.Stok.FindOne(s => s.Kodu == stokKodu);
             if (v_Stok == null)
                 return;
@@ -748,8 +753,7 @@ namespace HizliSatis.UI
             if (dialogResult != DialogResult.Yes)
                 return;
 
-            SelectedValue = ((PaketItemDto)viewList.GetFocusedRow()).Kodu;
-            string paketKodu = SelectedValue;
+            string paketKodu = ((PaketItemDto)viewList.GetFocusedRow()).Kodu;
             PaketTanim v_PaketTanim = _uow.PaketTanim.FindOne(s => s.Kodu == paketKodu);
             if (v_PaketTanim == null)
                 return;
@@ -840,6 +844,8 @@ namespace HizliSatis.UI
                         designForm.ShowDialog();
                         FillDizaynList();
                         mdiController.ActiveDesignPanel?.CloseReport();
+                        designForm.Dispose();
+                        report.Dispose();
                         break;
                     }
 
@@ -870,6 +876,8 @@ namespace HizliSatis.UI
                             designForm.ShowDialog();
                             FillDizaynList();
                             mdiController.ActiveDesignPanel?.CloseReport();
+                            designForm.Dispose();
+                            report.Dispose();
                         }
 
                         break;

@@ -91,31 +91,35 @@ namespace HizliSatis.UI
         private MethodResult<bool> Guncelle(DepartmanDto department)
         {
             SplashScreenManager.ShowDefaultWaitForm("Lütfen Bekleyiniz...", $"{department.DepartmanAdi} departmanı tanımlanıyor.");
-
-            var dep = _uow.Vergiler.FindOne(s => s.DepartmanNo == department.DepartmanNo);
-            if (dep != null) // a tax without a department number is loaded as 0 and has no record to update
+            try
             {
-                dep.No = department.KdvNo;
-                dep.Fiyat = department.Fiyat;
-                dep.Limit = department.Limit;
-                _uow.SaveChanges();
+                var dep = _uow.Vergiler.FindOne(s => s.DepartmanNo == department.DepartmanNo);
+                if (dep != null) // a tax without a department number is loaded as 0 and has no record to update
+                {
+                    dep.No = department.KdvNo;
+                    dep.Fiyat = department.Fiyat;
+                    dep.Limit = department.Limit;
+                    _uow.SaveChanges();
+                }
+
+                var upd = _yazarkasaService.SetDepartman(department);
+                return upd;
             }
-
-            var upd = _yazarkasaService.SetDepartman(department);
-
-            SplashScreenManager.CloseDefaultWaitForm();
-            return upd;
+            finally
+            {
+                SplashScreenManager.CloseDefaultWaitForm();
+            }
         }
 
         private void LoadDepartments()
         {
             _vergiList = new BindingList<Vergi>(_uow.Vergiler.FindAll().ToList());
-            // Every row starts with Fiyat 1 and Limit 999999 whatever is stored; a null
+            // Every row starts with the stored Fiyat and Limit, or 1 and 999999 while none is stored; a null
             // DepartmanNo becomes 0, and Convert.ToByte throws if No does not fit a byte.
             _departmanList = new BindingList<DepartmanDto>(_vergiList.Select((Func<Vergi, DepartmanDto>)((vergi) =>
             {
-                var fiyat = 1;
-                var maxFiyat = 999999;
+                var fiyat = vergi.Fiyat > 0 ? (int)vergi.Fiyat : 1;
+                var maxFiyat = vergi.Limit > 0 ? (int)vergi.Limit : 999999;
                 return new DepartmanDto()
                 {
                     DepartmanAdi = vergi.Adi,

@@ -238,6 +238,7 @@ namespace HizliSatis.UI
                 var frm= new frmDepoDurum();
                 frm.StokKodu = stokKodu;
                 frm.ShowDialog();
+                frm.Dispose();
             }
             }
         }
@@ -256,7 +257,7 @@ namespace HizliSatis.UI
             {
                 SelectedProduct = viewStok.GetFocusedRow() as StokListItemDto;
             }
-            if (SelectedProduct==null  && SelectedProducts == null)
+            if (SelectedProduct==null  && indexes.Length == 0)
             {
                 frmMesajDialog.ShowError(new string[] { "Uyarı", "Lütfen bir kayıt seçiniz!" });
                 return;
@@ -437,7 +438,7 @@ namespace HizliSatis.UI
             _uow.ExecuteQuery(
                 $"Delete From {nameof(Data.Entities.Stok)} Where {nameof(Data.Entities.Stok.Id)} ={stok.Id}");
 
-            LoadData();
+            gridControl1.DataSource = LoadData();
         }
 
         void OnButtonClick(object sender, DevExpress.Utils.Html.DxHtmlElementMouseEventArgs e)
@@ -453,6 +454,8 @@ namespace HizliSatis.UI
             {
                 if (!LogonHelper.User.SrvYetkilisi)
                     frmMesajDialog.ShowError(new string[] { "Uyarı", "Bu işlemi yapma yetkiniz yok!" });
+                else
+                    DeleteProduct();
             }
         }
 
@@ -492,6 +495,8 @@ namespace HizliSatis.UI
                 {
                     mdiController2.ActiveDesignPanel.CloseReport();
                 }
+                frmDesign.Dispose();
+                report.Dispose();
             }
             else if (e.Button.Index == 2)
             {
@@ -527,6 +532,8 @@ namespace HizliSatis.UI
                 {
                     mdiController2.ActiveDesignPanel.CloseReport();
                 }
+                frmDesign.Dispose();
+                report.Dispose();
             }
             else if (e.Button.Index == 3)
             {
@@ -683,30 +690,39 @@ namespace HizliSatis.UI
                         if (frmFiyatGir.ShowDialog() == DialogResult.OK)
                         {
 
-                            // An overlay covers the grid while the service call runs; both the
-                            // success and the failure path close it before their message is shown.
+                            // An overlay covers the grid while the service call runs; the success and
+                            // the failure path close it before their message is shown, an exception too.
                             var guncellemeDialog = SplashScreenManager.ShowOverlayForm(gridControl1);
 
-                            // The result is a pair: Item1 reports success and Item2 carries the
-                            // error text shown when it fails.
-                            var updateFiyatResponse = apiService.FiyatGuncelle(item.StokKodu, item.BirimNo, frmFiyatGir.ResultFiyat, (int)item.DepoNo);
+                            try
+                            {
+                                // The result is a pair: Item1 reports success and Item2 carries the
+                                // error text shown when it fails.
+                                var updateFiyatResponse = apiService.FiyatGuncelle(item.StokKodu, item.BirimNo, frmFiyatGir.ResultFiyat, (int)item.DepoNo);
                             
-                            if(updateFiyatResponse.Item1)
-                            {
-                                // Pulls the new price back into the local store before reloading,
-                                // so the grid shows the updated value.
-                                syncService.ImportFiyat();
-                                gridControl1.DataSource = LoadData();
-                                viewStok.FocusedRowHandle = focusedIndex;
-                                SplashScreenManager.CloseOverlayForm(guncellemeDialog);
+                                if(updateFiyatResponse.Item1)
+                                {
+                                    // Pulls the new price back into the local store before reloading,
+                                    // so the grid shows the updated value.
+                                    syncService.ImportFiyat();
+                                    gridControl1.DataSource = LoadData();
+                                    viewStok.FocusedRowHandle = focusedIndex;
+                                    SplashScreenManager.CloseOverlayForm(guncellemeDialog);
                                 
-                                frmMesajDialog.ShowInfo(new string[] {"Bilgi", "Fiyat güncellendi."});
-                            }
-                            else
-                            {
-                                SplashScreenManager.CloseOverlayForm(guncellemeDialog);
-                                frmMesajDialog.ShowError(new string[] { "Hata", updateFiyatResponse.Item2 });
+                                    frmMesajDialog.ShowInfo(new string[] {"Bilgi", "Fiyat güncellendi."});
+                                }
+                                else
+                                {
+                                    SplashScreenManager.CloseOverlayForm(guncellemeDialog);
+                                    frmMesajDialog.ShowError(new string[] { "Hata", updateFiyatResponse.Item2 });
 
+                                }
+                            }
+                            catch
+                            {
+                                // A failed call, import or reload still takes the overlay off the grid.
+                                SplashScreenManager.CloseOverlayForm(guncellemeDialog);
+                                throw;
                             }
 
 

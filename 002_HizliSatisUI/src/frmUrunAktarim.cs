@@ -70,10 +70,13 @@ namespace HizliSatis.UI
                 int dtoGrupTanitimGrupId = Convert.ToInt32(item.Tag);
 
                 List<StokGrupTanitim> stokGrupList = _dataService.GetStokGrupTanitim(dtoGrupTanitimGrupId);
-                // Returning without Handled still moves to the next page, and the grid keeps
-                // whatever DataSource it had before.
+                // Returning without Handled still moves to the next page; the grid shows the empty
+                // model, not the rows of an earlier pass.
                 if (stokGrupList == null)
+                {
+                    gridUrun.DataSource = model;
                     return;
+                }
                 // Every group code of the type goes to one query, so products are fetched once and
                 // split per group in memory.
                 List<string> grupKodListesi = stokGrupList.Select(s => s.Kod).ToList();
@@ -169,6 +172,8 @@ namespace HizliSatis.UI
                 frmUrun.SecilenStoklar = urunAktarimDto.SecilenUrunler;
 
                 DialogResult result = frmUrun.ShowDialog();
+                // The picks are kept in the form's own list, so they can still be read once it is disposed.
+                frmUrun.Dispose();
                 if (result != DialogResult.OK)
                     return;
 

@@ -46,6 +46,11 @@ namespace HizliSatis.Tests {
                     Alan<Control>(liste, "txtInput").Text = "Ekmek";
                     Kasa.Tikla(Alan<Control>(liste, "btnSearch"));
                     Kasa.Tikla(Alan<Control>(liste, "btnDeleteRecord"));
+                    // a product picked after the delete is returned alone, not after the deleted code
+                    Alan<Control>(liste, "txtInput").Text = "Süt";
+                    Kasa.Tikla(Alan<Control>(liste, "btnSearch"));
+                    Kasa.Tikla(Alan<Control>(liste, "btnOk"));
+                    Assert.Equal("8690000000011", liste.SelectedValue);
                 }
 
                 var data = new HizliSatis.Service.DataService();
@@ -203,15 +208,23 @@ namespace HizliSatis.Tests {
         }
 
         [Fact]
-        public void LabelPrintsFromTheSavedLabelDesign() {
+        public void LabelPrintsFromTheSavedLabelDesign_ANewDesignSavedBesideIt() {
             using (var kasa = new Kasa()) {
                 var l = new XRLabel();
                 l.ExpressionBindings.Add(new ExpressionBinding("BeforePrint", "Text", "[StokAdi] + ' ' + [Fiyat1]"));
-                new XtraReport { Bands = { new DetailBand { Controls = { new XRPanel { Controls = { l } } } } } }.SaveLayout("PrintLayout/Raf.etk");
-                SettingsManager.AppSettings.EtiketDizaynAdi = "Raf";
+                // the second label design, the first one deleted
+                new XtraReport { Bands = { new DetailBand { Controls = { new XRPanel { Controls = { l } } } } } }.SaveLayout("PrintLayout/Etiket_02.etk");
+                SettingsManager.AppSettings.EtiketDizaynAdi = "Etiket_02";
                 SettingsManager.AppSettings.EtiketYazici = "EtiketYazici";
                 kasa.Yanitla = f => {
+                    if (f is XRDesignForm tasarim) { // saved, then saved again on closing
+                        tasarim.Controls.OfType<ToolStrip>().Single().Items.Cast<ToolStripItem>().Single(i => i.Text == "Farklı Kaydet").PerformClick();
+                        tasarim.Close();
+                        return true;
+                    }
                     if (!(f is frmStokListe)) return false;
+                    var dizayn = Alan<ComboBoxEdit>(f, "cmbEtiketDizayn");
+                    dizayn.PerformClick(dizayn.Properties.Buttons[1]);
                     var v = Alan<DevExpress.XtraGrid.Views.Grid.GridView>(f, "viewStok");
                     v.FocusedRowHandle = Enumerable.Range(0, v.RowCount).First(i => ((StokListItemDto)v.GetRow(i)).Barkodu == "8690000000028");
                     Ogeye(Alan<Control>(f, "designBox"), "Etiket Yaz");
@@ -221,6 +234,7 @@ namespace HizliSatis.Tests {
 
                 kasa.Tus(Keys.F6);
 
+                Assert.Equal(new[] { "Etiket_02.etk", "Etiket_03.etk" }, Directory.GetFiles("PrintLayout", "*.etk").Select(Path.GetFileName).OrderBy(x => x));
                 Assert.Contains("Ekmek 250 g 10", File.ReadAllText(Directory.GetFiles("Print").Single()));
             }
         }

@@ -24,8 +24,8 @@ namespace HizliSatis.Tests {
 
         static System.Collections.Generic.IEnumerable<Control> Hepsi(Control c) => new[] { c }.Concat(c.Controls.Cast<Control>().SelectMany(Hepsi));
 
-        /// <summary>Clicks a menu entry that opens T modally, runs the steps on T once it shows, then closes it.</summary>
-        static void Ac<T>(frmAnaMenu menu, string metin, Action<T> adimlar) where T : Form {
+        /// <summary>Clicks a menu entry (the sira'th of that text) that opens T modally, runs the steps on T once it shows, then closes it.</summary>
+        static void Ac<T>(frmAnaMenu menu, string metin, Action<T> adimlar, int sira = 0) where T : Form {
             Exception hata = null;
             var zamanlayici = new Timer { Interval = 100 };
             zamanlayici.Tick += (s, e) => {
@@ -36,7 +36,7 @@ namespace HizliSatis.Tests {
                 foreach (var acik in Application.OpenForms.Cast<Form>().Where(x => x != menu).ToList()) acik.Close();
             };
             zamanlayici.Start();
-            Tikla(menu, metin); // the first "Yeni" is the sale document's
+            Hepsi(menu).OfType<Button>().Where(b => b.Text == metin && b.Visible).ElementAt(sira).PerformClick();
             zamanlayici.Dispose();
             if (hata != null) throw new Exception(hata.Message, hata);
         }
@@ -82,7 +82,11 @@ namespace HizliSatis.Tests {
                         // Each department is sent as loaded, with the register's VAT slot of its rate.
                         var view = Alan<GridView>(f, "viewDepartman");
                         Assert.Equal(new[] { 0, 1, 2, 3 }, Enumerable.Range(0, view.RowCount).Select(i => Convert.ToInt32(view.GetRowCellValue(i, "KdvNo"))));
+                        view.SetRowCellValue(1, "Fiyat", 25);
                         Tikla(f, "Ökc Departman Güncelle");
+                        // the price sent is stored, and loaded again in place of the default
+                        Tikla(f, "Departmanları Yeniden Yükle");
+                        Assert.Equal(new[] { 1, 25, 1, 1 }, Enumerable.Range(0, view.RowCount).Select(i => Convert.ToInt32(view.GetRowCellValue(i, "Fiyat"))));
                     });
                     var departmanlar = (JArray)new Durum().Oku()["Departmanlar"];
                     Assert.Equal(new[] { "KDV %0", "KDV %1", "KDV %10", "KDV %20" }, departmanlar.Select(d => (string)d["DepartmanAdi"]));
@@ -92,9 +96,10 @@ namespace HizliSatis.Tests {
         }
 
         [Fact]
-        public void HealthCheck_ListsAFailedDataServiceCheckAsAnError() {
-            using (new TestEnvironment()) // no ERP data service answers
+        public void HealthCheck_ListsAFailedDataServiceCheckAsAnError_AndAnUnknownServerAsUnreachable() {
+            using (new TestEnvironment()) // no ERP data service answers, at a host that isn't there
             using (new Oturum()) {
+                SettingsManager.AppSettings.ApiUrl = "http://sunucu.invalid/";
                 using (var menu = new frmAnaMenu()) {
                     menu.Show();
                     Ac<frmHealthCheck>(menu, "Uygulama Kontrolü", f => {
@@ -104,27 +109,37 @@ namespace HizliSatis.Tests {
                         int satir = Enumerable.Range(0, view.RowCount).Single(i => ((HealthCheck)view.GetRow(i)).Category == "Data Servis");
                         Assert.Equal("Data servise bağlanılamıyor", ((HealthCheck)view.GetRow(satir)).Message);
                         Assert.Equal("Hata", view.GetRowCellDisplayText(satir, view.Columns["StatusIcon"]));
+                        Assert.Equal("Sunucuya erişim sağlanmadı!", ((HealthCheck)Enumerable.Range(0, view.RowCount).Select(view.GetRow).Single(r => ((HealthCheck)r).Category == "Sunucu Erişim")).Message);
+                        Assert.DoesNotContain(Hepsi(f), c => c is Label && c.Text == "…"); // the overlay is gone
                     });
                 }
             }
         }
 
-        [Fact]
-        public void LayoutSavedInTheDesigner_IsWrittenUnderPrintLayout_AndNamedInTheSettings() {
+        /// <summary>A new layout beside a second one (the first deleted) is saved once under the next free number,
+        /// on "Farklı Kaydet" and again on closing, and named in the settings.</summary>
+        [Theory]
+        [InlineData(0, "Evrak", ".frm", nameof(AppSettings.SatisEvrakDizaynAdi))]
+        [InlineData(4, "Park", ".prk", nameof(AppSettings.BekleyenEvrakDizaynAdi))]
+        public void LayoutSavedInTheDesigner_IsWrittenUnderPrintLayout_AndNamedInTheSettings(int sira, string ad, string uzanti, string ayar) {
             using (new TestEnvironment())
             using (new Oturum()) {
+                Directory.CreateDirectory("PrintLayout");
+                File.WriteAllText(Path.Combine("PrintLayout", ad + "_02" + uzanti), "önceki");
                 using (var menu = new frmAnaMenu()) {
                     menu.Show();
                     Ac<XRDesignForm>(menu, "Yeni", f => {
                         var panel = f.DesignMdiController.ActiveDesignPanel;
                         panel.Report.Bands[0].Controls.Add(new DevExpress.XtraReports.UI.XRLabel { Name = "lblBelgeNo", Text = "[BelgeNo]" });
                         f.Controls.OfType<ToolStrip>().Single().Items.Cast<ToolStripItem>().Single(i => i.Text == "Farklı Kaydet").PerformClick();
-                    });
+                    }, sira);
                 }
                 SettingsManager.AppSettings = null; // read back from settings.json
-                Assert.Equal("Evrak_01", SettingsManager.AppSettings.SatisEvrakDizaynAdi);
+                Assert.Equal(ad + "_03", typeof(AppSettings).GetProperty(ayar).GetValue(SettingsManager.AppSettings));
+                Assert.Equal(new[] { ad + "_02" + uzanti, ad + "_03" + uzanti }, Directory.GetFiles("PrintLayout", "*" + uzanti).Select(Path.GetFileName).OrderBy(x => x));
+                Assert.Equal("önceki", File.ReadAllText(Path.Combine("PrintLayout", ad + "_02" + uzanti)));
                 var report = new DevExpress.XtraReports.UI.XtraReport();
-                report.LoadLayout(Path.Combine("PrintLayout", SettingsManager.AppSettings.SatisEvrakDizaynAdi + ".frm"));
+                report.LoadLayout(Path.Combine("PrintLayout", ad + "_03" + uzanti));
                 Assert.Contains(report.Bands[0].Controls.Cast<DevExpress.XtraReports.UI.XRControl>(), c => c.Name == "lblBelgeNo");
             }
         }
