@@ -93,8 +93,9 @@ namespace HizliSatis.UI
             SplashScreenManager.ShowDefaultWaitForm("Lütfen Bekleyiniz...", $"{department.DepartmanAdi} departmanı tanımlanıyor.");
             try
             {
-                var dep = _uow.Vergiler.FindOne(s => s.DepartmanNo == department.DepartmanNo);
-                if (dep != null) // a tax without a department number is loaded as 0 and has no record to update
+                // A tax without a department number is loaded as department 0, and found again as 0.
+                var dep = _uow.Vergiler.FindOne(s => (s.DepartmanNo ?? 0) == department.DepartmanNo);
+                if (dep != null)
                 {
                     dep.No = department.KdvNo;
                     dep.Fiyat = department.Fiyat;

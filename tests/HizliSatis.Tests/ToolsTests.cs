@@ -68,6 +68,7 @@ namespace HizliSatis.Tests {
         public void OkcYonetim_SendsTheErpTaxesAsDepartmentsToTheRegister() {
             using (var env = new TestEnvironment()) {
                 env.StartServer();
+                new ApiClient().Query<object>("INSERT INTO VERGILER VALUES (5, 'KDV %8', 8, NULL)"); // a tax with no department
                 int port = TestEnvironment.FreePort();
                 SettingsManager.AppSettings.YazarkasaTipi = YazarkasaTipleri.Hugin;
                 SettingsManager.AppSettings.YazarkasaIP = "127.0.0.1";
@@ -81,12 +82,18 @@ namespace HizliSatis.Tests {
                         Tikla(f, "Departmanları Yeniden Yükle");
                         // Each department is sent as loaded, with the register's VAT slot of its rate.
                         var view = Alan<GridView>(f, "viewDepartman");
-                        Assert.Equal(new[] { 0, 1, 2, 3 }, Enumerable.Range(0, view.RowCount).Select(i => Convert.ToInt32(view.GetRowCellValue(i, "KdvNo"))));
+                        Assert.Equal(new[] { 0, 1, 2, 3, 4 }, Enumerable.Range(0, view.RowCount).Select(i => Convert.ToInt32(view.GetRowCellValue(i, "KdvNo"))));
                         view.SetRowCellValue(1, "Fiyat", 25);
+                        view.SetRowCellValue(4, "Fiyat", 30);
+                        // the register refuses department 0: its question is answered "go on"
+                        var yanit = new Timer { Interval = 100 };
+                        yanit.Tick += (s, e) => { foreach (var m in Application.OpenForms.Cast<Form>().Where(m => m.Modal && m.Text == "Hata").ToList()) m.DialogResult = DialogResult.Yes; };
+                        yanit.Start();
                         Tikla(f, "Ökc Departman Güncelle");
-                        // the price sent is stored, and loaded again in place of the default
+                        yanit.Dispose();
+                        // the prices sent are stored, and loaded again in place of the default
                         Tikla(f, "Departmanları Yeniden Yükle");
-                        Assert.Equal(new[] { 1, 25, 1, 1 }, Enumerable.Range(0, view.RowCount).Select(i => Convert.ToInt32(view.GetRowCellValue(i, "Fiyat"))));
+                        Assert.Equal(new[] { 1, 25, 1, 1, 30 }, Enumerable.Range(0, view.RowCount).Select(i => Convert.ToInt32(view.GetRowCellValue(i, "Fiyat"))));
                     });
                     var departmanlar = (JArray)new Durum().Oku()["Departmanlar"];
                     Assert.Equal(new[] { "KDV %0", "KDV %1", "KDV %10", "KDV %20" }, departmanlar.Select(d => (string)d["DepartmanAdi"]));
