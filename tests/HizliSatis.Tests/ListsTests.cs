@@ -217,8 +217,10 @@ namespace HizliSatis.Tests {
                 SettingsManager.AppSettings.EtiketDizaynAdi = "Etiket_02";
                 SettingsManager.AppSettings.EtiketYazici = "EtiketYazici";
                 kasa.Yanitla = f => {
-                    if (f is XRDesignForm tasarim) { // saved, then saved again on closing
-                        tasarim.Controls.OfType<ToolStrip>().Single().Items.Cast<ToolStripItem>().Single(i => i.Text == "Farklı Kaydet").PerformClick();
+                    if (f is XRDesignForm tasarim) { // saved, then saved again
+                        var kaydet = tasarim.Controls.OfType<ToolStrip>().Single().Items.Cast<ToolStripItem>().Single(i => i.Text == "Farklı Kaydet");
+                        kaydet.PerformClick();
+                        kaydet.PerformClick();
                         tasarim.Close();
                         return true;
                     }

@@ -83,17 +83,15 @@ namespace HizliSatis.Tests {
                         // Each department is sent as loaded, with the register's VAT slot of its rate.
                         var view = Alan<GridView>(f, "viewDepartman");
                         Assert.Equal(new[] { 0, 1, 2, 3, 4 }, Enumerable.Range(0, view.RowCount).Select(i => Convert.ToInt32(view.GetRowCellValue(i, "KdvNo"))));
-                        view.SetRowCellValue(1, "Fiyat", 25);
-                        view.SetRowCellValue(4, "Fiyat", 30);
+                        view.SetRowCellValue(4, "KdvNo", 3);
                         // the register refuses department 0: its question is answered "go on"
                         var yanit = new Timer { Interval = 100 };
                         yanit.Tick += (s, e) => { foreach (var m in Application.OpenForms.Cast<Form>().Where(m => m.Modal && m.Text == "Hata").ToList()) m.DialogResult = DialogResult.Yes; };
                         yanit.Start();
                         Tikla(f, "Ökc Departman Güncelle");
                         yanit.Dispose();
-                        // the prices sent are stored, and loaded again in place of the default
-                        Tikla(f, "Departmanları Yeniden Yükle");
-                        Assert.Equal(new[] { 1, 25, 1, 1, 30 }, Enumerable.Range(0, view.RowCount).Select(i => Convert.ToInt32(view.GetRowCellValue(i, "Fiyat"))));
+                        // its VAT slot is stored all the same
+                        Assert.Equal(3, new HizliSatis.Core.DataAccess.UnitOfWork().Vergiler.FindOne(v => v.DepartmanNo == null).No);
                     });
                     var departmanlar = (JArray)new Durum().Oku()["Departmanlar"];
                     Assert.Equal(new[] { "KDV %0", "KDV %1", "KDV %10", "KDV %20" }, departmanlar.Select(d => (string)d["DepartmanAdi"]));
@@ -123,8 +121,8 @@ namespace HizliSatis.Tests {
             }
         }
 
-        /// <summary>A new layout beside a second one (the first deleted) is saved once under the next free number,
-        /// on "Farklı Kaydet" and again on closing, and named in the settings.</summary>
+        /// <summary>A new layout beside a second one (the first deleted), saved twice, is written once under the next
+        /// free number, and named in the settings.</summary>
         [Theory]
         [InlineData(0, "Evrak", ".frm", nameof(AppSettings.SatisEvrakDizaynAdi))]
         [InlineData(4, "Park", ".prk", nameof(AppSettings.BekleyenEvrakDizaynAdi))]
@@ -138,7 +136,9 @@ namespace HizliSatis.Tests {
                     Ac<XRDesignForm>(menu, "Yeni", f => {
                         var panel = f.DesignMdiController.ActiveDesignPanel;
                         panel.Report.Bands[0].Controls.Add(new DevExpress.XtraReports.UI.XRLabel { Name = "lblBelgeNo", Text = "[BelgeNo]" });
-                        f.Controls.OfType<ToolStrip>().Single().Items.Cast<ToolStripItem>().Single(i => i.Text == "Farklı Kaydet").PerformClick();
+                        var kaydet = f.Controls.OfType<ToolStrip>().Single().Items.Cast<ToolStripItem>().Single(i => i.Text == "Farklı Kaydet");
+                        kaydet.PerformClick();
+                        kaydet.PerformClick();
                     }, sira);
                 }
                 SettingsManager.AppSettings = null; // read back from settings.json
