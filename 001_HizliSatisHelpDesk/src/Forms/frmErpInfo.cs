@@ -108,29 +108,39 @@ namespace HizliSatis.HelpDesk.Forms
             this.Shown += (s, e) =>
             {
                 var overlayHandle = DevExpress.XtraSplashScreen.SplashScreenManager.ShowOverlayForm(this);
-                // Resolved here rather than in the constructor, so the container is only used once
-                // the form is shown.
-                syncServis = IocBuilder.Instance.Resolve<ISyncService>();
-                // LoadData reads IsOffline again. If it turned online between the two checks, the
-                // lists would still be null and those editors would stay empty.
-                if (!LogonHelper.IsOffline)
+                try
                 {
-                    kasaList = syncServis.GetKasaList(false)?.Item3;
-                    depoList = syncServis.GetDepoList(false)?.Item3;
-                    srmList = syncServis.GetSrmList(true)?.Item3;
-                    projeList = syncServis.GetProjeList(true)?.Item3;
+                    // Resolved here rather than in the constructor, so the container is only used once
+                    // the form is shown.
+                    syncServis = IocBuilder.Instance.Resolve<ISyncService>();
+                    // LoadData reads IsOffline again. If it turned online between the two checks, the
+                    // lists would still be null and those editors would stay empty.
+                    if (!LogonHelper.IsOffline)
+                    {
+                        kasaList = syncServis.GetKasaList(false)?.Item3;
+                        depoList = syncServis.GetDepoList(false)?.Item3;
+                        srmList = syncServis.GetSrmList(true)?.Item3;
+                        projeList = syncServis.GetProjeList(true)?.Item3;
+                    }
+                    // Called for its effect before LoadData; its return value is not used.
+                    syncServis.GetERPSettings();
+                    LoadData();
                 }
-                // Called for its effect before LoadData; its return value is not used.
-                syncServis.GetERPSettings();
-                LoadData();
-                // Reached only if every call above returns normally.
-                DevExpress.XtraSplashScreen.SplashScreenManager.CloseOverlayForm(overlayHandle);
+                catch (System.Exception ex)
+                {
+                    XtraMessageBox.Show(ex.Message, "Hata", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+                finally
+                {
+                    // Closed also when a call above throws, so the form is never left covered.
+                    DevExpress.XtraSplashScreen.SplashScreenManager.CloseOverlayForm(overlayHandle);
+                }
             };
         }
         /// <summary>
         /// Requires syncServis to be set. If it is called before Shown, the first line throws, the
-        /// empty catch swallows the error, and no editor is filled. A failure partway through also
-        /// leaves the later editors as they were.
+        /// error is shown, and no editor is filled. A failure partway through also shows the error
+        /// and leaves the later editors as they were.
         /// </summary>
         public void LoadData()
         {
@@ -177,7 +187,10 @@ namespace HizliSatis.HelpDesk.Forms
                 txtFaturaEvrakSeri.Text = SettingsManager.AppSettings.FaturaEvrakSeri;
                 txtIadeEvrakSeri.Text = SettingsManager.AppSettings.IadeEvrakSeri;
             }
-            catch { }
+            catch (System.Exception ex)
+            {
+                XtraMessageBox.Show(ex.Message, "Hata", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         /// <summary>
