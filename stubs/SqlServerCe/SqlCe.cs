@@ -64,10 +64,13 @@ namespace System.Data.SqlServerCe {
         }
     }
 
-    public class SqlCeEngine {
+    public class SqlCeEngine : IDisposable {
         readonly string _connectionString;
 
         public SqlCeEngine(string connectionString) { _connectionString = connectionString; }
+
+        /// <summary>Holds nothing open between calls.</summary>
+        public void Dispose() { }
 
         string Dosya {
             get {

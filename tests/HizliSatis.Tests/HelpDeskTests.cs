@@ -1,8 +1,11 @@
 // The HelpDesk main window as the sign-in opens it: the health check, the SQL console, the HTTP tester and the report.
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Net;
 using System.Reflection;
+using System.Text;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
@@ -75,8 +78,19 @@ namespace HizliSatis.Tests {
                     Assert.Equal("Data servise erişilemediği için kasa bilgileri okunamadı.", Text(main, "LblErpStatus"));
                     Assert.Equal("• Offline", F<DevExpress.XtraBars.BarStaticItem>(main, "bsiDataServiceStatus").Text.Trim());
                     env.StartServer();
+                    // The run changes the window's controls on the window's thread only; a second click while it runs is left to it.
+                    var ui = System.Threading.Thread.CurrentThread;
+                    var offThread = new List<string>();
+                    void Watch(Control c) {
+                        EventHandler h = (s, e) => { if (System.Threading.Thread.CurrentThread != ui) lock (offThread) offThread.Add(c.Name); };
+                        c.TextChanged += h; c.VisibleChanged += h; c.EnabledChanged += h;
+                        foreach (Control k in c.Controls) Watch(k);
+                    }
+                    Watch(main);
+                    F<DevExpress.XtraBars.BarButtonItem>(main, "btnRefresh").PerformClick();
                     F<DevExpress.XtraBars.BarButtonItem>(main, "btnRefresh").PerformClick();
                     Wait(main);
+                    Assert.Empty(offThread);
                     Assert.Equal("Data servis bağlantısı kuruldu", Text(main, "LblDataServiceStatus"));
                     Assert.Equal("•Online", F<DevExpress.XtraBars.BarStaticItem>(main, "bsiDataServiceStatus").Text);
                 }
@@ -96,6 +110,19 @@ namespace HizliSatis.Tests {
                     Assert.StartsWith("Port Açılamadı", Text(main, "LblCashDrawerStatus"));
                 }
                 finally { Close(main); }
+            }
+        }
+
+        [Fact]
+        public void HealthCheck_PingsTheHostOfAnHttpsAddress() {
+            using (var env = new TestEnvironment()) {
+                SettingsManager.AppSettings.ApiUrl = $"https://127.0.0.1:{env.ErpPort}/";
+                var main = SignIn();
+                try {
+                    Assert.Equal("Sunucuya erişim başarılı.", Text(main, "LblServerStatus"));
+                    Assert.Equal("Veritabanı sağlıklı", Text(main, "LblDatabaseStatus"));
+                }
+                finally { Close(main); LogonHelper.IsOffline = false; }
             }
         }
 
@@ -131,7 +158,7 @@ namespace HizliSatis.Tests {
         }
 
         [Fact]
-        public void HttpTester_ShowsTheJsonAnswerIndented() {
+        public void HttpTester_ShowsTheJsonAnswerIndented_AndAnyOtherAnswerAsItCame() {
             using (var env = new TestEnvironment()) {
                 env.StartServer();
                 var main = SignIn();
@@ -141,6 +168,22 @@ namespace HizliSatis.Tests {
                     F<TextEdit>(main, "txtUrl").Text = $"http://127.0.0.1:{env.ApiPort}/api/application";
                     F<SimpleButton>(main, "btnSendRequest").PerformClick();
                     Assert.StartsWith("{" + Environment.NewLine + "  \"CurrentVersion\": ", Text(main, "meResult"));
+
+                    // A page that is no JSON is shown as it came.
+                    using (var web = new HttpListener()) {
+                        var url = $"http://127.0.0.1:{TestEnvironment.FreePort()}/";
+                        web.Prefixes.Add(url);
+                        web.Start();
+                        web.BeginGetContext(r => {
+                            var c = web.EndGetContext(r);
+                            var page = Encoding.UTF8.GetBytes("<html>Merhaba</html>");
+                            c.Response.OutputStream.Write(page, 0, page.Length);
+                            c.Response.Close();
+                        }, null);
+                        F<TextEdit>(main, "txtUrl").Text = url;
+                        F<SimpleButton>(main, "btnSendRequest").PerformClick();
+                        Assert.Equal("<html>Merhaba</html>", Text(main, "meResult"));
+                    }
                 }
                 finally { Close(main); }
             }

@@ -48,30 +48,39 @@ namespace HizliSatis.HelpDesk.Forms
 
             if (teraziModeli == TeraziModelleri.Terazisiz)
             {
-                LblScaleStatus.Text = "Terazi kullanılmıyor.";
-                LblScaleStatus.Tag = LblScaleStatus.Text;
-                SetImage(peScaleStatus, StatusTypes.Forbid);
-                HLScaleStatus.Visible = false;
+                Invoke((MethodInvoker)delegate
+                {
+                    LblScaleStatus.Text = "Terazi kullanılmıyor.";
+                    LblScaleStatus.Tag = LblScaleStatus.Text;
+                    SetImage(peScaleStatus, StatusTypes.Forbid);
+                    HLScaleStatus.Visible = false;
+                });
                 return;
             }
 
             // The IsNullOrEmpty test comes first, so CheckPort is never called with an empty port.
             if (!string.IsNullOrEmpty(teraziPort) && TeraziHelper.CheckPort(teraziPort))
             {
-                LblScaleStatus.Text = "Terazi bağlantısı başarılı";
-                LblScaleStatus.Tag = LblScaleStatus.Text;
-                HLScaleStatus.Visible = false;
-                SetImage(peScaleStatus, StatusTypes.Success);
+                Invoke((MethodInvoker)delegate
+                {
+                    LblScaleStatus.Text = "Terazi bağlantısı başarılı";
+                    LblScaleStatus.Tag = LblScaleStatus.Text;
+                    HLScaleStatus.Visible = false;
+                    SetImage(peScaleStatus, StatusTypes.Success);
+                });
                 return;
             }
 
             // eğer terazi port girilmemiş ise
             if (string.IsNullOrEmpty(teraziPort))
             {
-                LblScaleStatus.Text = "Terazi port tanımlamamış." + "<href=https://help.example/s/article/quick-sale-v1-23>Buluo</href>" + "'da incele.";
-                LblScaleStatus.Tag = "Terazi port tanımlanmamış.";
-                HLScaleStatus.Visible = false;
-                SetImage(peScaleStatus, StatusTypes.Error);
+                Invoke((MethodInvoker)delegate
+                {
+                    LblScaleStatus.Text = "Terazi port tanımlamamış." + "<href=https://help.example/s/article/quick-sale-v1-23>Buluo</href>" + "'da incele.";
+                    LblScaleStatus.Tag = "Terazi port tanımlanmamış.";
+                    HLScaleStatus.Visible = false;
+                    SetImage(peScaleStatus, StatusTypes.Error);
+                });
                 return;
             }
 
@@ -79,10 +88,13 @@ namespace HizliSatis.HelpDesk.Forms
             // checked a second time here before the error is shown.
             if (!TeraziHelper.CheckPort(teraziPort))
             {
-                LblScaleStatus.Text = "Terazi bağlantısında hata var." + "<href=https://help.example/s/article/quick-sale-v1-23>Buluo</href>" + "'da incele.";
-                LblScaleStatus.Tag = "Terazi port hatası.";
-                HLScaleStatus.Visible = true;
-                SetImage(peScaleStatus, StatusTypes.Error);
+                Invoke((MethodInvoker)delegate
+                {
+                    LblScaleStatus.Text = "Terazi bağlantısında hata var." + "<href=https://help.example/s/article/quick-sale-v1-23>Buluo</href>" + "'da incele.";
+                    LblScaleStatus.Tag = "Terazi port hatası.";
+                    HLScaleStatus.Visible = true;
+                    SetImage(peScaleStatus, StatusTypes.Error);
+                });
                 return;
             }
         }
@@ -99,51 +111,57 @@ namespace HizliSatis.HelpDesk.Forms
             {
                 if (SettingsManager.AppSettings.YazarkasaTipi == YazarkasaTipleri.Yok)
                 {
-                    LblCashDrawerStatus.Text = "Yazarkasa Kullanılmıyor";
-                    LblCashDrawerStatus.Tag = LblCashDrawerStatus.Text;
-                    SetImage(peCashDrawerStatus, StatusTypes.Forbid);
-                    HLCashDrawerStatus.Visible = false;
+                    Invoke((MethodInvoker)delegate
+                    {
+                        LblCashDrawerStatus.Text = "Yazarkasa Kullanılmıyor";
+                        LblCashDrawerStatus.Tag = LblCashDrawerStatus.Text;
+                        SetImage(peCashDrawerStatus, StatusTypes.Forbid);
+                        HLCashDrawerStatus.Visible = false;
+                    });
                     return;
                 }
                 var result = _yazarkasaService.Start();
 
-                if (result == null)
+                Invoke((MethodInvoker)delegate
                 {
-                    SetImage(peCashDrawerStatus, StatusTypes.Error);
-                    LblCashDrawerStatus.Text = "Yazarkasadan yanıt alınamadı. Lütfen ethernet/com port bağlantılarınızı kontrol ediniz." + "<href=https://help.example/s/article/cash-register-problem>Buluo</href>" + "'da incele.";
-                    LblCashDrawerStatus.Tag = LblCashDrawerStatus.Text;
-                }
-                else if (!result.Success)
-                {
-                    SetImage(peCashDrawerStatus, StatusTypes.Error);
-                    // The error message is lowercased before the search, so "ACK Alınamadı" and
-                    // "ack alınamadı" both match; a failed result must therefore carry a non-null
-                    // ErrorMessage.
-                    if (result.ErrorMessage.ToLower().Contains("ack alınamadı"))
+                    if (result == null)
                     {
-                        LblCashDrawerStatus.Tag = "Cihaz kaynaklı bir hata bulunuyor (ACK Alınamadı).";
-                        LblCashDrawerStatus.Text = "Cihaz kaynaklı bir hata bulunuyor. Yazarkasa firmanız ile iletişime geçin." + "<href=https://help.example/s/article/cash-register-problem>Buluo</href>" + "'da incele.";
+                        SetImage(peCashDrawerStatus, StatusTypes.Error);
+                        LblCashDrawerStatus.Text = "Yazarkasadan yanıt alınamadı. Lütfen ethernet/com port bağlantılarınızı kontrol ediniz." + "<href=https://help.example/s/article/cash-register-problem>Buluo</href>" + "'da incele.";
+                        LblCashDrawerStatus.Tag = LblCashDrawerStatus.Text;
                     }
-                    else if (result.ErrorMessage.ToLower().Contains("port açılamadı"))
+                    else if (!result.Success)
                     {
-                        LblCashDrawerStatus.Tag = "Port Açılamadı hatası var.";
-                        LblCashDrawerStatus.Text = "Port Açılamadı. Parametre ve bağlantı ayarlarını kontrol ediniz." + "<href=https://help.example/s/article/port-cannot-open>Buluo</href>" + "'da incele.";
+                        SetImage(peCashDrawerStatus, StatusTypes.Error);
+                        // The error message is lowercased before the search, so "ACK Alınamadı" and
+                        // "ack alınamadı" both match; a failed result must therefore carry a non-null
+                        // ErrorMessage.
+                        if (result.ErrorMessage.ToLower().Contains("ack alınamadı"))
+                        {
+                            LblCashDrawerStatus.Tag = "Cihaz kaynaklı bir hata bulunuyor (ACK Alınamadı).";
+                            LblCashDrawerStatus.Text = "Cihaz kaynaklı bir hata bulunuyor. Yazarkasa firmanız ile iletişime geçin." + "<href=https://help.example/s/article/cash-register-problem>Buluo</href>" + "'da incele.";
+                        }
+                        else if (result.ErrorMessage.ToLower().Contains("port açılamadı"))
+                        {
+                            LblCashDrawerStatus.Tag = "Port Açılamadı hatası var.";
+                            LblCashDrawerStatus.Text = "Port Açılamadı. Parametre ve bağlantı ayarlarını kontrol ediniz." + "<href=https://help.example/s/article/port-cannot-open>Buluo</href>" + "'da incele.";
+                        }
+                        else
+                        {
+                            // The code part appears only when ErrorCode has text; for example, code
+                            // "12" and message "Zaman aşımı" give "…başarısız! Hata Kodu : 12 Hata
+                            // Mesajı : Zaman aşımı", and a blank code leaves just the message.
+                            LblCashDrawerStatus.Text = $"Yazarkasa bağlantısı başarısız! {(!string.IsNullOrWhiteSpace(result.ErrorCode) ? $"Hata Kodu : {result.ErrorCode}" : "")} Hata Mesajı : {result.ErrorMessage}";
+                            LblCashDrawerStatus.Tag = LblCashDrawerStatus.Text;
+                        }
                     }
                     else
                     {
-                        // The code part appears only when ErrorCode has text; for example, code
-                        // "12" and message "Zaman aşımı" give "…başarısız! Hata Kodu : 12 Hata
-                        // Mesajı : Zaman aşımı", and a blank code leaves just the message.
-                        LblCashDrawerStatus.Text = $"Yazarkasa bağlantısı başarısız! {(!string.IsNullOrWhiteSpace(result.ErrorCode) ? $"Hata Kodu : {result.ErrorCode}" : "")} Hata Mesajı : {result.ErrorMessage}";
+                        LblCashDrawerStatus.Text = "Yazarkasa bağlantısı başarılı";
                         LblCashDrawerStatus.Tag = LblCashDrawerStatus.Text;
+                        SetImage(peCashDrawerStatus, StatusTypes.Success);
                     }
-                }
-                else
-                {
-                    LblCashDrawerStatus.Text = "Yazarkasa bağlantısı başarılı";
-                    LblCashDrawerStatus.Tag = LblCashDrawerStatus.Text;
-                    SetImage(peCashDrawerStatus, StatusTypes.Success);
-                }
+                });
             }
             catch (Exception ex)
             {
@@ -162,18 +180,21 @@ namespace HizliSatis.HelpDesk.Forms
         private void CheckSync()
         {
             var count = _dataService.GetAktarilmayanEvrakSayisi();
-            if (count > 0)
+            Invoke((MethodInvoker)delegate
             {
-                LblSyncStatus.Text = $"Aktarılmayan {count} adet evrak bulunuyor.";
-                LblSyncStatus.Tag = LblSyncStatus.Text;
-                SetImage(peSyncStatus, StatusTypes.Error);
-            }
-            else
-            {
-                LblSyncStatus.Text = "Tüm evraklar aktarılmış";
-                LblSyncStatus.Tag = LblSyncStatus.Text;
-                SetImage(peSyncStatus, StatusTypes.Success);
-            }
+                if (count > 0)
+                {
+                    LblSyncStatus.Text = $"Aktarılmayan {count} adet evrak bulunuyor.";
+                    LblSyncStatus.Tag = LblSyncStatus.Text;
+                    SetImage(peSyncStatus, StatusTypes.Error);
+                }
+                else
+                {
+                    LblSyncStatus.Text = "Tüm evraklar aktarılmış";
+                    LblSyncStatus.Tag = LblSyncStatus.Text;
+                    SetImage(peSyncStatus, StatusTypes.Success);
+                }
+            });
         }
 
         private void CheckPromotions()
@@ -244,18 +265,24 @@ namespace HizliSatis.HelpDesk.Forms
             // Win32_OperatingSystem reports TotalVisibleMemorySize in kilobytes, so dividing by
             // 1024*1024 gives gigabytes; for example, 8388608 KB becomes 8.00 and is shown as
             // "8.00 GB".
-            var searcher = new System.Management.ManagementObjectSearcher("Select * From Win32_OperatingSystem");
-
-            foreach (var os in searcher.Get())
+            using (var searcher = new System.Management.ManagementObjectSearcher("Select * From Win32_OperatingSystem"))
+            using (var osList = searcher.Get())
             {
-                lblWindows.Text = os.GetPropertyValue("Caption").ToString();
-                TotalMemory = Convert.ToDouble(os["TotalVisibleMemorySize"]) / (1024 * 1024);
-                lblRam.Text = TotalMemory.ToString("N2") + " GB";
+                foreach (var os in osList)
+                {
+                    using (os)
+                    {
+                        lblWindows.Text = os.GetPropertyValue("Caption").ToString();
+                        TotalMemory = Convert.ToDouble(os["TotalVisibleMemorySize"]) / (1024 * 1024);
+                        lblRam.Text = TotalMemory.ToString("N2") + " GB";
+                    }
+                }
             }
 
-            // The text is built from the process bitness and the logical processor count, for
-            // example "64 bit operating system , 8 processors".
-            lblProcessorCount.Text = (Environment.Is64BitProcess
+            // The text is built from the operating system's bitness (not the process's, which is
+            // 32 bit on a 64-bit Windows too when the program runs as a 32-bit process) and the
+            // logical processor count, for example "64 bit operating system , 8 processors".
+            lblProcessorCount.Text = (Environment.Is64BitOperatingSystem
                 ? "64 bit operating system , "
                 : "32 bit oprating system , ") + Environment.ProcessorCount + " processors";
         }
@@ -288,12 +315,17 @@ namespace HizliSatis.HelpDesk.Forms
         private void backgroundWorker1_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
             Control.CheckForIllegalCrossThreadCalls = false;
-            // The overlay covers the health-check page while the checks run; its handle is kept in
-            // a field so the overlay can be closed later.
-            handle = SplashScreenManager.ShowOverlayForm(tnpHealthCheck);
+            // This runs on the worker's thread, so the controls are read and changed on the UI
+            // thread through Invoke (here, in the checks and for the system properties).
+            Invoke((MethodInvoker)delegate
+            {
+                // The overlay covers the health-check page while the checks run; its handle is kept in
+                // a field so the overlay can be closed later.
+                handle = SplashScreenManager.ShowOverlayForm(tnpHealthCheck);
 
-            spCashDrawer.Enabled = true;
-            spScale.Enabled = true;
+                spCashDrawer.Enabled = true;
+                spScale.Enabled = true;
+            });
 
             // Durumlara göre Image lerini düzenleyecek function
             SetImage(peCashDrawerStatus, StatusTypes.Success, 1);
@@ -308,13 +340,15 @@ namespace HizliSatis.HelpDesk.Forms
             StartHealthCheck();
 
             // System properties load after the checks have finished, so TotalMemory stays unset
-            // until StartHealthCheck returns.
-            LoadSystemProerties();
+            // until StartHealthCheck returns. The method sets a label on nearly every line and
+            // waits on nothing but the local system query, so it runs whole on the UI thread.
+            Invoke((MethodInvoker)LoadSystemProerties);
         }
 
         /// <summary>
         /// Looks for db.sdf relative to the current working directory and does nothing more than
-        /// warn if it is missing. The outcome of Verify and Repair is written only to the console.
+        /// warn if it is missing. A corrupted database is written to the console; a repair that
+        /// fails is shown to the user.
         /// </summary>
         private void HLDbRepair_Click(object sender, EventArgs e)
         {
@@ -325,20 +359,21 @@ namespace HizliSatis.HelpDesk.Forms
                 return;
             }
 
-            var engine = new System.Data.SqlServerCe.SqlCeEngine("Data Source=db.sdf;Max Database Size=4091;Password=<db-password>;");
-
-            if (!engine.Verify())
+            using (var engine = new System.Data.SqlServerCe.SqlCeEngine("Data Source=db.sdf;Max Database Size=4091;Password=<db-password>;"))
             {
-                Console.WriteLine("Database is corrupted.");
-                try
+                if (!engine.Verify())
                 {
-                    // DeleteCorruptedRows discards rows that cannot be recovered, so a repair can
-                    // reduce the data.
-                    engine.Repair(null, System.Data.SqlServerCe.RepairOption.DeleteCorruptedRows);
-                }
-                catch (System.Data.SqlServerCe.SqlCeException error)
-                {
-                    Console.WriteLine(error.Message);
+                    Console.WriteLine("Database is corrupted.");
+                    try
+                    {
+                        // DeleteCorruptedRows discards rows that cannot be recovered, so a repair can
+                        // reduce the data.
+                        engine.Repair(null, System.Data.SqlServerCe.RepairOption.DeleteCorruptedRows);
+                    }
+                    catch (System.Data.SqlServerCe.SqlCeException error)
+                    {
+                        XtraMessageBox.Show(error.Message, "Hata", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
                 }
             }
         }
@@ -355,8 +390,9 @@ namespace HizliSatis.HelpDesk.Forms
         private void btnRefresh_ItemClick(object sender, ItemClickEventArgs e)
         {
             // BackgroundWorker.RunWorkerAsync throws InvalidOperationException if the worker is
-            // still busy from an earlier run.
-            backgroundWorker1.RunWorkerAsync();
+            // still busy from an earlier run, so a click during a run is left to that run.
+            if (!backgroundWorker1.IsBusy)
+                backgroundWorker1.RunWorkerAsync();
         }
 
         private void HLErpStatus_Click(object sender, EventArgs e)
@@ -504,9 +540,11 @@ namespace HizliSatis.HelpDesk.Forms
             var result = _client.SendRequest(txtUrl.Text, cmbMethodType.Text, meBody.Text);
             if (result.Item1)
             {
-                // A successful response body is expected to be JSON, since JToken.Parse reads it
-                // and rewrites it with indentation.
-                var json = JToken.Parse(result.Item2).ToString(Formatting.Indented);
+                // A JSON body is read by JToken.Parse and rewritten with indentation; any other
+                // body (plain text, HTML, empty) is shown as it came.
+                string json;
+                try { json = JToken.Parse(result.Item2).ToString(Formatting.Indented); }
+                catch (JsonReaderException) { json = result.Item2; }
                 meResult.Text = json;
             }
             else

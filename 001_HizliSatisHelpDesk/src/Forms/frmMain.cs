@@ -229,12 +229,13 @@ namespace HizliSatis.HelpDesk.Forms
         {
             try
             {
-                if (string.IsNullOrWhiteSpace(this.TxtDatabase.Text) ||
-                    string.IsNullOrWhiteSpace(this.TxtSettings.Text))
+                // Runs on backgroundWorker1: the controls are read and changed on the UI thread.
+                if ((bool)Invoke(new Func<bool>(() => string.IsNullOrWhiteSpace(this.TxtDatabase.Text) ||
+                    string.IsNullOrWhiteSpace(this.TxtSettings.Text))))
                     return;
                 var result = this._client.Login("SRV", SettingsManager.AppSettings.SrvSifre, false);
                 LogonHelper.IsOffline = !result.Item1;
-                SetStatusBarMessages();
+                Invoke((MethodInvoker)SetStatusBarMessages);
                 this.Start();
             }
             catch (Exception e)
@@ -333,19 +334,21 @@ namespace HizliSatis.HelpDesk.Forms
                 XtraMessageBox.Show("Veritabanı yüklenmemiş,lütfen yükledikten sonra tekrar deneyiniz.", "Uyarı", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
-            var engine = new SqlCeEngine("Data Source=db.sdf;Max Database Size=4091;Password=DB_PASSWORD_PLACEHOLDER;");
-            bool ok = engine.Verify();
-            if (!ok)
+            using (var engine = new SqlCeEngine("Data Source=db.sdf;Max Database Size=4091;Password=DB_PASSWORD_PLACEHOLDER;"))
             {
-                Console.WriteLine("Database is corrupted.");
-                try
+                bool ok = engine.Verify();
+                if (!ok)
                 {
-                    engine.Repair(null, RepairOption.DeleteCorruptedRows);
-                }
-                catch (SqlCeException ex)
-                {
+                    Console.WriteLine("Database is corrupted.");
+                    try
+                    {
+                        engine.Repair(null, RepairOption.DeleteCorruptedRows);
+                    }
+                    catch (SqlCeException ex)
+                    {
 
-                    Console.WriteLine(ex.Message);
+                        XtraMessageBox.Show(ex.Message, "Hata", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
                 }
             }
         }
@@ -366,19 +369,26 @@ namespace HizliSatis.HelpDesk.Forms
 
         private void CheckDbStatus()
         {
-            var engine = new SqlCeEngine("Data Source=db.sdf;Max Database Size=4091;Password=DB_PASSWORD_PLACEHOLDER;");
-            bool ok = engine.Verify();
-            LblDatabaseStatus.Text = ok ? "Veritabanı sağlıklı" : "Veritabanı bozuk";
-            LblDatabaseStatus.Tag = LblDatabaseStatus.Text;
-            SetImage(peDatabaseStatus, ok ? StatusTypes.Success : StatusTypes.Error, 0);
-            HLDbRepair.Visible = !ok;
+            bool ok;
+            using (var engine = new SqlCeEngine("Data Source=db.sdf;Max Database Size=4091;Password=DB_PASSWORD_PLACEHOLDER;"))
+                ok = engine.Verify();
+            Invoke((MethodInvoker)delegate
+            {
+                LblDatabaseStatus.Text = ok ? "Veritabanı sağlıklı" : "Veritabanı bozuk";
+                LblDatabaseStatus.Tag = LblDatabaseStatus.Text;
+                SetImage(peDatabaseStatus, ok ? StatusTypes.Success : StatusTypes.Error, 0);
+                HLDbRepair.Visible = !ok;
+            });
         }
 
         private void CheckIntenterConnection()
         {
-            this.LblNetworkStatus.Text =
-                (Utils.HasInternetConnection ? "İnternete bağlı" : "İnternet bağlantısı yok!");
-            SetImage(peNetworkStatus, (Utils.HasInternetConnection ? StatusTypes.Success : StatusTypes.Error));
+            Invoke((MethodInvoker)delegate
+            {
+                this.LblNetworkStatus.Text =
+                    (Utils.HasInternetConnection ? "İnternete bağlı" : "İnternet bağlantısı yok!");
+                SetImage(peNetworkStatus, (Utils.HasInternetConnection ? StatusTypes.Success : StatusTypes.Error));
+            });
         }
 
         public void CheckAuthorityControl()
@@ -407,25 +417,31 @@ namespace HizliSatis.HelpDesk.Forms
 
         public void PingServer()
         {
-            var ip = !SettingsManager.AppSettings.ApiUrl.Contains(":") ? SettingsManager.AppSettings.ApiUrl.Replace("http://", "") : SettingsManager.AppSettings.ApiUrl.Replace("http://", "").Split(':')[0];
-            Ping pingSender = new Ping();
-            PingOptions options = new PingOptions
+            // The host of ApiUrl whatever its scheme, port or path ("https://erp.local:8090/api/" gives "erp.local").
+            var ip = new Uri(SettingsManager.AppSettings.ApiUrl).Host;
+            PingReply reply;
+            using (Ping pingSender = new Ping())
             {
-                // Use the default Ttl value which is 128,
-                // but change the fragmentation behavior.
-                DontFragment = true
-            };
-            byte[] buffer = new byte[32];
-           
-            PingReply reply = pingSender.Send(ip, 5000, buffer, options);
-            this.LblServerStatus.Text = reply.Status == IPStatus.Success
-                ? "Sunucuya erişim başarılı."
-                : $"Sunucuya erişimde sorun var. {ip} IP’sine erişmeye çalışıyorsunuz değil mi? Değilse IP’yi değiştirip deneyin. Ayarlardan yapabilirsiniz.";
-            LblServerStatus.Tag = reply.Status == IPStatus.Success
-                ? "Sunucuya erişim başarılı."
-                : "Sunucuya erişim başarısız.";
-            SetImage(peServerStatus, reply.Status == IPStatus.Success ? StatusTypes.Success : StatusTypes.Error);
-          
+                PingOptions options = new PingOptions
+                {
+                    // Use the default Ttl value which is 128,
+                    // but change the fragmentation behavior.
+                    DontFragment = true
+                };
+                byte[] buffer = new byte[32];
+
+                reply = pingSender.Send(ip, 5000, buffer, options);
+            }
+            Invoke((MethodInvoker)delegate
+            {
+                this.LblServerStatus.Text = reply.Status == IPStatus.Success
+                    ? "Sunucuya erişim başarılı."
+                    : $"Sunucuya erişimde sorun var. {ip} IP’sine erişmeye çalışıyorsunuz değil mi? Değilse IP’yi değiştirip deneyin. Ayarlardan yapabilirsiniz.";
+                LblServerStatus.Tag = reply.Status == IPStatus.Success
+                    ? "Sunucuya erişim başarılı."
+                    : "Sunucuya erişim başarısız.";
+                SetImage(peServerStatus, reply.Status == IPStatus.Success ? StatusTypes.Success : StatusTypes.Error);
+            });
         }
 
         public void CheckErpSettings()
@@ -434,34 +450,43 @@ namespace HizliSatis.HelpDesk.Forms
             {
                 if (LogonHelper.IsOffline)
                 {
-                    this.LblErpStatus.Text = "Data servise erişilemediği için kasa bilgileri okunamadı.";
-                    SetImage(peErpStatus, StatusTypes.Error);
-                    this.HLErpStatus.Visible = false;
+                    Invoke((MethodInvoker)delegate
+                    {
+                        this.LblErpStatus.Text = "Data servise erişilemediği için kasa bilgileri okunamadı.";
+                        SetImage(peErpStatus, StatusTypes.Error);
+                        this.HLErpStatus.Visible = false;
+                    });
                     return;
                 }
                 var hsErp = _client.Query<HizliSatisKasaAyarDto>($"SELECT * FROM HIZLI_SATIS_KASA_AYARLARI WHERE hska_makine_id='{_machineId?.Replace("'", "''")}'")
                     .FirstOrDefault();
 
-                if (hsErp != null)
+                Invoke((MethodInvoker)delegate
                 {
-                    this.LblErpStatus.Text = hsErp.EArsivKasa == EArsivKasa.HAYIR ?
-                        "Kasa kayıtlı.<href=></href>" : "e-Arşiv kasa olarak kayıtlı.";
-                    SetImage(peErpStatus, StatusTypes.Success);
-                    this.HLErpStatus.Visible = true;
-                }
-                else
-                {
-                    this.LblErpStatus.Text = "Kasa kaydı bulunmuyor.<href=https://help.vendor.example/s/article/Hizli-Satis-Kasa-Kaydi-Bulunmuyor-Uyarisi>Cylavo</href>'da incele";
-                    SetImage(peErpStatus, StatusTypes.Error);
-                    this.HLErpStatus.Visible = false;
-                }
+                    if (hsErp != null)
+                    {
+                        this.LblErpStatus.Text = hsErp.EArsivKasa == EArsivKasa.HAYIR ?
+                            "Kasa kayıtlı.<href=></href>" : "e-Arşiv kasa olarak kayıtlı.";
+                        SetImage(peErpStatus, StatusTypes.Success);
+                        this.HLErpStatus.Visible = true;
+                    }
+                    else
+                    {
+                        this.LblErpStatus.Text = "Kasa kaydı bulunmuyor.<href=https://help.vendor.example/s/article/Hizli-Satis-Kasa-Kaydi-Bulunmuyor-Uyarisi>Cylavo</href>'da incele";
+                        SetImage(peErpStatus, StatusTypes.Error);
+                        this.HLErpStatus.Visible = false;
+                    }
+                });
 
             }
             catch (Exception e)
             {
-                this.LblErpStatus.Text = "Kasa ayarları okunamadı.Kasa kayıtlı.<href=></href>";
-                SetImage(this.peErpStatus, StatusTypes.Error);
-                this.HLErpStatus.Visible = false;
+                Invoke((MethodInvoker)delegate
+                {
+                    this.LblErpStatus.Text = "Kasa ayarları okunamadı.Kasa kayıtlı.<href=></href>";
+                    SetImage(this.peErpStatus, StatusTypes.Error);
+                    this.HLErpStatus.Visible = false;
+                });
             }
 
 
@@ -496,36 +521,45 @@ namespace HizliSatis.HelpDesk.Forms
             {
                 if (LogonHelper.IsOffline)
                 {
-                    this.LblDataServiceStatus.Text = "Data servis bağlantısı yok.<href=https://help.vendor.example/s/article/Hizli-Satis-Port-Ayari-Yanlis-Uyarisi>Cylavo</href>'da incele.";
-                    this.LblDataServiceStatus.Tag = "Data servis bağlantısı yok";
-                    SetImage(peDataServiceStatus, StatusTypes.Error);
-                    this.HLDataServiceStatus.Visible= true;
+                    Invoke((MethodInvoker)delegate
+                    {
+                        this.LblDataServiceStatus.Text = "Data servis bağlantısı yok.<href=https://help.vendor.example/s/article/Hizli-Satis-Port-Ayari-Yanlis-Uyarisi>Cylavo</href>'da incele.";
+                        this.LblDataServiceStatus.Tag = "Data servis bağlantısı yok";
+                        SetImage(peDataServiceStatus, StatusTypes.Error);
+                        this.HLDataServiceStatus.Visible= true;
+                    });
                     return;
                 }
 
                 var query = _client.Query<object>("select tarih=getdate()",3000);
-                if (query != null && query.Count > 0)
+                Invoke((MethodInvoker)delegate
                 {
-                    this.LblDataServiceStatus.Text = "Data servis bağlantısı kuruldu";
-                    this.LblDataServiceStatus.Tag = this.LblDataServiceStatus.Text;
-                    SetImage(peDataServiceStatus, StatusTypes.Success);
-                    this.HLDataServiceStatus.Visible = false;
-                }
-                else
+                    if (query != null && query.Count > 0)
+                    {
+                        this.LblDataServiceStatus.Text = "Data servis bağlantısı kuruldu";
+                        this.LblDataServiceStatus.Tag = this.LblDataServiceStatus.Text;
+                        SetImage(peDataServiceStatus, StatusTypes.Success);
+                        this.HLDataServiceStatus.Visible = false;
+                    }
+                    else
+                    {
+                        this.LblDataServiceStatus.Text = "Data servis bağlantısı yok.<href=https://help.vendor.example/s/article/Hizli-Satis-Data-Servis-Baglantisi-Yok-Uyarisi>Cylavo</href>'da incele.";
+                        this.LblDataServiceStatus.Tag = "Data servis bağlantısı yok";
+                        SetImage(peDataServiceStatus, StatusTypes.Error);
+                        this.HLDataServiceStatus.Visible = true;
+                    }
+                });
+
+            }
+            catch (Exception e)
+            {
+                Invoke((MethodInvoker)delegate
                 {
                     this.LblDataServiceStatus.Text = "Data servis bağlantısı yok.<href=https://help.vendor.example/s/article/Hizli-Satis-Data-Servis-Baglantisi-Yok-Uyarisi>Cylavo</href>'da incele.";
                     this.LblDataServiceStatus.Tag = "Data servis bağlantısı yok";
                     SetImage(peDataServiceStatus, StatusTypes.Error);
                     this.HLDataServiceStatus.Visible = true;
-                }
-
-            }
-            catch (Exception e)
-            {
-                this.LblDataServiceStatus.Text = "Data servis bağlantısı yok.<href=https://help.vendor.example/s/article/Hizli-Satis-Data-Servis-Baglantisi-Yok-Uyarisi>Cylavo</href>'da incele.";
-                this.LblDataServiceStatus.Tag = "Data servis bağlantısı yok";
-                SetImage(peDataServiceStatus, StatusTypes.Error);
-                this.HLDataServiceStatus.Visible = true;
+                });
 
             }
         }
