@@ -26,10 +26,10 @@ namespace HizliSatis.UI
 
         private void txtAciklama_KeyDown(object sender, KeyEventArgs e)
         {
-            // Escape and F2 also close with OK but leave Aciklama unchanged, because only the
-            // button copies the text.
+            // Escape and F2 also close with OK and keep the typed text, as the button does.
             if (e.KeyCode == Keys.Escape || e.KeyCode == Keys.F2)
             {
+                Aciklama = txtAciklama.Text;
                 DialogResult = DialogResult.OK;
             }
         }

@@ -443,6 +443,7 @@ namespace HizliSatis.UI
             else
                 evrakTimer.Stop();
 
+            var eskiDepartmanIdleri = new List<int>();
             if (File.Exists("Layout/Departman.json") && !File.Exists("Layout/QuickAccessDepartments.json"))
             {
                 var departments = LayoutHelper.Get<List<PluDepartmentKeyDto>>("Departman.json");
@@ -450,6 +451,7 @@ namespace HizliSatis.UI
                 foreach (var department in departments)
                 {
                     i++;
+                    eskiDepartmanIdleri.Add(department.Id);
                     department.Id = i;
                 }
                 LayoutHelper.Save<List<PluDepartmentKeyDto>>(departments, "QuickAccessDepartments.json");
@@ -460,7 +462,8 @@ namespace HizliSatis.UI
                 var pluList = LayoutHelper.Get<List<PluKeyDto>>("HizliTus.json");
                 foreach (var plu in pluList)
                 {
-                    plu.DepartmentId = ((plu.DepartmentId - 1) * 5) + plu.DepartmentId;
+                    var sira = eskiDepartmanIdleri.IndexOf(plu.DepartmentId);
+                    plu.DepartmentId = sira > -1 ? sira + 1 : plu.DepartmentId;
                 }
                 LayoutHelper.Save<List<PluKeyDto>>(pluList, "QuickAccessMenu.json");
                 File.Delete("Layout/HizliTus.json");
@@ -1063,6 +1066,7 @@ namespace HizliSatis.UI
                 }
                 else
                 {
+                    BelgeGeriDon();
                     SplashScreenManager.CloseForm(false);
                     frmMesajDialog.ShowError(new[] { "Uyarı", "İade Seri/Sıra no girilmesi zorunludur!" });
                     return;
@@ -2010,7 +2014,7 @@ namespace HizliSatis.UI
                         var ayarlanan = promosyon.Promosyon;
                         var islemTutari = 0m;
                         if (ayarlanan.PromosyonTipi == PromosyonTipleri.TUTAR)
-                            islemTutari = ayarlanan.Deger;
+                            islemTutari = promosyon.IndirimTutari; // the line's share of the promotion's amount or percentage
                         else
                         {
                             var tutar = promosyon.UygulananAdet;

@@ -108,6 +108,21 @@ namespace HizliSatis.Tests {
             }
         }
 
+        [Fact]
+        public void OldLayoutFilesMigratedAtStart_KeepTheKeysOfTheSecondDepartment() {
+            using (var kasa = new Kasa(erp => {
+                SettingsManager.AppSettings.UrunFiyatiHizliTustaGorunsun = false; // the keys file is then written by the migration alone
+                LayoutHelper.Save(new[] { new PluDepartmentKeyDto { Id = 1, DisplayName = "Fırın" }, new PluDepartmentKeyDto { Id = 2, DisplayName = "Süt" } }, "Departman.json");
+                LayoutHelper.Save(new[] { new PluKeyDto { Key = "1", DepartmentId = 1, Barcode = Ekmek }, new PluKeyDto { Key = "2", DepartmentId = 2, Barcode = "8690000000011" } }, "HizliTus.json");
+            })) {
+                var sut = JArray.Parse(File.ReadAllText("Layout/QuickAccessDepartments.json")).Single(d => (string)d["DisplayName"] == "Süt");
+                var tus = JArray.Parse(File.ReadAllText("Layout/QuickAccessMenu.json")).Single(t => (string)t["Barcode"] == "8690000000011");
+                Assert.Equal((int)sut["Id"], (int)tus["DepartmentId"]);
+                QatHelper.DepartmentList.Clear();
+                QatHelper.PluButtonList.Clear();
+            }
+        }
+
         static bool Sil(Form f) {
             Kasa.Tikla(Kasa.Tum(f).First(c => c.Text == "Sil"));
             return true;

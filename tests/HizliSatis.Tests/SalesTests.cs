@@ -361,5 +361,89 @@ namespace HizliSatis.Tests {
             }
         }
 
+        [Fact]
+        public void BackUpCleanUpOnAFreshTillWithoutABackUpFolder_TheSalesScreenOpens() {
+            using (var kasa = new Kasa(erp => SettingsManager.AppSettings.BackUpCleanUp = true)) {
+                Assert.True(kasa.Form.Visible);
+                Assert.False(Directory.Exists("BackUp"));
+            }
+        }
+
+        [Fact]
+        public void AmountBarcodeOfAZeroPricedProduct_IsRefusedAsZeroPriced() {
+            using (var kasa = new Kasa(erp => {
+                erp.Query<object>("INSERT INTO STOKLAR (kod, adi, vergi_no) VALUES ('STK010', 'Kuruyemiş', 2)");
+                erp.Query<object>("INSERT INTO STOK_BIRIMLERI VALUES ('STK010', 1, 'ADET', 1)");
+                erp.Query<object>("INSERT INTO BARKODLAR (barkod, stok_kodu, birim_no) VALUES ('2800010', 'STK010', 1)");
+                erp.Query<object>("INSERT INTO FIYATLAR (stok_kodu, liste_no, depo_no, birim_no, fiyat) VALUES ('STK010', 1, 0, 1, 0)");
+                erp.Query<object>("INSERT INTO BARKOD_PARAMETRELERI VALUES ('28', 7, 5, 100, 1, 2)"); // 12.50 of it: 280001001250
+            })) {
+                kasa.Tus(Keys.Enter, "280001001250");
+
+                Assert.Contains(kasa.Mesajlar, m => m.Contains("Satış fiyatı sıfır !"));
+                Assert.Equal(0, kasa.Form.pnlGrid.RowCount);
+            }
+        }
+
+        [Fact]
+        public void CashOnlyPercentOfTheTotal_IsShownAtPaymentAsThatPercentOfTheTotal() {
+            using (var kasa = new Kasa(erp => erp.Query<object>("INSERT INTO PROMOSYONLAR (kod, aciklama, baslangic_tarihi, bitis_tarihi, promosyon_tipi, " +
+                "alt_promosyon_tipi, deger, odeme_tipi_nakit, odeme_tipi_kredi_karti) VALUES ('P004', 'Nakitte %10', '2024-01-01', '2099-12-31', 0, 1, 10, 1, 0)"))) {
+                string odemeTipli = null;
+                kasa.Yanitla = f => {
+                    if (!(f is frmOdemeSonlandirma)) return false;
+                    var yazilar = Kasa.Tum(f).OfType<Label>().Select(l => l.Text).ToList();
+                    odemeTipli = yazilar[yazilar.IndexOf("Ödeme tipi promosyonu") + 1];
+                    return false;
+                };
+                kasa.Tus(Keys.Enter, "8690000000028");
+                kasa.Tus(Keys.Enter, "8690000000042");
+
+                kasa.Tus(Keys.F10);
+
+                Assert.Equal(29.99m.ToString("n2"), odemeTipli); // 10 % of 10 + 289.90
+            }
+        }
+
+        [Fact]
+        public void ReturnWhoseSerialNumberDialogIsCancelled_LeavesNoWaitScreen_AndTakesItsPaymentBack() {
+            using (var kasa = new Kasa()) {
+                SettingsManager.AppSettings.IadeBelgeNoZorunlu = true;
+                kasa.Yanitla = f => {
+                    if (!(f is frmIadeSeriNo)) return false;
+                    Kasa.Tikla(Kasa.Tum(f).First(c => c.Text == "Vazgeç"));
+                    return true;
+                };
+                kasa.BelgeTuru(EvrakTipleri.IADE);
+                kasa.Tus(Keys.Enter, "8690000000028");
+
+                kasa.Tus(Keys.F10);
+
+                Assert.Contains(kasa.Mesajlar, m => m.Contains("İade Seri/Sıra no girilmesi zorunludur!"));
+                Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is DevExpress.XtraWaitForm.WaitForm && f.Visible);
+                Assert.Empty(kasa.Form.pnlGrid.PaymentList);
+                Assert.Empty(new UnitOfWork().Evraklar.FindAll());
+            }
+        }
+
+        [Fact]
+        public void DocumentNoteClosedWithF2_IsSavedWithTheSale() {
+            using (var kasa = new Kasa()) {
+                SettingsManager.AppSettings.EvrakAciklamaGirilsin = OnayTip.Evet;
+                kasa.Yanitla = f => {
+                    if (!(f is frmAciklama)) return false;
+                    var not = Kasa.Tum(f).OfType<TextBox>().Single();
+                    not.Text = "Kapıya teslim";
+                    Kasa.Bas(not, "OnKeyDown", Keys.F2);
+                    return true;
+                };
+                kasa.Tus(Keys.Enter, "8690000000028");
+
+                kasa.Tus(Keys.F10);
+
+                Assert.Equal("Kapıya teslim", new UnitOfWork().Evraklar.FindAll().Single().Aciklama);
+            }
+        }
+
     }
 }
