@@ -21,7 +21,7 @@ namespace HizliSatis.UI {
             // Only the ids listed below are replaced.
             switch (id) {
                 case DashboardStringId.SpecialDateFilterLastYears: return "Son Yıllar";
-                case DashboardStringId.BtnRestoreLayout: return "Gösterge panelini dışa aktar";
+                case DashboardStringId.BtnRestoreLayout: return "Gösterge paneli düzenini geri yükle";
                 case DashboardStringId.BtnExportToPdf: return "Pdf olarak dışa aktar";
                 case DashboardStringId.BtnExportToXlsx: return "Excel olarak dışa aktar";
                 case DashboardStringId.BtnExportTo: return "Gösterge panelini dışa aktar";
