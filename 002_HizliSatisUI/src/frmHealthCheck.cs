@@ -490,7 +490,7 @@ public partial class frmHealthCheck : XtraForm
 
             // Counts again after the export: the row names the documents that went, and is an
             // error while any is left.
-            var kalan = _dataService.GetAktarilmayanEvraklar()?.Count ?? 0;
+            var kalan = _dataService.GetAktarilmayanEvrakSayisi();
             _healthChecks.Add(HealthCheck.Add($"Aktarılmayan {evraklar.Count - kalan} evrak aktarıldı.", "Veri Aktarımı",
                     kalan == 0, kalan == 0 ? StatusTypes.Info : StatusTypes.Error));
         }

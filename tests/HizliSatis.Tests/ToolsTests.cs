@@ -19,8 +19,9 @@ namespace HizliSatis.Tests {
     public class ToolsTests {
         static T Alan<T>(object o, string ad) => (T)o.GetType().GetField(ad, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
 
-        static void Tikla(Control kap, string metin) =>
-            Hepsi(kap).OfType<Button>().First(b => b.Text == metin && b.Visible).PerformClick();
+        /// <summary>Clicks the sira'th visible button with this text.</summary>
+        static void Tikla(Control kap, string metin, int sira = 0) =>
+            Hepsi(kap).OfType<Button>().Where(b => b.Text == metin && b.Visible).ElementAt(sira).PerformClick();
 
         static System.Collections.Generic.IEnumerable<Control> Hepsi(Control c) => new[] { c }.Concat(c.Controls.Cast<Control>().SelectMany(Hepsi));
 
@@ -36,7 +37,7 @@ namespace HizliSatis.Tests {
                 foreach (var acik in Application.OpenForms.Cast<Form>().Where(x => x != menu).ToList()) acik.Close();
             };
             zamanlayici.Start();
-            Hepsi(menu).OfType<Button>().Where(b => b.Text == metin && b.Visible).ElementAt(sira).PerformClick();
+            Tikla(menu, metin, sira);
             zamanlayici.Dispose();
             if (hata != null) throw new Exception(hata.Message, hata);
         }
