@@ -39,12 +39,18 @@ namespace HizliSatis.Tests {
                 "--lisans", LisansPort.ToString(), "--db", Path.Combine(WorkFolder, "erp.db3") });
         }
 
+        static readonly System.Collections.Generic.HashSet<int> _verilenPortlar = new System.Collections.Generic.HashSet<int>();
+
+        /// <summary>A port the system calls free that this test run hasn't handed out before: the system may give a
+        /// port again that a listener of an earlier test in this process has only just left.</summary>
         public static int FreePort() {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            return port;
+            while (true) {
+                var listener = new TcpListener(IPAddress.Loopback, 0);
+                listener.Start();
+                int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+                listener.Stop();
+                if (_verilenPortlar.Add(port)) return port;
+            }
         }
 
         public void Dispose() {
