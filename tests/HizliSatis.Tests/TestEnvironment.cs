@@ -16,8 +16,11 @@ namespace HizliSatis.Tests {
         IDisposable _server;
 
         /// <summary>IocBuilder picks the register service once per process: every test gets the TCP one (Hugin), which
-        /// reaches the register stand-in at AppSettings.YazarkasaIP/YazarkasaPort.</summary>
-        static TestEnvironment() {
+        /// reaches the register stand-in at AppSettings.YazarkasaIP/YazarkasaPort. Run as the test assembly is loaded:
+        /// mono builds a class's static fields (QatHelper's resolve IocBuilder's services) already when it compiles a
+        /// test method that names them, before the test has made a TestEnvironment.</summary>
+        [System.Runtime.CompilerServices.ModuleInitializer]
+        internal static void Hazirla() {
             SettingsManager.AppSettings = new AppSettings { YazarkasaTipi = YazarkasaTipleri.Hugin };
             var _ = IocBuilder.Instance;
             SettingsManager.AppSettings = null;
@@ -59,4 +62,10 @@ namespace HizliSatis.Tests {
             try { Directory.Delete(WorkFolder, true); } catch { }
         }
     }
+}
+
+namespace System.Runtime.CompilerServices {
+    /// <summary>The compiler's mark for a module initializer, which .NET Framework 4.8 doesn't declare.</summary>
+    [AttributeUsage(AttributeTargets.Method)]
+    sealed class ModuleInitializerAttribute : Attribute { }
 }
