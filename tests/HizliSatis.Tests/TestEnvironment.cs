@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
@@ -42,7 +43,7 @@ namespace HizliSatis.Tests {
                 "--lisans", LisansPort.ToString(), "--db", Path.Combine(WorkFolder, "erp.db3") });
         }
 
-        static readonly System.Collections.Generic.HashSet<int> _verilenPortlar = new System.Collections.Generic.HashSet<int>();
+        static readonly HashSet<int> _verilenPortlar = new HashSet<int>();
 
         /// <summary>A port the system calls free that this test run hasn't handed out before: the system may give a
         /// port again that a listener of an earlier test in this process has only just left.</summary>
