@@ -3,7 +3,7 @@
  * HTTP tester. A background worker resets the status images and runs the checks for scale, cash
  * register, document sync and promotions. Each check writes a display message to a label's Text,
  * which may carry link markup handled by OnHyperlinkClick, and a plain sentence to the label's
- * Tag; btnReport later reads those Tags. TotalMemory is set by LoadSystemProerties and read by
+ * Tag; btnReport later reads those Tags. TotalMemory is set by LoadSystemProperties and read by
  * GetMemoryUsage and the report, so system properties must load before either is used. The query
  * tab lists tables and columns, runs text through _dataService, and exports or prints the grid.
  */
@@ -257,7 +257,7 @@ namespace HizliSatis.HelpDesk.Forms
         /// <summary>
         /// Bilgisayar özellikleri doldurulur
         /// </summary>
-        private void LoadSystemProerties()
+        private void LoadSystemProperties()
         {
             //Çalışan PC nin adını getirir
             lblMachineName.Text = SystemInformation.ComputerName;
@@ -294,7 +294,7 @@ namespace HizliSatis.HelpDesk.Forms
         /// <summary>
         /// Returns the used memory in GB as TotalMemory minus FreePhysicalMemory, which is also in
         /// kilobytes; for example, a total of 8.00 with 2097152 KB free gives 6.00. The result is 0
-        /// when the query returns no rows. It is only meaningful after LoadSystemProerties has set
+        /// when the query returns no rows. It is only meaningful after LoadSystemProperties has set
         /// TotalMemory.
         /// </summary>
         private double GetMemoryUsage()
@@ -342,7 +342,7 @@ namespace HizliSatis.HelpDesk.Forms
             // System properties load after the checks have finished, so TotalMemory stays unset
             // until StartHealthCheck returns. The method sets a label on nearly every line and
             // waits on nothing but the local system query, so it runs whole on the UI thread.
-            Invoke((MethodInvoker)LoadSystemProerties);
+            Invoke((MethodInvoker)LoadSystemProperties);
         }
 
         /// <summary>
