@@ -357,7 +357,7 @@ namespace HizliSatis.HelpDesk.Forms
         {
             CheckDrawer();
             CheckScales();
-            CheckIntenterConnection();
+            CheckInternetConnection();
             PingServer();
             CheckDataService();
             CheckLicence();
@@ -381,7 +381,7 @@ namespace HizliSatis.HelpDesk.Forms
             });
         }
 
-        private void CheckIntenterConnection()
+        private void CheckInternetConnection()
         {
             Invoke((MethodInvoker)delegate
             {
