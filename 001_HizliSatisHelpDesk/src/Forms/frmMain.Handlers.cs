@@ -521,8 +521,8 @@ namespace HizliSatis.HelpDesk.Forms
                 else
                 {
                     // For example, a command that updates three rows shows "3 satır etkilendi".
-                    var effectedRow = _dataService.ExecuteSqlCommand(reSqlQuery.Text);
-                    meMessages.Text = $"{effectedRow} satır etkilendi";
+                    var affectedRows = _dataService.ExecuteSqlCommand(reSqlQuery.Text);
+                    meMessages.Text = $"{affectedRows} satır etkilendi";
                     tpSqlResult.SelectedPage = tnpMessage;
                 }
             }
