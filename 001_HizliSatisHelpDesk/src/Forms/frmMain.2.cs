@@ -450,7 +450,7 @@ namespace HizliSatis.HelpDesk.Forms
 
 
             var objectDataSource1 = new DevExpress.DataAccess.ObjectBinding.ObjectDataSource();
-            objectDataSource1.Name = "HelatCheckReportData";
+            objectDataSource1.Name = "HealthCheckReportData";
             objectDataSource1.DataSource = dto;
             objectDataSource1.BeginUpdate();
             objectDataSource1.EndUpdate();
