@@ -709,7 +709,7 @@ namespace HizliSatis.HelpDesk.Forms
             this.txtEArsivFisLimiti.Properties.Appearance.Options.UseFont = true;
             this.txtEArsivFisLimiti.Properties.MaskSettings.Set("MaskManagerType", typeof(DevExpress.Data.Mask.NumericMaskManager));
             this.txtEArsivFisLimiti.Properties.MaskSettings.Set("mask", "n");
-            this.txtEArsivFisLimiti.Properties.MaskSettings.Set("valueAfterDelete", (DevExpress.Data.Mask.NumericMaskManager.ValueAfterDelete)1);
+            this.txtEArsivFisLimiti.Properties.MaskSettings.Set("valueAfterDelete", DevExpress.Data.Mask.NumericMaskManager.ValueAfterDelete.ZeroThenNull);
             this.txtEArsivFisLimiti.Properties.ReadOnly = true;
             this.txtEArsivFisLimiti.Properties.UseMaskAsDisplayFormat = true;
             this.txtEArsivFisLimiti.Size = new Size(482, 24);
