@@ -1865,8 +1865,8 @@ namespace HizliSatis.UI
 
         private void PromosyonHesapla(bool odemeAlindi = false, bool metinDegissin = true)
         {
-            LineItemDto portakal = new LineItemDto();
-            if (AktifBelgeTuru == EvrakTipleri.IADE && !portakal.KasadaFiyatBelirlenir) return;
+            LineItemDto bosSatir = new LineItemDto();
+            if (AktifBelgeTuru == EvrakTipleri.IADE && !bosSatir.KasadaFiyatBelirlenir) return;
 
             if (SettingsManager.AppSettings.PromosyonVar)
             {
