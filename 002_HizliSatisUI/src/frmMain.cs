@@ -1948,17 +1948,17 @@ namespace HizliSatis.UI
                                 islemTutari = (ayarlanan.AltPromosyonTipi == AltPromosyonTipleri.TUTAR_UZERINDEN_YUZDE ? pnlGrid.FisToplami * (ayarlanan.Deger / 100) : ayarlanan.Deger);
                             else
                             {
-                                var tutar = promosyon.UygulananAdet;
+                                var adet = promosyon.UygulananAdet;
                                 switch (ayarlanan.AltPromosyonTipi)
                                 {
                                     case AltPromosyonTipleri.BIRIM_FIYAT:
-                                        islemTutari = tutar * ayarlanan.Deger;
+                                        islemTutari = adet * ayarlanan.Deger;
                                         break;
                                     case AltPromosyonTipleri.BIRIM_FIYAT_UZERINDEN_YUZDE:
-                                        islemTutari = tutar * promosyon.Fiyat * (ayarlanan.Deger / 100);
+                                        islemTutari = adet * promosyon.Fiyat * (ayarlanan.Deger / 100);
                                         break;
                                     case AltPromosyonTipleri.AYNI_UCRETLI_ADET_BASINA:
-                                        islemTutari = tutar * promosyon.Fiyat;
+                                        islemTutari = adet * promosyon.Fiyat;
                                         break;
                                     case AltPromosyonTipleri.SONRAKI_ALISVERIS:
                                         break;
@@ -2017,20 +2017,20 @@ namespace HizliSatis.UI
                             islemTutari = promosyon.IndirimTutari; // the line's share of the promotion's amount or percentage
                         else
                         {
-                            var tutar = promosyon.UygulananAdet;
+                            var adet = promosyon.UygulananAdet;
                             //Sonraki alışverişe özel promosyonlar kullanıldığında promosyonun uygulanan tutarı kadar ödeme tipi iskontosu düzeltilmeli
-                            if (tutar > 0 && promosyon.IndirimTutari > 0)
+                            if (adet > 0 && promosyon.IndirimTutari > 0)
                             {
                                 switch (ayarlanan.AltPromosyonTipi)
                                 {
                                     case AltPromosyonTipleri.BIRIM_FIYAT:
-                                        islemTutari = tutar * ayarlanan.Deger;
+                                        islemTutari = adet * ayarlanan.Deger;
                                         break;
                                     case AltPromosyonTipleri.BIRIM_FIYAT_UZERINDEN_YUZDE:
-                                        islemTutari = tutar * promosyon.Fiyat * (ayarlanan.Deger / 100);
+                                        islemTutari = adet * promosyon.Fiyat * (ayarlanan.Deger / 100);
                                         break;
                                     case AltPromosyonTipleri.AYNI_UCRETLI_ADET_BASINA:
-                                        islemTutari = tutar * promosyon.Fiyat;
+                                        islemTutari = adet * promosyon.Fiyat;
                                         break;
                                     default:
                                         break;
