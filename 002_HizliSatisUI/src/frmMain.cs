@@ -2295,10 +2295,10 @@ namespace HizliSatis.UI
                         {
                             Barkod = input.Substring(0, p.KodUzunluk)
                         };
-                        var tutar = Convert.ToDecimal(input.Substring(p.KodUzunluk, p.IcerikUzunluk)) / (p.Bolen > 0 ? p.Bolen : 1) * (p.Carpan > 0 ? p.Carpan : 1);
-                        retVal.Miktar = p.Icerik == BarkodIcerik.MIKTAR ? tutar : 0;
-                        retVal.Fiyat = p.Icerik == BarkodIcerik.FIYAT ? tutar : 0;
-                        retVal.Tutar = p.Icerik == BarkodIcerik.TUTAR ? tutar : 0;
+                        var icerik = Convert.ToDecimal(input.Substring(p.KodUzunluk, p.IcerikUzunluk)) / (p.Bolen > 0 ? p.Bolen : 1) * (p.Carpan > 0 ? p.Carpan : 1);
+                        retVal.Miktar = p.Icerik == BarkodIcerik.MIKTAR ? icerik : 0;
+                        retVal.Fiyat = p.Icerik == BarkodIcerik.FIYAT ? icerik : 0;
+                        retVal.Tutar = p.Icerik == BarkodIcerik.TUTAR ? icerik : 0;
                     }
                     break;
                 }
