@@ -722,11 +722,11 @@ namespace HizliSatis.UI
             }
             else
             {
-                var ovverideTutar = pnlStokBilgi.GetText();
+                var overrideTutar = pnlStokBilgi.GetText();
 
-                decimal tutar = string.IsNullOrEmpty(ovverideTutar)
+                decimal tutar = string.IsNullOrEmpty(overrideTutar)
                     ? pnlGrid.GetBeklenenOdeme()
-                    : ovverideTutar.ToDecimal();
+                    : overrideTutar.ToDecimal();
 
                 if (tutar == 0)
                 {
@@ -747,7 +747,7 @@ namespace HizliSatis.UI
                 }
                 else
                 {
-                    if (ovverideTutar.IsNumeric())
+                    if (overrideTutar.IsNumeric())
                     {
                         byte dovizCinsi = 0;
                         decimal dovizTutari = 0;
@@ -800,7 +800,7 @@ namespace HizliSatis.UI
                             if (kalan >= 0)
                             {
                                 pnlGrid.OdemeSil(e.PaymentKey.OdemeTipi, ilkTutar);
-                                if (string.IsNullOrEmpty(ovverideTutar))
+                                if (string.IsNullOrEmpty(overrideTutar))
                                 {
                                     odenecekTutar = odenecekTutar - kalan;
                                     tutarFarki = (tutar > 0 ? pnlGrid.OdemeEkle(e.PaymentKey, odenecekTutar, dovizCinsi, dovizKur, dovizTutari) : 0);
