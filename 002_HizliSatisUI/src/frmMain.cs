@@ -201,7 +201,7 @@ namespace HizliSatis.UI
             var cashDrawerMessage = "";
             var syncMessage = "";
             var toolTip = "";
-            OnShown(ref cashDrawerMessage, ref syncMessage, ref toolTip);
+            RunStartupTasks(ref cashDrawerMessage, ref syncMessage, ref toolTip);
             InitializeComponent();
             if (!(yazarkasaService is DummyYazarkasaService))
             {
@@ -1442,7 +1442,7 @@ namespace HizliSatis.UI
             XtraMessageBox.Show(string.Join(",", syncTypeHeaders) + " senkronizasyon zamanı sıfırlandı", "Bilgi", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
-        private void OnShown(ref string cashDrawerMessage, ref string syncMessage, ref string toolTip)
+        private void RunStartupTasks(ref string cashDrawerMessage, ref string syncMessage, ref string toolTip)
         {
             if (!(yazarkasaService is DummyYazarkasaService))
             {
