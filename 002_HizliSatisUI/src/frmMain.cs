@@ -2561,7 +2561,7 @@ namespace HizliSatis.UI
                     Text = (SettingsManager.AppSettings.UrunFiyatiHizliTustaGorunsun ? button.DisplayName + "\n" + button.Price.ToString() + "₺" : button.DisplayName),
                     StretchHorizontal = true,
                     TextAlignment = (string.IsNullOrEmpty(button.Image) ? TileItemContentAlignment.MiddleCenter : TileItemContentAlignment.BottomCenter),
-                    Height = (string.IsNullOrEmpty(button.Image) ? 100 : Convert.ToInt32(tileHizliTus.ItemSize / 3)),
+                    Height = (string.IsNullOrEmpty(button.Image) ? 100 : tileHizliTus.ItemSize / 3),
                     Appearance =
                     {
                         Normal =
