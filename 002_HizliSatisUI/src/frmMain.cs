@@ -1121,7 +1121,7 @@ namespace HizliSatis.UI
 
                 if (degisimFisiYazdir)
                 {
-                    var degisimId = dataServis.DegisimFisiOlustur(evrak, result.Id);
+                    dataServis.DegisimFisiOlustur(evrak, result.Id);
 
                     degisimFisSayisi = (degisimFisSayisi == 0 ? 1 : degisimFisSayisi);
                     DegisimFisiYazdir(result.Id, degisimFisSayisi);
@@ -1274,7 +1274,7 @@ namespace HizliSatis.UI
                                 {
                                     if (frmMesajDialog.ShowConfirmDialog(new[] { "Onay", "Fiyat ERP'de güncellensin mi?" }) == DialogResult.Yes)
                                     {
-                                        var fiyatGuncelleme = apiService.FiyatGuncelle(row.StokKodu, row.BirimNo, frmInput.ResultFiyat, row.DepoNo);
+                                        apiService.FiyatGuncelle(row.StokKodu, row.BirimNo, frmInput.ResultFiyat, row.DepoNo);
                                         syncServis.ImportFiyat();
                                     }
                                 }
@@ -1764,7 +1764,7 @@ namespace HizliSatis.UI
                             {
                                 if (frmMesajDialog.ShowConfirmDialog(new[] { "Onay", "Fiyat ERP'de güncellensin mi?" }) == DialogResult.Yes)
                                 {
-                                    var fiyatGuncelleme = apiService.FiyatGuncelle(stok.StokKodu, stok.BirimNo,
+                                    apiService.FiyatGuncelle(stok.StokKodu, stok.BirimNo,
                                         frmInput.ResultFiyat, stok.UrunFiyat.DepoNo);
                                     syncServis.ImportFiyat();
                                 }
