@@ -2526,9 +2526,8 @@ namespace HizliSatis.UI
         #region Pluv2
         private void LoadPluButtons()
         {
-            var tileControl = tileHizliTusEkle;
             tileHizliTus.Groups[0].Items.Clear();
-            tileHizliTus.Groups[0].Items.Add(tileControl);
+            tileHizliTus.Groups[0].Items.Add(tileHizliTusEkle);
             #region HizliTusKeyBoard
             void HizliTusKeyUp(object d, KeyEventArgs v)
             {
@@ -2618,9 +2617,8 @@ namespace HizliSatis.UI
                 }
             }
 
-            var tileControl = tileDepartmanEkle;
             tileDepartman.Groups[0].Items.Clear();
-            tileDepartman.Groups[0].Items.Add(tileControl);
+            tileDepartman.Groups[0].Items.Add(tileDepartmanEkle);
             foreach (var department in UIHelper.QatHelper.DepartmentList)
             {
                 var checkItem = new TileBarItem()
