@@ -67,7 +67,7 @@ namespace HizliSatis.UI
         private static LastInputInfo info = default(LastInputInfo);
 
         /// <summary>
-        /// kullanma hareketsiz olan zaman.
+        /// Kullanıcının hareketsiz kaldığı süre (son girdiden bu yana geçen zaman).
         /// </summary>
         public static TimeSpan GetInactiveTime()
         {
