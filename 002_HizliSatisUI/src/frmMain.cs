@@ -684,7 +684,7 @@ namespace HizliSatis.UI
             pnlStokBilgi.InvokeFocusText();
         }
 
-        #region Payment Evets
+        #region Payment Events
 
         private void PnlOdemePad_OnPaymentClick(object sender, PaymentClickEventArgs e)
         {
