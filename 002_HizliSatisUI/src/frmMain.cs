@@ -67,7 +67,7 @@ namespace HizliSatis.UI
         private static LastInputInfo info = default(LastInputInfo);
 
         /// <summary>
-        /// kullanma hareketsiz olan zaman.
+        /// Kullanıcının hareketsiz kaldığı süre (son girdiden bu yana geçen zaman).
         /// </summary>
         public static TimeSpan GetInactiveTime()
         {
@@ -201,7 +201,7 @@ namespace HizliSatis.UI
             var cashDrawerMessage = "";
             var syncMessage = "";
             var toolTip = "";
-            OnShown(ref cashDrawerMessage, ref syncMessage, ref toolTip);
+            RunStartupTasks(ref cashDrawerMessage, ref syncMessage, ref toolTip);
             InitializeComponent();
             if (!(yazarkasaService is DummyYazarkasaService))
             {
@@ -684,7 +684,7 @@ namespace HizliSatis.UI
             pnlStokBilgi.InvokeFocusText();
         }
 
-        #region Payment Evets
+        #region Payment Events
 
         private void PnlOdemePad_OnPaymentClick(object sender, PaymentClickEventArgs e)
         {
@@ -722,11 +722,11 @@ namespace HizliSatis.UI
             }
             else
             {
-                var ovverideTutar = pnlStokBilgi.GetText();
+                var overrideTutar = pnlStokBilgi.GetText();
 
-                decimal tutar = string.IsNullOrEmpty(ovverideTutar)
+                decimal tutar = string.IsNullOrEmpty(overrideTutar)
                     ? pnlGrid.GetBeklenenOdeme()
-                    : ovverideTutar.ToDecimal();
+                    : overrideTutar.ToDecimal();
 
                 if (tutar == 0)
                 {
@@ -747,7 +747,7 @@ namespace HizliSatis.UI
                 }
                 else
                 {
-                    if (ovverideTutar.IsNumeric())
+                    if (overrideTutar.IsNumeric())
                     {
                         byte dovizCinsi = 0;
                         decimal dovizTutari = 0;
@@ -800,7 +800,7 @@ namespace HizliSatis.UI
                             if (kalan >= 0)
                             {
                                 pnlGrid.OdemeSil(e.PaymentKey.OdemeTipi, ilkTutar);
-                                if (string.IsNullOrEmpty(ovverideTutar))
+                                if (string.IsNullOrEmpty(overrideTutar))
                                 {
                                     odenecekTutar = odenecekTutar - kalan;
                                     tutarFarki = (tutar > 0 ? pnlGrid.OdemeEkle(e.PaymentKey, odenecekTutar, dovizCinsi, dovizKur, dovizTutari) : 0);
@@ -1121,7 +1121,7 @@ namespace HizliSatis.UI
 
                 if (degisimFisiYazdir)
                 {
-                    var degisimId = dataServis.DegisimFisiOlustur(evrak, result.Id);
+                    dataServis.DegisimFisiOlustur(evrak, result.Id);
 
                     degisimFisSayisi = (degisimFisSayisi == 0 ? 1 : degisimFisSayisi);
                     DegisimFisiYazdir(result.Id, degisimFisSayisi);
@@ -1274,7 +1274,7 @@ namespace HizliSatis.UI
                                 {
                                     if (frmMesajDialog.ShowConfirmDialog(new[] { "Onay", "Fiyat ERP'de güncellensin mi?" }) == DialogResult.Yes)
                                     {
-                                        var fiyatGuncelleme = apiService.FiyatGuncelle(row.StokKodu, row.BirimNo, frmInput.ResultFiyat, row.DepoNo);
+                                        apiService.FiyatGuncelle(row.StokKodu, row.BirimNo, frmInput.ResultFiyat, row.DepoNo);
                                         syncServis.ImportFiyat();
                                     }
                                 }
@@ -1442,7 +1442,7 @@ namespace HizliSatis.UI
             XtraMessageBox.Show(string.Join(",", syncTypeHeaders) + " senkronizasyon zamanı sıfırlandı", "Bilgi", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
-        private void OnShown(ref string cashDrawerMessage, ref string syncMessage, ref string toolTip)
+        private void RunStartupTasks(ref string cashDrawerMessage, ref string syncMessage, ref string toolTip)
         {
             if (!(yazarkasaService is DummyYazarkasaService))
             {
@@ -1764,7 +1764,7 @@ namespace HizliSatis.UI
                             {
                                 if (frmMesajDialog.ShowConfirmDialog(new[] { "Onay", "Fiyat ERP'de güncellensin mi?" }) == DialogResult.Yes)
                                 {
-                                    var fiyatGuncelleme = apiService.FiyatGuncelle(stok.StokKodu, stok.BirimNo,
+                                    apiService.FiyatGuncelle(stok.StokKodu, stok.BirimNo,
                                         frmInput.ResultFiyat, stok.UrunFiyat.DepoNo);
                                     syncServis.ImportFiyat();
                                 }
@@ -1865,8 +1865,8 @@ namespace HizliSatis.UI
 
         private void PromosyonHesapla(bool odemeAlindi = false, bool metinDegissin = true)
         {
-            LineItemDto portakal = new LineItemDto();
-            if (AktifBelgeTuru == EvrakTipleri.IADE && !portakal.KasadaFiyatBelirlenir) return;
+            LineItemDto bosSatir = new LineItemDto();
+            if (AktifBelgeTuru == EvrakTipleri.IADE && !bosSatir.KasadaFiyatBelirlenir) return;
 
             if (SettingsManager.AppSettings.PromosyonVar)
             {
@@ -1948,17 +1948,17 @@ namespace HizliSatis.UI
                                 islemTutari = (ayarlanan.AltPromosyonTipi == AltPromosyonTipleri.TUTAR_UZERINDEN_YUZDE ? pnlGrid.FisToplami * (ayarlanan.Deger / 100) : ayarlanan.Deger);
                             else
                             {
-                                var tutar = promosyon.UygulananAdet;
+                                var adet = promosyon.UygulananAdet;
                                 switch (ayarlanan.AltPromosyonTipi)
                                 {
                                     case AltPromosyonTipleri.BIRIM_FIYAT:
-                                        islemTutari = tutar * ayarlanan.Deger;
+                                        islemTutari = adet * ayarlanan.Deger;
                                         break;
                                     case AltPromosyonTipleri.BIRIM_FIYAT_UZERINDEN_YUZDE:
-                                        islemTutari = tutar * promosyon.Fiyat * (ayarlanan.Deger / 100);
+                                        islemTutari = adet * promosyon.Fiyat * (ayarlanan.Deger / 100);
                                         break;
                                     case AltPromosyonTipleri.AYNI_UCRETLI_ADET_BASINA:
-                                        islemTutari = tutar * promosyon.Fiyat;
+                                        islemTutari = adet * promosyon.Fiyat;
                                         break;
                                     case AltPromosyonTipleri.SONRAKI_ALISVERIS:
                                         break;
@@ -2017,20 +2017,20 @@ namespace HizliSatis.UI
                             islemTutari = promosyon.IndirimTutari; // the line's share of the promotion's amount or percentage
                         else
                         {
-                            var tutar = promosyon.UygulananAdet;
+                            var adet = promosyon.UygulananAdet;
                             //Sonraki alışverişe özel promosyonlar kullanıldığında promosyonun uygulanan tutarı kadar ödeme tipi iskontosu düzeltilmeli
-                            if (tutar > 0 && promosyon.IndirimTutari > 0)
+                            if (adet > 0 && promosyon.IndirimTutari > 0)
                             {
                                 switch (ayarlanan.AltPromosyonTipi)
                                 {
                                     case AltPromosyonTipleri.BIRIM_FIYAT:
-                                        islemTutari = tutar * ayarlanan.Deger;
+                                        islemTutari = adet * ayarlanan.Deger;
                                         break;
                                     case AltPromosyonTipleri.BIRIM_FIYAT_UZERINDEN_YUZDE:
-                                        islemTutari = tutar * promosyon.Fiyat * (ayarlanan.Deger / 100);
+                                        islemTutari = adet * promosyon.Fiyat * (ayarlanan.Deger / 100);
                                         break;
                                     case AltPromosyonTipleri.AYNI_UCRETLI_ADET_BASINA:
-                                        islemTutari = tutar * promosyon.Fiyat;
+                                        islemTutari = adet * promosyon.Fiyat;
                                         break;
                                     default:
                                         break;
@@ -2295,10 +2295,10 @@ namespace HizliSatis.UI
                         {
                             Barkod = input.Substring(0, p.KodUzunluk)
                         };
-                        var tutar = Convert.ToDecimal(input.Substring(p.KodUzunluk, p.IcerikUzunluk)) / (p.Bolen > 0 ? p.Bolen : 1) * (p.Carpan > 0 ? p.Carpan : 1);
-                        retVal.Miktar = p.Icerik == BarkodIcerik.MIKTAR ? tutar : 0;
-                        retVal.Fiyat = p.Icerik == BarkodIcerik.FIYAT ? tutar : 0;
-                        retVal.Tutar = p.Icerik == BarkodIcerik.TUTAR ? tutar : 0;
+                        var icerik = Convert.ToDecimal(input.Substring(p.KodUzunluk, p.IcerikUzunluk)) / (p.Bolen > 0 ? p.Bolen : 1) * (p.Carpan > 0 ? p.Carpan : 1);
+                        retVal.Miktar = p.Icerik == BarkodIcerik.MIKTAR ? icerik : 0;
+                        retVal.Fiyat = p.Icerik == BarkodIcerik.FIYAT ? icerik : 0;
+                        retVal.Tutar = p.Icerik == BarkodIcerik.TUTAR ? icerik : 0;
                     }
                     break;
                 }
@@ -2526,9 +2526,8 @@ namespace HizliSatis.UI
         #region Pluv2
         private void LoadPluButtons()
         {
-            var tileControl = tileHizliTusEkle;
             tileHizliTus.Groups[0].Items.Clear();
-            tileHizliTus.Groups[0].Items.Add(tileControl);
+            tileHizliTus.Groups[0].Items.Add(tileHizliTusEkle);
             #region HizliTusKeyBoard
             void HizliTusKeyUp(object d, KeyEventArgs v)
             {
@@ -2561,7 +2560,7 @@ namespace HizliSatis.UI
                     Text = (SettingsManager.AppSettings.UrunFiyatiHizliTustaGorunsun ? button.DisplayName + "\n" + button.Price.ToString() + "₺" : button.DisplayName),
                     StretchHorizontal = true,
                     TextAlignment = (string.IsNullOrEmpty(button.Image) ? TileItemContentAlignment.MiddleCenter : TileItemContentAlignment.BottomCenter),
-                    Height = (string.IsNullOrEmpty(button.Image) ? 100 : Convert.ToInt32(tileHizliTus.ItemSize / 3)),
+                    Height = (string.IsNullOrEmpty(button.Image) ? 100 : tileHizliTus.ItemSize / 3),
                     Appearance =
                     {
                         Normal =
@@ -2618,9 +2617,8 @@ namespace HizliSatis.UI
                 }
             }
 
-            var tileControl = tileDepartmanEkle;
             tileDepartman.Groups[0].Items.Clear();
-            tileDepartman.Groups[0].Items.Add(tileControl);
+            tileDepartman.Groups[0].Items.Add(tileDepartmanEkle);
             foreach (var department in UIHelper.QatHelper.DepartmentList)
             {
                 var checkItem = new TileBarItem()
