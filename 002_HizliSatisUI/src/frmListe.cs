@@ -49,7 +49,7 @@ namespace HizliSatis.UI
         /// 9pt.
         /// </summary>
         Font normalRow;
-        Font focuedRow;
+        Font focusedRow;
         /// <summary>
         /// Set in Load from settings (always true for sellers); when true, every edit of three or
         /// more characters runs a search.
@@ -81,13 +81,13 @@ namespace HizliSatis.UI
             // The on-screen keyboard reports keys here, and they are replayed into txtInput.
             pnlKeyboard.KeyboardKeyDown += PnlKeyboard_KeyDown;
 
-            // The handlers read normalRow and focuedRow when they fire, so the fonts assigned at
+            // The handlers read normalRow and focusedRow when they fire, so the fonts assigned at
             // the end of the constructor exist before the grid first paints.
             viewList.RowStyle += (s, e) =>
             {
                 if (e.RowHandle == viewList.FocusedRowHandle)
                 {
-                    e.Appearance.Font = focuedRow;
+                    e.Appearance.Font = focusedRow;
                 } else
                 {
                     e.Appearance.Font = normalRow;
@@ -119,8 +119,8 @@ namespace HizliSatis.UI
             // The delete button shows only when the logged-on user's SrvYetkilisi flag is set.
             btnDeleteRecord.Visible = LogonHelper.User.SrvYetkilisi;
             normalRow = new Font("Tahoma", 9f, FontStyle.Regular);
-            focuedRow = new Font("Tahoma", 14f, FontStyle.Regular);
-            Disposed += (s, e) => { normalRow.Dispose(); focuedRow.Dispose(); };
+            focusedRow = new Font("Tahoma", 14f, FontStyle.Regular);
+            Disposed += (s, e) => { normalRow.Dispose(); focusedRow.Dispose(); };
         }
 
         /// <summary>
