@@ -260,7 +260,7 @@ namespace HizliSatis.UI
             this.btnEtiket.TabIndex = 3;
             this.btnEtiket.Text = "ETİKET";
             this.btnEtiket.Visible = false;
-            this.btnEtiket.Click += new System.EventHandler(this.btnEkle_Click);
+            this.btnEtiket.Click += new System.EventHandler(this.btnEtiket_Click);
             // 
             // lblEtiketDizayn
             // 

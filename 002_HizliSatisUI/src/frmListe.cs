@@ -547,7 +547,7 @@ namespace HizliSatis.UI
             Sec();
         }
 
-        private void btnEkle_Click(object sender, EventArgs e)
+        private void btnEtiket_Click(object sender, EventArgs e)
         {
             // Prints a label for the focused product only, whatever rows are checked.
             if (FormTipi == FormTipleri.UrunListesi && viewList.FocusedRowHandle > -1)
