@@ -344,7 +344,7 @@ namespace HizliSatis.UI
             this.Name = "frmListe";
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Load += new System.EventHandler(this.frmUrunListe_Load);
+            this.Load += new System.EventHandler(this.frmListe_Load);
             this.tableLayoutPanel1.ResumeLayout(false);
             this.panel1.ResumeLayout(false);
             this.tableLayoutPanel2.ResumeLayout(false);

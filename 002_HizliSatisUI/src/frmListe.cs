@@ -193,7 +193,7 @@ namespace HizliSatis.UI
 
         }
 
-        private void frmUrunListe_Load(object sender, EventArgs e)
+        private void frmListe_Load(object sender, EventArgs e)
         {
             // Binds the label design combo to settings and fills its items before anything else
             // runs.
