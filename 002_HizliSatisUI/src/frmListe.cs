@@ -689,7 +689,7 @@ namespace HizliSatis.UI
         /// </summary>
         private void btnDeleteRecord_Click(object sender, EventArgs e)
         {
-            if ((object)viewList.GetFocusedRow() == null)
+            if (viewList.GetFocusedRow() == null)
             {
                 frmMesajDialog.ShowError("Uyarı", "Lütfen en az 1 kayıt seçiniz!");
                 return;
