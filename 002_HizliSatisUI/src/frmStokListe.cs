@@ -192,9 +192,9 @@ namespace HizliSatis.UI
             };
 
             // The same rule is checked again in priceButton_ElementMouseClick: a SrvYetkilisi
-            // user, or an authority value of 0 for FiyatDegisikligiYapabilir, keeps the price
+            // user, or FiyatDegisikligiYapabilir set to Evet, keeps the price
             // button.
-            if (ActiveSession.ActiveUser.SrvYetkilisi || SettingsManager.AuthoritySettings.FiyatDegisikligiYapabilir == (AuthorityTypes)0)
+            if (ActiveSession.ActiveUser.SrvYetkilisi || SettingsManager.AuthoritySettings.FiyatDegisikligiYapabilir == AuthorityTypes.Evet)
             {
                
             }
@@ -676,7 +676,7 @@ namespace HizliSatis.UI
             {
 
                 // Rechecks the authority rule from the constructor at click time.
-                if (ActiveSession.ActiveUser.SrvYetkilisi || SettingsManager.AuthoritySettings.FiyatDegisikligiYapabilir == (AuthorityTypes)0)
+                if (ActiveSession.ActiveUser.SrvYetkilisi || SettingsManager.AuthoritySettings.FiyatDegisikligiYapabilir == AuthorityTypes.Evet)
                 {
                     var item = (viewStok.GetFocusedRow() as StokListItemDto);
                     // The focused handle is kept so that focus can return to the same position
