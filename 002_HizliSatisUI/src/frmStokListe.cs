@@ -646,7 +646,7 @@ namespace HizliSatis.UI
             if (gleSearchField.EditValue == null) return;
             SettingsManager.AppSettings.StokFiltreAlani = gleSearchField.EditValue.ToString();
             SettingsManager.Save();
-            viewStok.OptionsFind.FindFilterColumns = SettingsManager.AppSettings.StokFiltreAlani.ToString();
+            viewStok.OptionsFind.FindFilterColumns = SettingsManager.AppSettings.StokFiltreAlani;
         }
 
         private void gleSearchType_EditValueChanged(object sender, EventArgs e)
