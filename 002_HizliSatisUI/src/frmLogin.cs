@@ -278,7 +278,7 @@ namespace HizliSatis.UI
                                 var flag2 = client.Query<KasaNo>("Select Count(hska_makine_id) as 'no' From HIZLI_SATIS_KASA_AYARLARI Where hska_makine_id <> '' OR hska_makine_id <> NULL")?.FirstOrDefault();
                                 SettingsManager.AppSettings.KasaNo = (flag2 != null && flag2.no != 0) ? flag2.no + 1 : 1;
 
-                                // Enum settings are cast to byte or int. Convert.ToInt16 throws
+                                // Enum settings are cast to byte. Convert.ToInt16 throws
                                 // OverflowException if KasaNo is above 32767.
                                 var settings = new MikroHizliSatisAyarDto()
                                 {
@@ -290,13 +290,13 @@ namespace HizliSatis.UI
                                     hska_bilgi_fisi_basimi_sorulsun = (byte)SettingsManager.AppSettings.BilgiFisiYazdirmaSorgu,
                                     hska_cari_kaydedebilir_mi = (byte)SettingsManager.AppSettings.CariKayitYapar,
                                     hska_cari_kod_yapisi = SettingsManager.AppSettings.CariKodYapisi,
-                                    hska_depo_no = (int)SettingsManager.AppSettings.Depo,
+                                    hska_depo_no = SettingsManager.AppSettings.Depo,
                                     hska_evrak_sonlandirma_sekli = (byte)SettingsManager.AppSettings.EvrakSonlandirmaTipi,
                                     hska_fis_limit_tl = Convert.ToDouble(SettingsManager.AppSettings.FisLimiti),
                                     hska_fiyat_liste_no = SettingsManager.AppSettings.FiyatListeNo,
                                     hska_iade_evrak_calisma_tipi = (byte)SettingsManager.AppSettings.IadeIslemTipi,
                                     hska_perakende_cari_kodu = SettingsManager.AppSettings.PesinCariKodu,
-                                    hska_satis_evrak_baski_sayisi = (int)SettingsManager.AppSettings.EvrakBaskiSayisi,
+                                    hska_satis_evrak_baski_sayisi = SettingsManager.AppSettings.EvrakBaskiSayisi,
                                     hska_proje_kodu = SettingsManager.AppSettings.ProjeKodu,
                                     hska_sorumluluk_merkezi_kodu = SettingsManager.AppSettings.SrmMerkezi,
                                     hska_yeni_cari_kart_muh_kodu = SettingsManager.AppSettings.YeniCariMuhKod,
