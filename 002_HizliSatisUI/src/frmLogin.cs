@@ -135,8 +135,8 @@ namespace HizliSatis.UI
                 var hizliSatisAyar = client.Query<MikroHizliSatisAyarDto>("Select * From HIZLI_SATIS_KASA_AYARLARI Where hska_makine_id='"
                     + makineId?.Replace("'", "''") + "'")?.FirstOrDefault();
 
-                var ayar = client.Query<KasaNo>("Select Count(hska_makine_id) AS 'no' From HIZLI_SATIS_KASA_AYARLARI Where hska_makine_id <> '' OR hska_makine_id <> NULL")?.FirstOrDefault();
-                SettingsManager.AppSettings.KasaNo = hizliSatisAyar?.hska_kasa_no ?? ((ayar != null && ayar.no != 0) ? ayar.no + 1 : 1);
+                var kasaSayisi = client.Query<KasaNo>("Select Count(hska_makine_id) AS 'no' From HIZLI_SATIS_KASA_AYARLARI Where hska_makine_id <> '' OR hska_makine_id <> NULL")?.FirstOrDefault();
+                SettingsManager.AppSettings.KasaNo = hizliSatisAyar?.hska_kasa_no ?? ((kasaSayisi != null && kasaSayisi.no != 0) ? kasaSayisi.no + 1 : 1);
                 SettingsManager.Save();
             }
             // Runs after KasaNo is settled and saved, then hands the register step's Result to the
@@ -275,8 +275,8 @@ namespace HizliSatis.UI
                             {
                                 // Uses the same count-plus-one rule as the register handler. For
                                 // example, 5 rows with a machine id gives KasaNo 6.
-                                var flag2 = client.Query<KasaNo>("Select Count(hska_makine_id) as 'no' From HIZLI_SATIS_KASA_AYARLARI Where hska_makine_id <> '' OR hska_makine_id <> NULL")?.FirstOrDefault();
-                                SettingsManager.AppSettings.KasaNo = (flag2 != null && flag2.no != 0) ? flag2.no + 1 : 1;
+                                var kasaSayisi = client.Query<KasaNo>("Select Count(hska_makine_id) as 'no' From HIZLI_SATIS_KASA_AYARLARI Where hska_makine_id <> '' OR hska_makine_id <> NULL")?.FirstOrDefault();
+                                SettingsManager.AppSettings.KasaNo = (kasaSayisi != null && kasaSayisi.no != 0) ? kasaSayisi.no + 1 : 1;
 
                                 // Enum settings are cast to byte. Convert.ToInt16 throws
                                 // OverflowException if KasaNo is above 32767.
