@@ -308,8 +308,8 @@ namespace HizliSatis.UI
                                 // Only a successful response marks the till registered and set up.
                                 // On failure both flags stay unset, so the next load tries again;
                                 // the Save below still persists the KasaNo chosen above.
-                                var algo = client.KartKaydi<KartRootObject<MikroHizliSatisAyarDto>>(_syncService.GetKart<MikroHizliSatisAyarDto>(settings, "672"));
-                                if (algo.success)
+                                var kayitSonucu = client.KartKaydi<KartRootObject<MikroHizliSatisAyarDto>>(_syncService.GetKart<MikroHizliSatisAyarDto>(settings, "672"));
+                                if (kayitSonucu.success)
                                 {
                                     SettingsManager.AppSettings.KayitYapildi = true;
                                     SettingsManager.AppSettings.KurulumTamamlandi = true;
