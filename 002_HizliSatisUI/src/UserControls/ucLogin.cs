@@ -64,7 +64,7 @@ namespace HizliSatis.UI.UserControls {
                 }
                 if (kasiyerler.Count == 0) lblMesaj.Text = "Kasiyer listesi boş: ERP'ye bağlanılamadı.";
             }
-            cmbKasiyer.Items.AddRange(kasiyerler.Select(k => (object)k.Adi).ToArray());
+            cmbKasiyer.Items.AddRange(kasiyerler.Select(k => k.Adi).ToArray());
             if (_lockMode) {
                 lblBaslik.Text = "Kasa Kilitli";
                 cmbKasiyer.Text = Result?.Adi;
