@@ -260,7 +260,7 @@ namespace HizliSatis.UI
             this.btnEtiket.TabIndex = 3;
             this.btnEtiket.Text = "ETİKET";
             this.btnEtiket.Visible = false;
-            this.btnEtiket.Click += new System.EventHandler(this.btnEkle_Click);
+            this.btnEtiket.Click += new System.EventHandler(this.btnEtiket_Click);
             // 
             // lblEtiketDizayn
             // 
@@ -344,7 +344,7 @@ namespace HizliSatis.UI
             this.Name = "frmListe";
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Load += new System.EventHandler(this.frmUrunListe_Load);
+            this.Load += new System.EventHandler(this.frmListe_Load);
             this.tableLayoutPanel1.ResumeLayout(false);
             this.panel1.ResumeLayout(false);
             this.tableLayoutPanel2.ResumeLayout(false);
