@@ -41,7 +41,7 @@ namespace HizliSatis.UI {
             new Tasarim { Baslik = "İade", Ayar = nameof(AppSettings.IadeEvrakDizaynAdi), Uzanti = ".frm", Ornek = DocumentPrint.GetSampleDocument },
             new Tasarim { Baslik = "Kasa Evrakı", Ayar = nameof(AppSettings.KasaEvrakDizaynAdi), Uzanti = ".frm", Ornek = DocumentPrint.GetSampleCashDocument },
             new Tasarim { Baslik = "Bekleyen Fiş", Ayar = nameof(AppSettings.BekleyenEvrakDizaynAdi), Uzanti = ".prk",
-                Rapor = () => new rpAskiFis(), Ornek = OrnekAskiFisi, Kaydedici = p => new SaveCommandHandler3(p) }
+                Rapor = () => new rpAskiFis(), Ornek = OrnekAskiFisi, Kaydedici = p => new AskiFisSaveCommandHandler(p) }
         };
 
         public frmAnaMenu() {

@@ -812,13 +812,13 @@ namespace HizliSatis.UI
         }
 
         /// <summary>
-        /// Attaches SaveCommandHandler2 to each panel the designer loads. The designer's own
+        /// Attaches EtiketSaveCommandHandler to each panel the designer loads. The designer's own
         /// SaveFile command is hidden before the report opens.
         /// </summary>
         private void mdiController2_DesignPanelLoaded(object sender, DesignerLoadedEventArgs e)
         {
             XRDesignPanel panel = (XRDesignPanel)sender;
-            panel.AddCommandHandler(new SaveCommandHandler2(panel));
+            panel.AddCommandHandler(new EtiketSaveCommandHandler(panel));
         }
 
         private void cmbEtiketDizayn_ButtonClick(object sender, ButtonPressedEventArgs e)

@@ -483,7 +483,7 @@ namespace HizliSatis.UI
                 XRDesignForm frmDesign = new XRDesignForm();
                 XRDesignMdiController mdiController2 = frmDesign.DesignMdiController;
                 // The designer's own save command is hidden; saving goes through
-                // SaveCommandHandler2, which is attached in mdiController2_DesignPanelLoaded.
+                // EtiketSaveCommandHandler, which is attached in mdiController2_DesignPanelLoaded.
                 mdiController2.SetCommandVisibility(ReportCommand.SaveFile, CommandVisibility.None); ;
                 mdiController2.DesignPanelLoaded += new DesignerLoadedEventHandler(mdiController2_DesignPanelLoaded);
                 mdiController2.OpenReport(report);
@@ -543,12 +543,12 @@ namespace HizliSatis.UI
         }
 
         /// <summary>
-        /// Runs for each design panel the designer loads and attaches SaveCommandHandler2 to it.
+        /// Runs for each design panel the designer loads and attaches EtiketSaveCommandHandler to it.
         /// </summary>
         private void mdiController2_DesignPanelLoaded(object sender, DesignerLoadedEventArgs e)
         {
             XRDesignPanel panel = (XRDesignPanel)sender;
-            panel.AddCommandHandler(new SaveCommandHandler2(panel));
+            panel.AddCommandHandler(new EtiketSaveCommandHandler(panel));
         }
 
         private void viewStok_RowStyle(object sender, DevExpress.XtraGrid.Views.Grid.RowStyleEventArgs e)

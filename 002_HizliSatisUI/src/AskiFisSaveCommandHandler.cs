@@ -10,10 +10,10 @@ using HizliSatis.Core.Helper;
 
 namespace HizliSatis.UI
 {
-    public class SaveCommandHandler3 : ICommandHandler
+    public class AskiFisSaveCommandHandler : ICommandHandler
     {
         private XRDesignPanel panel;
-        public SaveCommandHandler3(XRDesignPanel panel)
+        public AskiFisSaveCommandHandler(XRDesignPanel panel)
         {
             this.panel = panel;
         }

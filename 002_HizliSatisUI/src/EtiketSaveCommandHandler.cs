@@ -9,10 +9,10 @@ using HizliSatis.Core.Helper;
 
 namespace HizliSatis.UI
 {
-    public class SaveCommandHandler2 : ICommandHandler
+    public class EtiketSaveCommandHandler : ICommandHandler
     {
         private XRDesignPanel panel;
-        public SaveCommandHandler2(XRDesignPanel panel)
+        public EtiketSaveCommandHandler(XRDesignPanel panel)
         {
             this.panel = panel;
         }
