@@ -103,8 +103,7 @@ namespace HizliSatis.UI
                     _uow.SaveChanges();
                 }
 
-                var upd = _yazarkasaService.SetDepartman(department);
-                return upd;
+                return _yazarkasaService.SetDepartman(department);
             }
             finally
             {
@@ -116,8 +115,8 @@ namespace HizliSatis.UI
         {
             _vergiList = new BindingList<Vergi>(_uow.Vergiler.FindAll().ToList());
             // Every row starts with the stored Fiyat and Limit, or 1 and 999999 while none is stored; a null
-            // DepartmanNo becomes 0, and Convert.ToByte throws if No does not fit a byte.
-            _departmanList = new BindingList<DepartmanDto>(_vergiList.Select((Func<Vergi, DepartmanDto>)((vergi) =>
+            // DepartmanNo becomes 0.
+            _departmanList = new BindingList<DepartmanDto>(_vergiList.Select(vergi =>
             {
                 var fiyat = vergi.Fiyat > 0 ? (int)vergi.Fiyat : 1;
                 var maxFiyat = vergi.Limit > 0 ? (int)vergi.Limit : 999999;
@@ -127,11 +126,11 @@ namespace HizliSatis.UI
                     DepartmanNo = vergi.DepartmanNo ?? 0,
                     KdvOran = (int)vergi.Oran,
                     Fiyat = fiyat,
-                    KdvNo = Convert.ToByte(vergi.No),
+                    KdvNo = vergi.No,
                     Limit = maxFiyat
                 };
 
-            })).Take(12).ToList());
+            }).Take(12).ToList());
 
             gridDepartman.DataSource = _departmanList;
         }
