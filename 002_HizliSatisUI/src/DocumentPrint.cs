@@ -97,16 +97,13 @@ namespace HizliSatis.UI
         public static BindingSource GetDocument(int evrakId)
         {
             Service.IDataService dataService = IocBuilder.Instance.Resolve<Service.IDataService>();
-            var Document = dataService.GetDocument(evrakId);
-            return new BindingSource(Document, "");
+            return new BindingSource(dataService.GetDocument(evrakId), "");
         }
 
         public static BindingSource GetLabel(string barkodu)
         {
             Service.IDataService dataService = IocBuilder.Instance.Resolve<Service.IDataService>();
-            var Etiket = dataService.GetEtiket(barkodu);
-
-            return new BindingSource(Etiket, "");
+            return new BindingSource(dataService.GetEtiket(barkodu), "");
         }
 
         public static BindingSource GetKasaEvrak(int evrakId)
