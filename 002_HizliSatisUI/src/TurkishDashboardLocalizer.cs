@@ -11,8 +11,7 @@ namespace HizliSatis.UI {
         public override string GetLocalizedString(DashboardWinStringId id) {
             // No id is overridden here, so every WinForms dashboard caption comes from the base
             // localizer.
-            string str = base.GetLocalizedString(id);
-            return str;
+            return base.GetLocalizedString(id);
         }
     }
     public class TurkishDashboardLocalizer : DashboardsResLocalizer {
