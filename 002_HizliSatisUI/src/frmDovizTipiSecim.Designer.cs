@@ -22,27 +22,27 @@ namespace HizliSatis.UI
 
             if (cariDto.DovizCinsi != 255)
             {
-                (btnDoviz as DevExpress.XtraEditors.SimpleButton).Text = Core.Helper.ExchangeHelper.GetExchangeName(cariDto.DovizCinsi);
-                (btnDoviz as DevExpress.XtraEditors.SimpleButton).Tag = cariDto.DovizCinsi;
+                btnDoviz.Text = Core.Helper.ExchangeHelper.GetExchangeName(cariDto.DovizCinsi);
+                btnDoviz.Tag = cariDto.DovizCinsi;
             }
             else
-                (btnDoviz as DevExpress.XtraEditors.SimpleButton).Visible = false;
+                btnDoviz.Visible = false;
 
             if (cariDto.DovizCinsi1 != 255)
             {
-                (btnDoviz1 as DevExpress.XtraEditors.SimpleButton).Text = Core.Helper.ExchangeHelper.GetExchangeName(cariDto.DovizCinsi1);
-                (btnDoviz1 as DevExpress.XtraEditors.SimpleButton).Tag = cariDto.DovizCinsi1;
+                btnDoviz1.Text = Core.Helper.ExchangeHelper.GetExchangeName(cariDto.DovizCinsi1);
+                btnDoviz1.Tag = cariDto.DovizCinsi1;
             }
             else
-                (btnDoviz1 as DevExpress.XtraEditors.SimpleButton).Visible = false;
+                btnDoviz1.Visible = false;
 
             if (cariDto.DovizCinsi2 != 255)
             {
-                (btnDoviz2 as DevExpress.XtraEditors.SimpleButton).Text = Core.Helper.ExchangeHelper.GetExchangeName(cariDto.DovizCinsi2);
-                (btnDoviz2 as DevExpress.XtraEditors.SimpleButton).Tag = cariDto.DovizCinsi2;
+                btnDoviz2.Text = Core.Helper.ExchangeHelper.GetExchangeName(cariDto.DovizCinsi2);
+                btnDoviz2.Tag = cariDto.DovizCinsi2;
             }
             else
-                (btnDoviz2 as DevExpress.XtraEditors.SimpleButton).Visible = false;
+                btnDoviz2.Visible = false;
         }
 
         private void btnDoviz_Click(object sender, EventArgs e)
