@@ -317,8 +317,8 @@ public partial class frmHealthCheck : XtraForm
         {
             // A trivial server-date query with 3000 as its second argument. Any non-empty result
             // counts as a working connection.
-            var id = _client.Query<object>("select tarih=getdate()",3000);
-            if (id != null && id.Count > 0)
+            var result = _client.Query<object>("select tarih=getdate()",3000);
+            if (result != null && result.Count > 0)
                 _healthChecks.Add(HealthCheck.Add("Data servise bağlantı kuruldu", "Data Servis", true,
                     StatusTypes.Success));
             else
