@@ -2931,7 +2931,7 @@ namespace HizliSatis.UI
             this.pnlPinpad.Name = "pnlPinpad";
             this.pnlPinpad.Size = new System.Drawing.Size(541, 379);
             this.pnlPinpad.TabIndex = 1;
-            this.pnlPinpad.UseKeyborad = false;
+            this.pnlPinpad.UseKeyboard = false;
             // 
             // Root
             // 

@@ -1,6 +1,6 @@
 /*
  * The on-screen number pad of the sales screen: each key is raised by OnPinpadClick as a SendKeys
- * string (digits, "*", ",", backspace, clear, enter). UseKeyborad shows the full keyboard instead.
+ * string (digits, "*", ",", backspace, clear, enter). UseKeyboard shows the full keyboard instead.
  */
 using System;
 using System.Drawing;
@@ -42,7 +42,7 @@ namespace HizliSatis.Controls {
         public event Action<string> OnPinpadClick;
 
         /// <summary>True: the full on-screen keyboard instead of the number pad.</summary>
-        public bool UseKeyborad {
+        public bool UseKeyboard {
             get => klavyeli;
             set { klavyeli = value; klavye.Visible = value; tablo.Visible = !value; }
         }
