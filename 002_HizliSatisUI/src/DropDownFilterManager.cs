@@ -48,7 +48,7 @@ namespace HizliSatis.UI
             // Value holds an int here but a string in Filters, so readers of LookUpDto.Value must
             // know which list an entry came from.
             FilterTypes.Add(new LookUpDto() { DisplayText = "İçerir", Value = (int)HizliSatis.Data.FilterType.Contains });
-            FilterTypes.Add(new LookUpDto() { DisplayText = "İle Başlar", Value = (int)HizliSatis.Data.FilterType.Join });
+            FilterTypes.Add(new LookUpDto() { DisplayText = "İle Başlar", Value = (int)HizliSatis.Data.FilterType.StartsWith });
             FilterTypes.Add(new LookUpDto() { DisplayText = "Eşittir", Value = (int)HizliSatis.Data.FilterType.Equal });
         }
 
@@ -80,7 +80,7 @@ namespace HizliSatis.UI
             FilterTypes = new List<LookUpDto>();
 
             FilterTypes.Add(new LookUpDto() { DisplayText = "İçerir", Value = (int)HizliSatis.Data.FilterType.Contains });
-            FilterTypes.Add(new LookUpDto() { DisplayText = "İle Başlar", Value = (int)HizliSatis.Data.FilterType.Join });
+            FilterTypes.Add(new LookUpDto() { DisplayText = "İle Başlar", Value = (int)HizliSatis.Data.FilterType.StartsWith });
             FilterTypes.Add(new LookUpDto() { DisplayText = "Eşittir", Value = (int)HizliSatis.Data.FilterType.Equal });
         }
 

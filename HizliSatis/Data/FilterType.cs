@@ -6,7 +6,7 @@
 namespace HizliSatis.Data {
     public enum FilterType {
         Contains = 0,
-        Join = 1,
+        StartsWith = 1,
         Equal = 4
     }
 }
