@@ -314,7 +314,7 @@ namespace HizliSatis.Service {
             s.CariKayitYapar = (OnayTip)a.hska_cari_kaydedebilir_mi;
             s.CariKodYapisi = a.hska_cari_kod_yapisi;
             s.YeniCariMuhKod = a.hska_yeni_cari_kart_muh_kodu;
-            s.EvrakSonlandirmaTipi = (EvrakSonlarmaTipleri)a.hska_evrak_sonlandirma_sekli;
+            s.EvrakSonlandirmaTipi = (EvrakSonlandirmaTipleri)a.hska_evrak_sonlandirma_sekli;
             s.IadeIslemTipi = (IadeIslemTipleri)a.hska_iade_evrak_calisma_tipi;
             s.FisLimiti = (decimal)a.hska_fis_limit_tl;
             s.EvrakBaskiSayisi = a.hska_satis_evrak_baski_sayisi;

@@ -182,7 +182,7 @@ namespace HizliSatis.HelpDesk.Forms
 
                 // Any value other than Kaydet, including ones added later, shows as "Kaydet ve
                 // Yazdır".
-                txtEvrakSonlandirmaSekli.Text = SettingsManager.AppSettings.EvrakSonlandirmaTipi == EvrakSonlarmaTipleri.Kaydet ? "Kaydet" : "Kaydet ve Yazdır";
+                txtEvrakSonlandirmaSekli.Text = SettingsManager.AppSettings.EvrakSonlandirmaTipi == EvrakSonlandirmaTipleri.Kaydet ? "Kaydet" : "Kaydet ve Yazdır";
                 chkEArsivKasa.Checked = SettingsManager.AppSettings.EArsivKasa == EArsivKasa.Olsun;
                 txtFaturaEvrakSeri.Text = SettingsManager.AppSettings.FaturaEvrakSeri;
                 txtIadeEvrakSeri.Text = SettingsManager.AppSettings.IadeEvrakSeri;

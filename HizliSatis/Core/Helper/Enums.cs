@@ -50,7 +50,7 @@ namespace HizliSatis.Core.Helper {
         [Description("Satır Birleştirilsin")] Satir_Birlestisin = 1
     }
 
-    public enum EvrakSonlarmaTipleri {
+    public enum EvrakSonlandirmaTipleri {
         [Description("Kaydet")] Kaydet = 0,
         [Description("Kaydet ve Yazdır")] Kaydet_Yazdir = 1
     }

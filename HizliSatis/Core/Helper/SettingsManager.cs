@@ -99,7 +99,7 @@ namespace HizliSatis.Core.Helper {
         public OnayTip KampanyaGösterme { get; set; } = OnayTip.Hayır;
         public OnayTip OtomatikSayfaBoyutlama { get; set; } = OnayTip.Hayır;
         public SatirBirlestirmeTipleri SatirBirlesirilsin { get; set; } = SatirBirlestirmeTipleri.Satir_Birlestisin;
-        public EvrakSonlarmaTipleri EvrakSonlandirmaTipi { get; set; } = EvrakSonlarmaTipleri.Kaydet;
+        public EvrakSonlandirmaTipleri EvrakSonlandirmaTipi { get; set; } = EvrakSonlandirmaTipleri.Kaydet;
         public IadeIslemTipleri IadeIslemTipi { get; set; } = IadeIslemTipleri.Serbest;
         public bool IadeBelgeNoZorunlu { get; set; }
         public bool FaturadaMusteriBilgileriGirilsin { get; set; } = true;
