@@ -125,7 +125,7 @@ namespace HizliSatis.Controls {
         /// <summary>Adds a line, or adds its quantity to the same product's line when AppSettings.SatirBirlesirilsin; returns the line's row.</summary>
         public int AddRow(LineItemDto line) {
             var lines = evrak.Lines;
-            var satir = SettingsManager.AppSettings.SatirBirlesirilsin == SatirBirlestirmeTipleri.Satir_Birlestisin
+            var satir = SettingsManager.AppSettings.SatirBirlesirilsin == SatirBirlestirmeTipleri.Satir_Birlestirilsin
                 ? lines.FirstOrDefault(s => Birlesir(s, line)) : null;
             if (satir != null) satir.Miktar += line.Miktar;
             else {

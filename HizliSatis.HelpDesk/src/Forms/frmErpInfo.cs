@@ -172,7 +172,7 @@ namespace HizliSatis.HelpDesk.Forms
                 // other value leaves it clear.
                 chkCariKayit.Checked = SettingsManager.AppSettings.CariKayitYapar == OnayTip.Evet;
                 chkBilgiFisi.Checked = SettingsManager.AppSettings.BilgiFisiYazdirmaSorgu == OnayTip.Evet;
-                chkSatirBirlestir.Checked = SettingsManager.AppSettings.SatirBirlesirilsin == SatirBirlestirmeTipleri.Satir_Birlestisin;
+                chkSatirBirlestir.Checked = SettingsManager.AppSettings.SatirBirlesirilsin == SatirBirlestirmeTipleri.Satir_Birlestirilsin;
                 txtCariKodYapisi.Text = SettingsManager.AppSettings.CariKodYapisi;
                 txtYeniCariMuhKod.Text = SettingsManager.AppSettings.YeniCariMuhKod;
                 txtBaskiSayisi.Text = SettingsManager.AppSettings.EvrakBaskiSayisi.ToString();

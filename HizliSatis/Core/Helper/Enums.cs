@@ -47,7 +47,7 @@ namespace HizliSatis.Core.Helper {
 
     public enum SatirBirlestirmeTipleri {
         [Description("Serili Kayıt")] SeriliKayit = 0,
-        [Description("Satır Birleştirilsin")] Satir_Birlestisin = 1
+        [Description("Satır Birleştirilsin")] Satir_Birlestirilsin = 1
     }
 
     public enum EvrakSonlandirmaTipleri {

@@ -98,7 +98,7 @@ namespace HizliSatis.Core.Helper {
         public OnayTip CekmeceAcilsin { get; set; } = OnayTip.Evet;
         public OnayTip KampanyaGösterme { get; set; } = OnayTip.Hayır;
         public OnayTip OtomatikSayfaBoyutlama { get; set; } = OnayTip.Hayır;
-        public SatirBirlestirmeTipleri SatirBirlesirilsin { get; set; } = SatirBirlestirmeTipleri.Satir_Birlestisin;
+        public SatirBirlestirmeTipleri SatirBirlesirilsin { get; set; } = SatirBirlestirmeTipleri.Satir_Birlestirilsin;
         public EvrakSonlandirmaTipleri EvrakSonlandirmaTipi { get; set; } = EvrakSonlandirmaTipleri.Kaydet;
         public IadeIslemTipleri IadeIslemTipi { get; set; } = IadeIslemTipleri.Serbest;
         public bool IadeBelgeNoZorunlu { get; set; }
