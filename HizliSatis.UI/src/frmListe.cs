@@ -75,7 +75,7 @@ namespace HizliSatis.UI
             // 800x600.
             this.MinimumSize = new System.Drawing.Size(800, 600);
 
-            Width = Convert.ToInt32(Screen.PrimaryScreen.WorkingArea.Width / 2);
+            Width = Screen.PrimaryScreen.WorkingArea.Width / 2;
             Height = Convert.ToInt32(Screen.PrimaryScreen.WorkingArea.Height / 1.7);
 
             // The on-screen keyboard reports keys here, and they are replayed into txtInput.
