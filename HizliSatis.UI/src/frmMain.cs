@@ -2529,9 +2529,9 @@ namespace HizliSatis.UI
             tileHizliTus.Groups[0].Items.Clear();
             tileHizliTus.Groups[0].Items.Add(tileHizliTusEkle);
             #region HizliTusKeyBoard
-            void HizliTusKeyUp(object d, KeyEventArgs v)
+            void HizliTusKeyUp(object sender, KeyEventArgs e)
             {
-                var button = UIHelper.QatHelper.PluButtonList.FirstOrDefault(s => s.Ctrl == v.Control && s.Alt == v.Alt && s.KeyCode == v.KeyCode.ToString());
+                var button = UIHelper.QatHelper.PluButtonList.FirstOrDefault(s => s.Ctrl == e.Control && s.Alt == e.Alt && s.KeyCode == e.KeyCode.ToString());
                 if (button != null)
                 {
                     var item = (TileItem)tileHizliTus.Groups[0].Items.FirstOrDefault(s => s.Tag is PluKeyDto p && p.Key == button.Key);
@@ -2589,7 +2589,7 @@ namespace HizliSatis.UI
                 }
 
                 tileHizliTus.Groups[0].Items.Add(item);
-                item.ItemClick += (a, ddd) =>
+                item.ItemClick += (sender, e) =>
                    {
                        var miktar = pnlStokBilgi.GetText().Trim().TrimEnd('*');
                        UrunBul((miktar != "" ? miktar + "*" : "") + button.Barcode);
@@ -2630,9 +2630,9 @@ namespace HizliSatis.UI
                 };
                 checkItem.AppearanceItem.Normal.Font = (String.IsNullOrWhiteSpace(department.FontName) ? tileDepartman.AppearanceItem.Normal.Font : new Font(department.FontName, department.FontSize));
 
-                checkItem.ItemClick += (d, f) =>
+                checkItem.ItemClick += (sender, e) =>
                 {
-                    TileBarItem item = (TileBarItem)d;
+                    TileBarItem item = (TileBarItem)sender;
                     if (item.Tag.ToString() == "Add") return;
                     ActiveTile = item;
                 };
