@@ -1870,8 +1870,7 @@ namespace HizliSatis.UI
 
             if (SettingsManager.AppSettings.PromosyonVar)
             {
-                decimal promosyonFark;
-                promosyonFark = 0;
+                decimal promosyonFark = 0;
                 var satirListesi = pnlGrid.Evrak.Lines.Where(s => !s.PaketUrun).ToList(); //paket ürünler promosyon almıyor
                 pnlGrid.ClearPromotions();
                 promotionService.Hesapla(satirListesi, _aktifMusteri != null ? _aktifMusteri.Kodu : "", pnlGrid.Evrak.Payments, odemeAlindi, ref promosyonFark);
